@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace DBBackup
+{
+    static class Program
+    {
+        /// <summary>
+        /// 應用程式的主要進入點。
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            // This must run before any window is created in the process.
+            Application.SetCompatibleTextRenderingDefault(false);
+        }
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Text;
+using System.Windows.Forms;
+
+namespace ACCDAL.ProcessDAL
+{
+    public class AccDataHelper : DataObject
+    {
+
+        #region Utility
+
+        private Utility objUtility = new Utility();
+
+        #endregion Utility
+
+        public void AccBillingDetail_Void(SQLiteCommand cmd, DataRow di)
+        {
+            StringBuilder sb = new StringBuilder();
+
+            try
+            {
+                using (SQLiteConnection sqlConnection = new SQLiteConnection(ConnectionString))
+                {
+                    cmd.Connection = sqlConnection;
+                    sqlConnection.Open();
+
+                    SetSQLitePRAGMA(cmd);
+
+                    if (di["AccountID"].ToString() != "")
+                    {
+                        if (di["Type"].ToString() == "I" || di["Type"].ToString() == "R")
+                        {
+                            sb.Remove(0, sb.Length);
+                            sb.Append("UPDATE BankAccount");
+                            sb.Append(" SET EndBalance = EndBalance - @Amount");
+                            sb.Append(" WHERE AccountID = @AccountID");
+
+                            cmd.CommandText = sb.ToString();
+                            cmd.Parameters.AddWithValue("@AccountID", di["AccountID"].ToString());
+                            cmd.Parameters.AddWithValue("@Amount", Convert.ToDecimal(di["Amount"]));
+                        }
+                        else
+                        {
+                            sb.Remove(0, sb.Length);
+                            sb.Append("UPDATE BankAccount");
+                            sb.Append(" SET EndBalance = EndBalance + @Amount");
+                            sb.Append(" WHERE AccountID = @AccountID");
+
+                            cmd.CommandText = sb.ToString();
+                            cmd.Parameters.AddWithValue("@AccountID", di["AccountID"].ToString());
+                            cmd.Parameters.AddWithValue("@Amount", Convert.ToDecimal(di["Amount"]));
+                        }
+
+                        cmd.ExecuteNonQuery();
+                        cmd.Parameters.Clear();
+                        sqlConnection.Close();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw (ex);
+            }
+        }
+
+        public void AccBillingDetail_Update(SQLiteCommand cmd, DataRow di, string oldAmount)
+        {
+            StringBuilder objStrBuilder = new StringBuilder();
+            try
+            {
+                if (di["AccountID"].ToString() != "")
+                {
+                    SQLiteDataReader objDataReader;
+                    string strOldAmount = oldAmount;
+                    string strOldAccountID = "";
+                    cmd.CommandText = "SELECT AccountID FROM AccBilling WHERE BillingID=@BillingID AND [Status]='3'";
+                    cmd.Parameters.AddWithValue("@BillingID", di["BillingID"].ToString());
+
+                    objDataReader = cmd.ExecuteReader();
+                    if (objDataReader.Read())
+                    {
+                        strOldAccountID = objDataReader[0].ToString();
+                    }
+                    cmd.Parameters.Clear();
+                    objDataReader.Close();
+
+                    using (SQLiteConnection sqlConnection = new SQLiteConnection(ConnectionString))
+                    {
+                        cmd.Connection = sqlConnection;
+                        sqlConnection.Open();
+
+                        SetSQLitePRAGMA(cmd);
+
+                        #region Old Balance
+
+                        if (di["Type"].ToString() == "I" || di["Type"].ToString() == "R")
+                        {
+                            objStrBuilder.Remove(0, objStrBuilder.Length);
+                            objStrBuilder.Append("UPDATE BankAccount");
+                            objStrBuilder.Append(" SET EndBalance = EndBalance - @OldAmount");
+                            objStrBuilder.Append(" WHERE AccountID = @OldAccountID");
+
+                            cmd.CommandText = objStrBuilder.ToString();
+                            cmd.Parameters.AddWithValue("@OldAccountID", strOldAccountID);
+                            cmd.Parameters.AddWithValue("@OldAmount", strOldAmount);
+                        }
+                        else
+                        {
+                            objStrBuilder.Remove(0, objStrBuilder.Length);
+                            objStrBuilder.Append("UPDATE BankAccount");
+                            objStrBuilder.Append(" SET EndBalance = EndBalance + @OldAmount");
+                            objStrBuilder.Append(" WHERE AccountID = @OldAccountID");
+
+                            cmd.CommandText = objStrBuilder.ToString();
+                            cmd.Parameters.AddWithValue("@OldAccountID", strOldAccountID);
+                            cmd.Parameters.AddWithValue("@OldAmount", strOldAmount);
+                        }
+
+                        cmd.ExecuteNonQuery();
+                        cmd.Parameters.Clear();
+
+                        #endregion Old Balance
+
+                        #region New Balance
+
+                        if (di["Type"].ToString() == "I" || di["Type"].ToString() == "R")
+                        {
+                            objStrBuilder.Remove(0, objStrBuilder.Length);
+                            objStrBuilder.Append("UPDATE BankAccount");
+                            objStrBuilder.Append(" SET EndBalance = EndBalance + @NewAmount");
+                            objStrBuilder.Append(" WHERE AccountID = @NewAccountID");
+
+                            cmd.CommandText = objStrBuilder.ToString();
+                            cmd.Parameters.AddWithValue("@NewAccountID", di["AccountID"].ToString());
+                            cmd.Parameters.AddWithValue("@NewAmount", Convert.ToDecimal(di["Amount"]));
+                        }
+                        else
+                        {
+                            objStrBuilder.Remove(0, objStrBuilder.Length);
+                            objStrBuilder.Append("UPDATE BankAccount");
+                            objStrBuilder.Append(" SET EndBalance = EndBalance - @NewAmount");
+                            objStrBuilder.Append(" WHERE AccountID = @NewAccountID");
+
+                            cmd.CommandText = objStrBuilder.ToString();
+                            cmd.Parameters.AddWithValue("@NewAccountID", di["AccountID"].ToString());
+                            cmd.Parameters.AddWithValue("@NewAmount", Convert.ToDecimal(di["Amount"]));
+                        }
+
+                        cmd.ExecuteNonQuery();
+                        cmd.Parameters.Clear();
+
+                        #endregion New Balance
+
+                        sqlConnection.Close();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                throw (ex);
+            }
+        }
+
+    }
+}
