@@ -18,6 +18,22 @@ namespace DorneVex.ACC.Components
         }
 
         /// <summary>
+        /// The results of a registration code check; CheckResult holds one of them as its number
+        /// </summary>
+        public enum CheckRegisterCodeResult
+        {
+            DorneVexReg_Null = 0,
+            DorneVexReg_Standard = 1,
+            DorneVexReg_Trial = 2,
+            DorneVexReg_TrialExpired = 3,
+            DorneVexReg_Empty = 4
+        }
+
+        public DorneVexReg(CheckRegisterCodeResult checkResult) : this((int)checkResult)
+        {
+        }
+
+        /// <summary>
         /// the return result from DorneVexRegCheck
         /// </summary>
         public Int32 CheckResult { get; private set; }
