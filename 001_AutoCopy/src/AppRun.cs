@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 
 namespace AutoCopy
@@ -12,9 +13,9 @@ namespace AutoCopy
             fmSetupDataBase2 frmSetup;
             CopyFile obj_copyfile;
             SY150 connsystemno;
-            string srcPath = Application.StartupPath + @"\Files\";
+            string srcPath = Path.Combine(Application.StartupPath, "Files");
             // Target is a sibling folder of the setup program's folder, reached through "..".
-            string tarPath = Application.StartupPath + @"\..\DorneVexAcc\";
+            string tarPath = Path.Combine(Application.StartupPath, "..", "DorneVexAcc");
 
             //新系統系列號
             obj_copyfile = new CopyFile();
@@ -25,9 +26,10 @@ namespace AutoCopy
             // dialog result stops setup by throwing.
             if (frmSetup.ShowDialog() == DialogResult.OK)
             {
-                // The connection string is read from the dialog here but is not passed on to the
-                // copy step.
+                // The connection string goes to ConnInfo, where the data classes read it; the
+                // copy step does not use it.
                 CONNSTR = frmSetup.connStr;
+                ConnInfo.connstr = CONNSTR;
                 obj_copyfile.copyDirAndFile(srcPath, tarPath);
 
                 frmSetup.Close();

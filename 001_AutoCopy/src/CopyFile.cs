@@ -21,9 +21,9 @@ namespace AutoCopy
             foreach (string dirStr1 in Directory.GetDirectories(source))
             {
                 string dirStr = dirStr1;
-                // foldPath keeps the leading backslash, e.g. "\Files\Reports" gives "\Reports", so
+                // foldPath keeps the leading separator, e.g. "/Files/Reports" gives "/Reports", so
                 // no separator is added when joining it to source or target.
-                string foldPath = dirStr.Substring(dirStr.LastIndexOf("\\"));
+                string foldPath = dirStr.Substring(dirStr.LastIndexOf(Path.DirectorySeparatorChar));
                 // The folder is created before recursing so the files copied one level down always
                 // have a place to land; existing folders are left as they are.
                 Directory.CreateDirectory(string.Format("{0}{1}", target, foldPath));
@@ -33,10 +33,10 @@ namespace AutoCopy
             //复制所有文件
             foreach (string fileStr1 in Directory.GetFiles(source))
             {
-                // fileName keeps its leading backslash, so the target path is target plus "\name";
+                // fileName keeps its leading separator, so the target path is target plus "/name";
                 // the final true overwrites any file already in the target folder.
                 string fileStr = fileStr1;
-                string fileName = fileStr.Substring(fileStr.LastIndexOf("\\"));
+                string fileName = fileStr.Substring(fileStr.LastIndexOf(Path.DirectorySeparatorChar));
                 File.Copy(fileStr, string.Format("{0}{1}", target, fileName), true);
             }
 
