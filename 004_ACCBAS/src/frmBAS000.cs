@@ -45,14 +45,14 @@ namespace ACCBAS
                 SCurCAmt = objGetData.GetStartAccountAMT_C();
                 
 
-                // Decimal places come from the SYsDecime parameter. With 2 the format is
+                // Decimal places come from the SysDecime parameter. With 2 the format is
                 // "##,###,###,##0.00", so 1234567.5 shows as 1,234,567.50. A non-numeric or
                 // negative value throws and lands in the catch.
-                lblDBalance.Text = SCurDAmt.ToString("##,###,###,##0." + new string('0', Convert.ToInt32(objUtil.GetParValue("SYsDecime"))));
-                lblCBalance.Text = SCurCAmt.ToString("##,###,###,##0." + new string('0', Convert.ToInt32(objUtil.GetParValue("SYsDecime"))));
+                lblDBalance.Text = SCurDAmt.ToString("##,###,###,##0." + new string('0', Convert.ToInt32(objUtil.GetParValue("SysDecime"))));
+                lblCBalance.Text = SCurCAmt.ToString("##,###,###,##0." + new string('0', Convert.ToInt32(objUtil.GetParValue("SysDecime"))));
                 // Debit minus credit is zero when balanced and negative when credits exceed
                 // debits.
-                lblBalance.Text = (SCurDAmt - SCurCAmt).ToString("##,###,###,##0." + new string('0', Convert.ToInt32(objUtil.GetParValue("SYsDecime"))));
+                lblBalance.Text = (SCurDAmt - SCurCAmt).ToString("##,###,###,##0." + new string('0', Convert.ToInt32(objUtil.GetParValue("SysDecime"))));
             }
             
             catch (Exception ex)

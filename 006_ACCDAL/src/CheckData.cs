@@ -5,7 +5,6 @@ using System.Text;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using IDAL.PublicModel;
 using RHTools; 
 
 namespace ACCDAL

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SQLite;
-using IDAL.PublicModel;
 
 namespace ACCDAL
 {

@@ -1,5 +1,4 @@
 using System.Linq;
-using IDAL.PublicModel;
 using DorneVex.BusinessLogic;
 
 namespace ACCDAL

@@ -7,7 +7,6 @@ using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Diagnostics;
 using System.Runtime.InteropServices;
-using IDAL.PublicModel;
 using RHTools;
 
 namespace ACCDAL
@@ -344,7 +343,7 @@ namespace ACCDAL
             {
                 // Only keys whose first N characters equal the criterion count, where N is the
                 // criterion's length.
-                sbSql.Append(" WHERE LEFT(" + strKeyName + "," + strCriterial.Length.ToString() + ")=@Criterial");
+                sbSql.Append(" WHERE SUBSTR(" + strKeyName + ",1," + strCriterial.Length.ToString() + ")=@Criterial");
             }
 
             try

@@ -3,7 +3,6 @@ using System.Data;
 using System.Windows.Forms;
 using System.Resources;
 using ACCDAL;
-using IFreelancer.Tools;
 
 namespace ACCBase
 {

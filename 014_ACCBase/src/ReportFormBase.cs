@@ -20,7 +20,7 @@ namespace ACCBase
 		/// Report files are read from the Source folder under the SQL configuration path, fixed
 		/// when the form is constructed.
 		/// </summary>
-		string mstrReportPath = ACCDAL.ProcessDAL.DataObject.SQLConfigPath + @"\Source\";
+		string mstrReportPath = System.IO.Path.Combine(ACCDAL.ProcessDAL.DataObject.SQLConfigPath, "Source") + System.IO.Path.DirectorySeparatorChar;
 		#region 事件觸發
 		/// <summary>
 		/// Closes the screen when the restart-and-trial check fails; otherwise the form stays open.

@@ -13,7 +13,7 @@ using ACCBaseSettings;
 using System.Net.Sockets;
 using System.Runtime.Remoting;
 using DecimalText;
-using jalroNexWinTools;
+using iFreelancerWinTools;
 using com.jalroNex.IFComponents.IFMessageBox;
 namespace ACCBase
 {

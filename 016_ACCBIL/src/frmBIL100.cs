@@ -57,9 +57,8 @@ namespace ACCBIL
         {
             set
             {
-                // mstrEndDate is the out argument, so it is overwritten by whatever the parser
-                // outputs even when parsing fails and the message is shown.
-                if (!(Parser.ParseStringToMaxDateString(value, out mstrEndDate)))
+                // When parsing fails, mstrEndDate keeps its previous value and the message is shown.
+                if (!(Parser.ParseStringToMaxDateString(value, ref mstrEndDate)))
                 {
                     IFMessage.Show("於轉換結束日期失敗:" + Parser.LastErrorMessage + "", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }

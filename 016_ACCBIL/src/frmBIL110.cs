@@ -33,14 +33,14 @@ namespace ACCBIL
         bool search;
         /// <summary>
         /// The default end date is 12/31 of Parser.MaxDateYear. The setter writes the parser's
-        /// result into mstrEndDate through the out argument and shows a warning when parsing fails.
+        /// result into mstrEndDate and shows a warning when parsing fails (the field then keeps its value).
         /// </summary>
         string mstrEndDate = ACCBLL.Parser.MaxDateYear.ToString() + "/12/31";
         string EndDate
         {
             set
             {
-                if (!ACCBLL.Parser.ParseStringToMaxDateString(value, out mstrEndDate))
+                if (!ACCBLL.Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
                     IFMessage.Show("於轉換結束日期失敗:" + ACCBLL.Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Warning);
                 }

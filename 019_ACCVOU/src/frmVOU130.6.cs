@@ -4,7 +4,9 @@ using System.Windows.Forms;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 using System.Data.SqlClient;
+using System.Data.SQLite;
 using ACCDAL;
+using ACCDAL.ProcessDAL;
 using ACCVOU;
 
 namespace ACCVOU
@@ -18,45 +20,45 @@ namespace ACCVOU
 			// Holds the voucher number to return. It stays null unless every step succeeds.
 			string getstring = null;
 			//帳務連線
-			SqlConnection cnVTran = new SqlConnection(objDataObject.ConnectionString);
+			SQLiteConnection cnVTran = new SQLiteConnection(objDataObject.ConnectionString);
 			//明細項次
 			short intItem;
 			//取得傳票編號
-			ACCPub.VOU100 objAB = new ACCPub.VOU100();
+			ACCPub.VOU.VOU100 objAB = new ACCPub.VOU.VOU100();
 			//進銷存連線
 			SqlConnection cnBTran = new SqlConnection(objVOU130a.SBPString);
 
 			intItem = 0;
 			try {
 				cnVTran.Open();
-				SqlTransaction myTransaction = cnVTran.BeginTransaction();
+				SQLiteTransaction myTransaction = cnVTran.BeginTransaction();
 
-				SqlCommand myCommand = new SqlCommand();
+				SQLiteCommand myCommand = new SQLiteCommand();
 				myCommand.Connection = cnVTran;
-				myCommand.CommandText = "INSERT INTO AccVoucher(VoucherID,VoucherDate,VoucherType,SysUser,SysDate,Amount,Source,Status,Notes)";
+				myCommand.CommandText = "INSERT INTO AccVoucher" + AccStandard + "(VoucherID,VoucherDate,VoucherType,SysUser,SysDate,Amount,Source,Status,Notes)";
 				myCommand.CommandText = myCommand.CommandText + " VALUES (@VoucherID,@VoucherDate,@VoucherType,@SysUser,@SysDate,@Amount,@Source,@Status,@Notes)";
-				myCommand.Parameters.Add(new SqlParameter("@VoucherID", SqlDbType.VarChar, 12, "VoucherID"));
-				myCommand.Parameters.Add(new SqlParameter("@VoucherDate", SqlDbType.DateTime, 8, "VoucherDate"));
-				myCommand.Parameters.Add(new SqlParameter("@VoucherType", SqlDbType.VarChar, 1, "VoucherType"));
-				myCommand.Parameters.Add(new SqlParameter("@SysUser", SqlDbType.VarChar, 10, "SysUser"));
-				myCommand.Parameters.Add(new SqlParameter("@SysDate", SqlDbType.DateTime, 8, "SysDate"));
-				myCommand.Parameters.Add(new SqlParameter("@Amount", SqlDbType.Decimal, 13, "Amount"));
-				myCommand.Parameters.Add(new SqlParameter("@Source", SqlDbType.NVarChar, 50, "Source"));
-				myCommand.Parameters.Add(new SqlParameter("@Status", SqlDbType.NVarChar, 1, "Status"));
-				myCommand.Parameters.Add(new SqlParameter("@Notes", SqlDbType.NVarChar, 200, "Notes"));
+				myCommand.Parameters.Add(new SQLiteParameter("@VoucherID", DbType.String, 12, "VoucherID"));
+				myCommand.Parameters.Add(new SQLiteParameter("@VoucherDate", DbType.DateTime, 8, "VoucherDate"));
+				myCommand.Parameters.Add(new SQLiteParameter("@VoucherType", DbType.String, 1, "VoucherType"));
+				myCommand.Parameters.Add(new SQLiteParameter("@SysUser", DbType.String, 10, "SysUser"));
+				myCommand.Parameters.Add(new SQLiteParameter("@SysDate", DbType.DateTime, 8, "SysDate"));
+				myCommand.Parameters.Add(new SQLiteParameter("@Amount", DbType.Decimal, 13, "Amount"));
+				myCommand.Parameters.Add(new SQLiteParameter("@Source", DbType.String, 50, "Source"));
+				myCommand.Parameters.Add(new SQLiteParameter("@Status", DbType.String, 1, "Status"));
+				myCommand.Parameters.Add(new SQLiteParameter("@Notes", DbType.String, 200, "Notes"));
 
-				SqlCommand myAD = new SqlCommand();
+				SQLiteCommand myAD = new SQLiteCommand();
 				myAD.Connection = cnVTran;
-				myAD.CommandText = "INSERT INTO AccVoucherDetail(VoucherID,SEQ,ItemID,DepNo,Notes,DAmount,CAmount)";
+				myAD.CommandText = "INSERT INTO AccVoucherDetail" + AccStandard + "(VoucherID,SEQ,ItemID,DepNo,Notes,DAmount,CAmount)";
 				myAD.CommandText = myAD.CommandText + " VALUES (@VoucherID,@SEQ,@ItemID,@DepNo,@Notes,@DAmount,@CAmount) ";
-				myAD.Parameters.Add(new SqlParameter("@VoucherID", SqlDbType.VarChar, 12, "VoucherID"));
-				myAD.Parameters.Add(new SqlParameter("@SEQ", SqlDbType.Int, 4, "SEQ"));
-				myAD.Parameters.Add(new SqlParameter("@ItemID", SqlDbType.VarChar, 12, "ItemID"));
-				myAD.Parameters.Add(new SqlParameter("@DepNo", SqlDbType.VarChar, 10, "DepNo"));
-				myAD.Parameters.Add(new SqlParameter("@Notes", SqlDbType.VarChar, 200, "Notes"));
+				myAD.Parameters.Add(new SQLiteParameter("@VoucherID", DbType.String, 12, "VoucherID"));
+				myAD.Parameters.Add(new SQLiteParameter("@SEQ", DbType.Int32, 4, "SEQ"));
+				myAD.Parameters.Add(new SQLiteParameter("@ItemID", DbType.String, 12, "ItemID"));
+				myAD.Parameters.Add(new SQLiteParameter("@DepNo", DbType.String, 10, "DepNo"));
+				myAD.Parameters.Add(new SQLiteParameter("@Notes", DbType.String, 200, "Notes"));
 				// Detail amounts are declared with precision 28 and scale 0.
-				myAD.Parameters.Add(new SqlParameter("@DAmount", SqlDbType.Decimal, 13, ParameterDirection.Input, false, 28, 0, "DAmount", DataRowVersion.Current, null));
-				myAD.Parameters.Add(new SqlParameter("@CAmount", SqlDbType.Decimal, 13, ParameterDirection.Input, false, 28, 0, "CAmount", DataRowVersion.Current, null));
+				myAD.Parameters.Add(new SQLiteParameter("@DAmount", DbType.Decimal, 13, ParameterDirection.Input, false, 28, 0, "DAmount", DataRowVersion.Current, null));
+				myAD.Parameters.Add(new SQLiteParameter("@CAmount", DbType.Decimal, 13, ParameterDirection.Input, false, 28, 0, "CAmount", DataRowVersion.Current, null));
 
 				string strADate = "";
 				// Any button name other than "bnYes0" is handled as the settlement tab

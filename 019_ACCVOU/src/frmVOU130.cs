@@ -17,15 +17,15 @@ namespace ACCVOU
 		public frmVOU130() : base()
 		{
 			// The Load handler is attached here in code rather than through the designer. Removing
-			// this line means Frm_Init never runs.
+			// this line means the Load handler never runs.
 			this.Load += new System.EventHandler(frmVOU130_Load);
 			// The profile is fetched once per form instance and kept for the form's lifetime.
 			// Later changes to the profile are not seen by an open form.
-			objVOU100 = ACCPub.VOU100.GetProfile();
-			objDataObject = new ACCDAL.DataObject();
-			objGetData = new ACCDAL.GetData();
-			objSetParameter = new ACCDAL.SetParameter();
-			objVOU130a = new VOU130a();
+			objVOU100 = ACCPub.VOU.VOU100.GetProfile();
+			objDataObject = new ACCDAL.ProcessDAL.DataObject();
+			objGetData = new ACCDAL.ProcessDAL.GetData();
+			objSetParameter = new ACCDAL.ProcessDAL.AccParameter();
+			objVOU130a = new ACCDAL.VOU.VOU130();
 			//该调用是 Windows 窗体设计器所必需的。
 			InitializeComponent();
 		}
@@ -48,17 +48,17 @@ namespace ACCVOU
 		/// Dispose releases them.
 		/// </summary>
 		private System.ComponentModel.IContainer components;
-		ACCPub.VOU100 objVOU100;
-		ACCDAL.DataObject objDataObject;
-		ACCDAL.GetData objGetData;
-		ACCDAL.SetParameter objSetParameter;
+		ACCPub.VOU.VOU100 objVOU100;
+		ACCDAL.ProcessDAL.DataObject objDataObject;
+		ACCDAL.ProcessDAL.GetData objGetData;
+		ACCDAL.ProcessDAL.AccParameter objSetParameter;
 		/// <summary>
 		/// This field starts out null and is only set once data has been loaded. Code that reads it
 		/// before a query has run must allow for null.
 		/// </summary>
 		DataSet dsData;
 		
-		VOU130a objVOU130a;
+		ACCDAL.VOU.VOU130 objVOU130a;
 		
 	#region 程序说明
 		// Function List -----------------------
@@ -67,15 +67,6 @@ namespace ACCVOU
 
 		// Frm_Init            画面初始化
 	#endregion
-		private void frmVOU130_Load(object sender,System.EventArgs e)
-		{
-			// Frm_Init must run before the tab is switched, so the tab that opens gets its
-			// controls already filled and set up.
-			Frm_Init();
-			// The form always opens on "tab2", whatever tab the designer left active. The key must
-			// match a tab key defined in InitializeComponent, or the lookup fails.
-			ucTab.ActiveTab = ucTab.Tabs["tab2"];
-		}
 		
 		private System.Windows.Forms.Label _lblDAMT91;
 		/// <summary>

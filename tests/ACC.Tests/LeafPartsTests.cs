@@ -9,6 +9,9 @@ using com.jalroNex.IFComponents.IFFlowchartComponents_For_FX48;
 using com.jalroNex.IFComponents.IFRadioButton_For_FX48;
 using Xunit;
 
+// The tests share one static database location and WinForms state: run them one after another.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace ACC.Tests
 {
     /// <summary>The small controls and the setup action, through their own code.</summary>

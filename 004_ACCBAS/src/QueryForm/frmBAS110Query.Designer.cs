@@ -40,7 +40,6 @@ namespace ACCBAS.QueryForm
             // 
             this.butOK.Location = new System.Drawing.Point(267, 162);
             this.butOK.Size = new System.Drawing.Size(110, 30);
-            this.butOK.Click += new System.EventHandler(this.butOK_Click);
             // 
             // PictureBox1
             // 

@@ -42,7 +42,6 @@ namespace ACCBNK.QueryForm
             this.butOK.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.butOK.Location = new System.Drawing.Point(374, 203);
             this.butOK.Size = new System.Drawing.Size(110, 30);
-            this.butOK.Click += new System.EventHandler(this.butOK_Click);
             // 
             // PictureBox1
             // 

@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.SQLite;
 using ACCDAL.ProcessDAL;
 using System.Text;
 
@@ -8,15 +8,14 @@ namespace ACCDAL.BAS
 {
     /// <summary>
     /// Keeps the department breakdown of items 3352 and 3353 in AccItemDetail, alongside their
-    /// master rows in the standard-specific AccItem table. This class talks to SQL Server through
-    /// SqlClient, not SQLite.
+    /// master rows in the standard-specific AccItem table.
     /// </summary>
     public class AccIncome : DALBase
     {
 
         public override DataSet CreateDataSet()
         {
-            SqlConnection conn = new SqlConnection(ConnectionString);
+            SQLiteConnection conn = new SQLiteConnection(ConnectionString);
             StringBuilder stbSQL = new StringBuilder();
             DataSet ds = new DataSet();
 
@@ -25,7 +24,7 @@ namespace ACCDAL.BAS
             stbSQL.Append(" LEFT  OUTER JOIN Department ON AccItemDetail.DepNo = Department.DepNo ");
             stbSQL.Append(" WHERE ItemID ='3352'");
             stbSQL.Append(" ORDER BY ItemID,AccItemDetail.DepNo;");
-            SqlDataAdapter sda3352 = new SqlDataAdapter(stbSQL.ToString(), conn);
+            SQLiteDataAdapter sda3352 = new SQLiteDataAdapter(stbSQL.ToString(), conn);
             // Table names matter here. RunUpdateData(DataTable) takes the item ID from the name
             // after its first three characters, so "Acc3352" yields "3352".
             sda3352.Fill(ds, "Acc3352");
@@ -35,14 +34,14 @@ namespace ACCDAL.BAS
             stbSQL.Append(" LEFT  OUTER JOIN Department ON AccItemDetail.DepNo = Department.DepNo ");
             stbSQL.Append(" WHERE ItemID ='3353'");
             stbSQL.Append(" ORDER BY ItemID,AccItemDetail.DepNo;");
-            SqlDataAdapter sda3353 = new SqlDataAdapter(stbSQL.ToString(), conn);
+            SQLiteDataAdapter sda3353 = new SQLiteDataAdapter(stbSQL.ToString(), conn);
             sda3353.Fill(ds, "Acc3353");
 
             stbSQL.Remove(0, stbSQL.Length);
             // The standard is appended to the table name because a parameter cannot name a table.
             // AccItemDetail in this class carries no such suffix.
             stbSQL.Append("SELECT * FROM AccItem" + AccStandard + " WHERE ItemID= '3352' OR ItemID= '3353' ");
-            SqlDataAdapter sda = new SqlDataAdapter(stbSQL.ToString(), conn);
+            SQLiteDataAdapter sda = new SQLiteDataAdapter(stbSQL.ToString(), conn);
             sda.Fill(ds, "ACCBoth");
             sda.Dispose();
             return ds;
@@ -54,8 +53,8 @@ namespace ACCDAL.BAS
         /// </summary>
         public Boolean CheckData(DataRow row)
         {
-            SqlConnection conn = new SqlConnection(ConnectionString);
-            SqlCommand cmd = new SqlCommand("SELECT COUNT(*) FROM AccItemDetail WHERE ItemID= @ItemID ", conn);
+            SQLiteConnection conn = new SQLiteConnection(ConnectionString);
+            SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM AccItemDetail WHERE ItemID= @ItemID ", conn);
             cmd.Parameters.AddWithValue("@ItemID", row[0]);
             conn.Open();
             int result = Convert.ToInt32(cmd.ExecuteScalar());
@@ -91,14 +90,14 @@ namespace ACCDAL.BAS
 
             try
             {
-                using (SqlConnection myConnection = new SqlConnection(ConnectionString))
+                using (SQLiteConnection myConnection = new SQLiteConnection(ConnectionString))
                 {
-                    using (SqlCommand cmd = new SqlCommand())
+                    using (SQLiteCommand cmd = new SQLiteCommand())
                     {
                         cmd.Connection = myConnection;
                         myConnection.Open();
 
-                        using (SqlTransaction tran = myConnection.BeginTransaction())
+                        using (SQLiteTransaction tran = myConnection.BeginTransaction())
                         {
                             cmd.Transaction = tran;
                             try
@@ -187,11 +186,11 @@ namespace ACCDAL.BAS
         /// </summary>
         public int CheckItemData()
         {
-            SqlConnection myConnection = new SqlConnection(ConnectionString);
+            SQLiteConnection myConnection = new SQLiteConnection(ConnectionString);
             int result = 0;
             try
             {
-                SqlCommand myCommand = new SqlCommand("SELECT COUNT(*) FROM AccItem" + AccStandard + " WHERE ItemID= '3352'", myConnection);
+                SQLiteCommand myCommand = new SQLiteCommand("SELECT COUNT(*) FROM AccItem" + AccStandard + " WHERE ItemID= '3352'", myConnection);
                 myConnection.Open();
                 int intResult = Convert.ToInt32(myCommand.ExecuteScalar());
                 myConnection.Close();
@@ -200,7 +199,7 @@ namespace ACCDAL.BAS
                     result += 1;
                 }
 
-                SqlCommand myCommand2 = new SqlCommand("SELECT COUNT(*) FROM AccItem" + AccStandard + " WHERE ItemID= '3353'", myConnection);
+                SQLiteCommand myCommand2 = new SQLiteCommand("SELECT COUNT(*) FROM AccItem" + AccStandard + " WHERE ItemID= '3353'", myConnection);
                 myConnection.Open();
                 int intResult2 = Convert.ToInt32(myCommand2.ExecuteScalar());
                 myConnection.Close();

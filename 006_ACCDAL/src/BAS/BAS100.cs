@@ -5,7 +5,6 @@
  using System.Data;
  using System.Data.SQLite;
  using ACCDAL.ProcessDAL;
- using ACCDAL.SystemAdmin;
 
 namespace ACCDAL.BAS {
   /// <summary>

@@ -3,11 +3,9 @@ using System.Data;
 using System.Data.SQLite;
 using ACCDAL.ProcessDAL;
 using com.jalroNex.IFComponents.IFMessageBox;
-using ACCDAL.BAS.BAS271;
 using System.Text;
 using System.Collections.Generic;
 using System.Linq;
-using com.jalroNex.RH.Tools.DataAccess.SQLite;
 
 namespace ACCDAL.BAS
 {
@@ -2361,7 +2359,7 @@ namespace ACCDAL.BAS
                                 // The log note is found by its ending: '轉換' followed by the name
                                 // of the current standard (EAS for 1, IFRS for 2). For a note such
                                 // as GAAP轉換IFRS, the query returns GAAP.
-                                sb.Append("SELECT SUBSTRING(A.Note,1,CHARINDEX('轉換',A.Note)-1) FROM(SELECT Note FROM CloseAccountLog ");
+                                sb.Append("SELECT SUBSTRING(A.Note,1,INSTR(A.Note,'轉換')-1) FROM(SELECT Note FROM CloseAccountLog ");
                                 sb.Append("  WHERE Note LIKE '%轉換'||(SELECT case ParValue when 1 then 'EAS' when 2 then 'IFRS' END FROM SetParameter WHERE ParName='AccountingStandard'))A ");
                                 cmd.CommandText = sb.ToString();
                                 cmd.Parameters.Clear();

@@ -3,7 +3,6 @@ using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
 using System.Text;
-using ACCComponents.Controls;
 
 namespace ACCDAL.BAS
 {
@@ -147,7 +146,7 @@ namespace ACCDAL.BAS
             // that start with it count.
             if (strCriterial != "")
             {
-                objSB.Append("WHERE LEFT(CustomerID," + strCriterial.Length.ToString() + ")=@Criterial");
+                objSB.Append("WHERE SUBSTR(CustomerID,1," + strCriterial.Length.ToString() + ")=@Criterial");
             }
 
             try

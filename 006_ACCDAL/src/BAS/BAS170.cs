@@ -158,8 +158,8 @@ namespace ACCDAL.BAS
             if (strCriterial != "")
             {
                 // The prefix length goes into the SQL text while the prefix itself stays a
-                // parameter. Prefix "AB" gives LEFT(AccountID,2)=@Criterial.
-                sbSql.Append("WHERE LEFT(AccountID," + strCriterial.Length.ToString() +
+                // parameter. Prefix "AB" gives SUBSTR(AccountID,1,2)=@Criterial.
+                sbSql.Append("WHERE SUBSTR(AccountID,1," + strCriterial.Length.ToString() +
                                     ")=@Criterial");
             }
 
@@ -247,7 +247,7 @@ namespace ACCDAL.BAS
                             // 'I' adds and 'O' subtracts. Any other Type gives NULL, which SUM
                             // ignores.
                             sbSql.Append("SELECT SUM(CASE [Type] WHEN 'I' THEN Amount * 1 WHEN 'O' THEN Amount * -1 END) AS Amount ");
-                            sbSql.Append("FROM BankFund WHERE AccountID = @AccountID GROUP BY AccountID");
+                            sbSql.Append("FROM BankFund" + AccStandard + " WHERE AccountID = @AccountID GROUP BY AccountID");
                             command.CommandText = sbSql.ToString();
 
                             command.Parameters.AddWithValue("@AccountID", drTmp["AccountID"]);

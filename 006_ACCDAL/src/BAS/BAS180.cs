@@ -138,7 +138,7 @@ namespace ACCDAL.BAS
             strCriterial = strCriterial.Trim();
             if (strCriterial != "")
             {
-                sbSql.Append("WHERE LEFT(CurrID," + strCriterial.Length.ToString() +
+                sbSql.Append("WHERE SUBSTR(CurrID,1," + strCriterial.Length.ToString() +
                     ")=@Criterial");
             }
 

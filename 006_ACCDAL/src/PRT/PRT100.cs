@@ -17,7 +17,7 @@ namespace ACCDAL.PRT
     /// Journal report rows: one per voucher detail line, with voucher date, department, item name
     /// and a short type label.
     /// </summary>
-    public class PRT100 : DataObject
+    public class PRT100 : ProcessDAL.DataObject
     {
         private String mStrBegNo = "";
         private String mStrEndNo = "";
@@ -78,7 +78,7 @@ namespace ACCDAL.PRT
             {
                 if (!Parser.ParseStringToMinDateString(value, ref mstrBegDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }
@@ -89,7 +89,7 @@ namespace ACCDAL.PRT
             {
                 if (!Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }

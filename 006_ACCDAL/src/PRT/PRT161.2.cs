@@ -6,7 +6,7 @@ namespace ACCDAL.PRT
     /// <summary>
     /// 損益表
     /// </summary>
-    public class PRT161 : DataObject
+    public partial class PRT161 : DataObject
     {
         /// <summary>
         /// Start and end numbers, two year and month pairs and closing settings for this report,

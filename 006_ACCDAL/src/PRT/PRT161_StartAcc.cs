@@ -109,43 +109,44 @@ namespace ACCDAL.PRT
                                 cmd.Parameters.AddWithValue("@StartYM", straccStart + "/00");
                                 cmd.Parameters.AddWithValue("@Acc3352", stracc3352);
                                 cmd.Parameters.AddWithValue("@Acc3353", stracc3353);
+                                cmd.Parameters.AddWithValue("@Std", AccStandardNum.ToString());
 
                                 strSql.Append("SELECT substring(A.ItemID,1,1) as First,FirstClassChineseName," );
                                 strSql.Append("substring(A.ItemID,1,2) as Second,SecondClassChineseName,");
                                 strSql.Append("A.Itemid,ItemChineseName,SUM(Balance) as CurAMT ");
                                 strSql.Append("FROM  ");
-                                strSql.Append("(SELECT substring(AccYM,1,4)+'/'+substring(AccYM,5,2)+'/01' as VouDate, '' as VouID, DepNo, ");
+                                strSql.Append("(SELECT substring(AccYM,1,4)||'/'||substring(AccYM,5,2)||'/01' as VouDate, '' as VouID, DepNo, ");
                                 strSql.Append("ItemID,DebitAMT as DAMT,CreditAMT as CAMT,Balance,'' as Notes,0 as SEQ ");
                                 strSql.Append("FROM AccBalance ");
                                 // Only AccBalance rows whose month part is 00 enter. All later
                                 // movement comes from the voucher branches below.
-                                strSql.Append("WHERE  substring(AccYM,5,2)  = '00' ");
+                                strSql.Append("WHERE  substring(AccYM,5,2)  = '00' AND AccountingStandard = @Std ");
                                 // UNION drops rows that are identical in every selected column, so
                                 // two equal opening rows for the same account and department count
                                 // once.
                                 strSql.Append("union ");
-                                strSql.Append("SELECT VoucherDate as VouDate,AccVoucherDetail.VoucherID as VouID,DepNo, ");
+                                strSql.Append("SELECT VoucherDate as VouDate,AccVoucherDetail" + AccStandard + ".VoucherID as VouID,DepNo, ");
                                 strSql.Append("ItemID,DAmount as DAMT,CAmount as CAMT, ");
                                 // Assets (class 1) keep debit minus credit and other classes keep
                                 // credit minus debit, so each side's normal balance sums as a
                                 // positive figure.
                                 strSql.Append("(CASE SUBSTRING(ItemID,1,1) WHEN '1' THEN DAmount-CAmount ELSE CAmount-DAmount END) AS Balance, ");
-                                strSql.Append("AccVoucherDetail.Notes,SEQ ");
-                                strSql.Append("FROM AccVoucherDetail ");
-                                strSql.Append("INNER JOIN AccVoucher ON AccVoucher.VoucherID = AccVoucherDetail.VoucherID ");
+                                strSql.Append("AccVoucherDetail" + AccStandard + ".Notes,SEQ ");
+                                strSql.Append("FROM AccVoucherDetail" + AccStandard + " ");
+                                strSql.Append("INNER JOIN AccVoucher" + AccStandard + " ON AccVoucher" + AccStandard + ".VoucherID = AccVoucherDetail" + AccStandard + ".VoucherID ");
                                 strSql.Append("union ");
                                 // For voucher types 1 and 2, each detail line gets a mirror line
                                 // on the account held in acc1111, with debit and credit swapped.
-                                strSql.Append("SELECT  VoucherDate as VouDate,AccVoucherDetail.VoucherID as VouID,DepNo, ");
+                                strSql.Append("SELECT  VoucherDate as VouDate,AccVoucherDetail" + AccStandard + ".VoucherID as VouID,DepNo, ");
                                 strSql.Append("(SELECT RTRIM(ParValue) FROM SetParameter ");
                                 strSql.Append("WHERE ParName ='acc1111') as ItemID,CAmount as DAMT,DAmount as CAMT,CAmount-DAmount as Balance, ");
-                                strSql.Append("AccVoucherDetail.Notes,SEQ ");
-                                strSql.Append("FROM AccVoucherDetail ");
-                                strSql.Append("INNER JOIN AccVoucher ON AccVoucher.VoucherID = AccVoucherDetail.VoucherID ");
+                                strSql.Append("AccVoucherDetail" + AccStandard + ".Notes,SEQ ");
+                                strSql.Append("FROM AccVoucherDetail" + AccStandard + " ");
+                                strSql.Append("INNER JOIN AccVoucher" + AccStandard + " ON AccVoucher" + AccStandard + ".VoucherID = AccVoucherDetail" + AccStandard + ".VoucherID ");
                                 strSql.Append("WHERE VoucherType Between '1' and '2')as A ");
-                                strSql.Append("LEFT  OUTER JOIN AccFirstClass ON substring(A.ItemID,1,1) = AccFirstClass.FirstClassID ");
-                                strSql.Append("LEFT  OUTER JOIN AccSecondClass ON substring(A.ItemID,1,2) = AccSecondClass.SecondClassID ");
-                                strSql.Append("LEFT  OUTER JOIN AccItem ON A.ItemID = AccItem.ItemID ");
+                                strSql.Append("LEFT  OUTER JOIN AccFirstClass" + AccStandard + " ON substring(A.ItemID,1,1) = AccFirstClass" + AccStandard + ".FirstClassID ");
+                                strSql.Append("LEFT  OUTER JOIN AccSecondClass" + AccStandard + " ON substring(A.ItemID,1,2) = AccSecondClass" + AccStandard + ".SecondClassID ");
+                                strSql.Append("LEFT  OUTER JOIN AccItem" + AccStandard + " ON A.ItemID = AccItem" + AccStandard + ".ItemID ");
                                 // Assets must match the start year and month 00 exactly, so only
                                 // rows dated in that opening period count.
                                 strSql.Append("WHERE SUBSTRING(A.ItemID,1,1) ='1' ");
@@ -173,28 +174,28 @@ namespace ACCDAL.PRT
                                 strSql.Append("substring(A.ItemID,1,2) as Second,SecondClassChineseName,");
                                 strSql.Append("A.Itemid,ItemChineseName,SUM(Balance) as CurAMT ");
                                 strSql.Append("FROM  ");
-                                strSql.Append("(SELECT substring(AccYM,1,4)+'/'+substring(AccYM,5,2)+'/01' as VouDate, '' as VouID, DepNo, ");
+                                strSql.Append("(SELECT substring(AccYM,1,4)||'/'||substring(AccYM,5,2)||'/01' as VouDate, '' as VouID, DepNo, ");
                                 strSql.Append("ItemID,DebitAMT as DAMT,CreditAMT as CAMT,Balance,'' as Notes,0 as SEQ ");
                                 strSql.Append("FROM AccBalance ");
-                                strSql.Append("WHERE  substring(AccYM,5,2)  = '00' ");
+                                strSql.Append("WHERE  substring(AccYM,5,2)  = '00' AND AccountingStandard = @Std ");
                                 strSql.Append("union ");
-                                strSql.Append("SELECT VoucherDate as VouDate,AccVoucherDetail.VoucherID as VouID,DepNo, ");
+                                strSql.Append("SELECT VoucherDate as VouDate,AccVoucherDetail" + AccStandard + ".VoucherID as VouID,DepNo, ");
                                 strSql.Append("ItemID,DAmount as DAMT,CAmount as CAMT, ");
                                 strSql.Append("(CASE SUBSTRING(ItemID,1,1) WHEN '1' THEN DAmount-CAmount ELSE CAmount-DAmount END) AS Balance, ");
-                                strSql.Append("AccVoucherDetail.Notes,SEQ ");
-                                strSql.Append("FROM AccVoucherDetail ");
-                                strSql.Append("INNER JOIN AccVoucher ON AccVoucher.VoucherID = AccVoucherDetail.VoucherID ");
+                                strSql.Append("AccVoucherDetail" + AccStandard + ".Notes,SEQ ");
+                                strSql.Append("FROM AccVoucherDetail" + AccStandard + " ");
+                                strSql.Append("INNER JOIN AccVoucher" + AccStandard + " ON AccVoucher" + AccStandard + ".VoucherID = AccVoucherDetail" + AccStandard + ".VoucherID ");
                                 strSql.Append("union ");
-                                strSql.Append("SELECT VoucherDate as VouDate,AccVoucherDetail.VoucherID as VouID,DepNo, ");
+                                strSql.Append("SELECT VoucherDate as VouDate,AccVoucherDetail" + AccStandard + ".VoucherID as VouID,DepNo, ");
                                 strSql.Append("(SELECT RTRIM(ParValue) FROM SetParameter ");
                                 strSql.Append("WHERE ParName ='acc1111') as ItemID,CAmount as DAMT,DAmount as CAMT,CAmount-DAmount as Balance, ");
-                                strSql.Append("AccVoucherDetail.Notes,SEQ ");
-                                strSql.Append("FROM AccVoucherDetail ");
-                                strSql.Append("INNER JOIN AccVoucher ON AccVoucher.VoucherID = AccVoucherDetail.VoucherID ");
+                                strSql.Append("AccVoucherDetail" + AccStandard + ".Notes,SEQ ");
+                                strSql.Append("FROM AccVoucherDetail" + AccStandard + " ");
+                                strSql.Append("INNER JOIN AccVoucher" + AccStandard + " ON AccVoucher" + AccStandard + ".VoucherID = AccVoucherDetail" + AccStandard + ".VoucherID ");
                                 strSql.Append("WHERE VoucherType Between '1' and '2')as A ");
-                                strSql.Append("LEFT  OUTER JOIN AccFirstClass ON substring(A.ItemID,1,1) = AccFirstClass.FirstClassID ");
-                                strSql.Append("LEFT  OUTER JOIN AccSecondClass ON substring(A.ItemID,1,2) = AccSecondClass.SecondClassID ");
-                                strSql.Append("LEFT  OUTER JOIN AccItem ON A.ItemID = AccItem.ItemID ");
+                                strSql.Append("LEFT  OUTER JOIN AccFirstClass" + AccStandard + " ON substring(A.ItemID,1,1) = AccFirstClass" + AccStandard + ".FirstClassID ");
+                                strSql.Append("LEFT  OUTER JOIN AccSecondClass" + AccStandard + " ON substring(A.ItemID,1,2) = AccSecondClass" + AccStandard + ".SecondClassID ");
+                                strSql.Append("LEFT  OUTER JOIN AccItem" + AccStandard + " ON A.ItemID = AccItem" + AccStandard + ".ItemID ");
                                 // Liabilities and equity take every row from the start period on,
                                 // which means the opening balance plus all later vouchers.
                                 strSql.Append("WHERE SUBSTRING(A.ItemID,1,1) between '2' and '3' ");

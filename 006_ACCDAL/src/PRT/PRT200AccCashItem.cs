@@ -17,7 +17,7 @@ namespace ACCDAL.PRT
 		/// <summary>
 		/// 建立查詢結果DATASET
 		/// <returns>Dataset</returns>
-		public override DataSet CreateDataSet()
+		public DataSet CreateDataSet()
 		{
 			DataSet result = new DataSet();
             SQLiteConnection SQLconnection = new SQLiteConnection(ConnectionString);

@@ -1,7 +1,7 @@
 namespace ACCDAL.PRT
 {
     using ACCBLL;
-    using com.jalroNex.IFComponents;
+    using IFMessageBox = com.jalroNex.IFComponents.IFMessageBox;
     using System;
     using System.Data;
     using System.Data.SQLite;
@@ -26,15 +26,14 @@ namespace ACCDAL.PRT
         private string[] strCheck;
 
         /// <summary>
-        /// The parser writes straight into the field through the out argument, so the old value is
-        /// replaced even when parsing fails. On failure a modal warning is shown and the setter
-        /// returns normally without throwing.
+        /// The parser writes the parsed date into the field; when parsing fails the old value stays.
+        /// On failure a modal warning is shown and the setter returns normally without throwing.
         /// </summary>
         public string BegDate
         {
             set
             {
-                if (!Parser.ParseStringToMinDateString(value, out this.mstrBegDate))
+                if (!Parser.ParseStringToMinDateString(value, ref this.mstrBegDate))
                 {
                     IFMessageBox.IFMessage.Show(@"於轉換起始日期失敗:" + Parser.LastErrorMessage, @"訊息", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Warning);
                 }
@@ -73,14 +72,13 @@ namespace ACCDAL.PRT
         }
 
         /// <summary>
-        /// Works the same as BegDate: the field takes whatever the parser wrote, and a failure only
-        /// shows a warning.
+        /// Works the same as BegDate: a failure keeps the old value and only shows a warning.
         /// </summary>
         public string EndDate
         {
             set
             {
-                if (!Parser.ParseStringToMaxDateString(value, out this.mstrEndDate))
+                if (!Parser.ParseStringToMaxDateString(value, ref this.mstrEndDate))
                 {
                     IFMessageBox.IFMessage.Show(@"於轉換結束日期失敗:" + Parser.LastErrorMessage, @"訊息", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Warning);
                 }

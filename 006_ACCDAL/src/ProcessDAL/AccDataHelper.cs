@@ -165,5 +165,109 @@ namespace ACCDAL.ProcessDAL
             }
         }
 
+        /// <summary>
+        /// Takes a bank slip's amount back out of its account's EndBalance when the slip is
+        /// deleted or voided (BNK100): a deposit (I/R) is subtracted, a withdrawal added back.
+        /// Runs on the caller's command, connection and transaction.
+        /// </summary>
+        public void BankAccountBal(SQLiteCommand cmd, DataRow di)
+        {
+            StringBuilder sb = new StringBuilder();
+
+            try
+            {
+                if (di["AccountID"].ToString() != "")
+                {
+                    cmd.Parameters.Clear();
+                    sb.Append("UPDATE BankAccount");
+                    if (di["Type"].ToString() == "I" || di["Type"].ToString() == "R")
+                        sb.Append(" SET EndBalance = EndBalance - @Amount");
+                    else
+                        sb.Append(" SET EndBalance = EndBalance + @Amount");
+                    sb.Append(" WHERE AccountID = @AccountID");
+
+                    cmd.CommandText = sb.ToString();
+                    cmd.Parameters.AddWithValue("@AccountID", di["AccountID"].ToString());
+                    cmd.Parameters.AddWithValue("@Amount", Convert.ToDecimal(di["Amount"]));
+                    cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                }
+            }
+            catch (Exception ex)
+            {
+                throw (ex);
+            }
+        }
+
+        /// <summary>
+        /// Before a bank slip is rewritten (BNK100.RunUpdateData): the stored amount is taken out
+        /// of the stored account, then the row's amount is put into the row's account. The slip is
+        /// read from BankFund + the row's Standard. Runs on the caller's command and transaction.
+        /// </summary>
+        public void BankFund_Update(SQLiteCommand cmd, DataRow di)
+        {
+            StringBuilder objStrBuilder = new StringBuilder();
+            try
+            {
+                bool blnDeposit = di["Type"].ToString() == "I" || di["Type"].ToString() == "R";
+                string strOldAccountID = "";
+                decimal decOldAmount = 0;
+
+                cmd.Parameters.Clear();
+                cmd.CommandText = "SELECT AccountID, Amount FROM BankFund" + di["Standard"].ToString() + " WHERE Type=@Type AND FundID=@FundID";
+                cmd.Parameters.AddWithValue("@Type", di["Type"].ToString());
+                cmd.Parameters.AddWithValue("@FundID", di["FundID"].ToString());
+                using (SQLiteDataReader objDataReader = cmd.ExecuteReader())
+                {
+                    if (objDataReader.Read())
+                    {
+                        strOldAccountID = objDataReader[0].ToString();
+                        decOldAmount = Convert.ToDecimal(objDataReader[1]);
+                    }
+                }
+                cmd.Parameters.Clear();
+
+                #region Old Balance
+
+                if (strOldAccountID != "")
+                {
+                    objStrBuilder.Remove(0, objStrBuilder.Length);
+                    objStrBuilder.Append("UPDATE BankAccount");
+                    objStrBuilder.Append(blnDeposit ? " SET EndBalance = EndBalance - @OldAmount" : " SET EndBalance = EndBalance + @OldAmount");
+                    objStrBuilder.Append(" WHERE AccountID = @OldAccountID");
+
+                    cmd.CommandText = objStrBuilder.ToString();
+                    cmd.Parameters.AddWithValue("@OldAccountID", strOldAccountID);
+                    cmd.Parameters.AddWithValue("@OldAmount", decOldAmount);
+                    cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                }
+
+                #endregion Old Balance
+
+                #region New Balance
+
+                if (di["AccountID"].ToString() != "")
+                {
+                    objStrBuilder.Remove(0, objStrBuilder.Length);
+                    objStrBuilder.Append("UPDATE BankAccount");
+                    objStrBuilder.Append(blnDeposit ? " SET EndBalance = EndBalance + @NewAmount" : " SET EndBalance = EndBalance - @NewAmount");
+                    objStrBuilder.Append(" WHERE AccountID = @NewAccountID");
+
+                    cmd.CommandText = objStrBuilder.ToString();
+                    cmd.Parameters.AddWithValue("@NewAccountID", di["AccountID"].ToString());
+                    cmd.Parameters.AddWithValue("@NewAmount", Convert.ToDecimal(di["Amount"]));
+                    cmd.ExecuteNonQuery();
+                    cmd.Parameters.Clear();
+                }
+
+                #endregion New Balance
+            }
+            catch (Exception ex)
+            {
+                throw (ex);
+            }
+        }
+
     }
 }

@@ -1250,9 +1250,9 @@ namespace ACCDAL.ProcessDAL
                         SetSQLitePRAGMA(comm);
                         StringBuilder strSql = new StringBuilder();
                         strSql.Remove(0, strSql.Length);
-                        // An UPDATE only. If no BackupDate row exists, nothing is written and no
+                        // An UPDATE only. If no BackUpDate row exists, nothing is written and no
                         // error is raised.
-                        strSql.Append("update setparameter set parValue = @ParValue where parName = 'BackupDate'");
+                        strSql.Append("update setparameter set parValue = @ParValue where parName = 'BackUpDate'");
                         comm.CommandText = strSql.ToString();
                         comm.Parameters.AddWithValue("@ParValue", MyDate);
                         comm.ExecuteNonQuery();

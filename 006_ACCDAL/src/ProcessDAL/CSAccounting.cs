@@ -2,15 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
-using IFRS;
 using com.jalroNex.IFComponents.IFMessageBox;
-using com.jalroNex.IFComponents.IFMessageBox.Logic;
 using System.Text;
 using System.Linq;
 using System.Windows.Forms;
 using System.Globalization;
 using ACCBLL;
-using DorneVexBusinessLogic;
 
 namespace ACCDAL.ProcessDAL
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using IDAL;
-using ACCComponents;
 using System.Windows.Forms;
 
 using System.Data.SQLite;

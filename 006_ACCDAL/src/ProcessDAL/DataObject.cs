@@ -1,7 +1,6 @@
 using System;
 using System.Text;
 using System.IO;
-using ACCComponents;
 using System.Windows.Forms;
 using DorneVex.ACC.Components;
 
@@ -36,7 +35,7 @@ namespace ACCDAL.ProcessDAL
 
         private string _ConnectionString;
 
-        private string _SQLitefilePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + @"\i-Freelancer.net\DorneVex ACC 4.0 EDU\QA4ED\" + @"jalroNexAcc4".Replace(@"\\", @"\");
+        private string _SQLitefilePath = Path.Combine(SQLConfigPath, "QA4ED", "jalroNexAcc4");
 
         //公用區序號設定
         public static string strProductVersion;
@@ -199,8 +198,9 @@ namespace ACCDAL.ProcessDAL
             _strDatabasePath = databasePath;
         }
         
-        public static string SQLConfigPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments)
-                                + @"\i-Freelancer.net\DorneVex ACC 4.0 EDU";
+        // Mono has no Public Documents folder (""): there the user's local data folder holds the files.
+        public static string SQLConfigPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) is var d && d != "" ? d
+                                : Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "jalroNex.net", "DorneVex ACC 4.0 EDU");
 
 
         public string ProgramVersion

@@ -20,7 +20,7 @@ namespace ACCDAL.ProcessDAL
         /// <summary>
         /// 取得資料庫位置
         /// </summary>
-        private string _dataBasePath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + @"\jalroNex.net\DorneVex ACC 4.0 EDU\QA4ED" + @"\".Replace(@"\\", @"\");
+        private string _dataBasePath = System.IO.Path.Combine(DataObject.SQLConfigPath, "QA4ED");
         public string DataBasePath
         {
             get { return _dataBasePath; }
@@ -28,7 +28,7 @@ namespace ACCDAL.ProcessDAL
         /// <summary>
         /// 取得資料庫連線字串
         /// </summary> 
-        private string _ConnectionString = @"Data Source=" + Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + @"\jalroNex.net\DorneVex ACC 4.0 EDU\QA4ED\" + "jalroNexAcc4".Replace(@"\\", @"\") + ";Version=3;";
+        private string _ConnectionString = @"Data Source=" + System.IO.Path.Combine(DataObject.SQLConfigPath, "QA4ED", "jalroNexAcc4.HDB") + ";Version=3;";
         public string ConnectionString
         {
             get { return _ConnectionString; }

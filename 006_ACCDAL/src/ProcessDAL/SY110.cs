@@ -376,7 +376,7 @@ namespace ACCDAL.ProcessDAL
                     SQLiteConnection DBConnection = new SQLiteConnection(ConnectionString);
                     StringBuilder strSQL = new StringBuilder();
                     DataSet objDataSet = new DataSet();
-                    strSQL.Append("Select SysUser from BankFund where @UserID = SysUser ");
+                    strSQL.Append("Select SysUser from BankFund" + AccStandard + " where @UserID = SysUser ");
                     SQLiteDataAdapter sdaAccVoucher = new SQLiteDataAdapter(strSQL.ToString(), DBConnection);
                     sdaAccVoucher.SelectCommand.Parameters.AddWithValue("@UserID", drParameter["UserID"]);
                     sdaAccVoucher.Fill(objDataSet, "BankFund");

@@ -140,7 +140,7 @@ namespace ACCDAL.ProcessDAL
         /// </summary>
         public string ServerIP()
         {
-            return RHTools.XmlControl.ReadConnectionString(DataObject.SQLConfigPath + "\\" + "SQLConnection.Config", "ServerIP");
+            return RHTools.XmlControl.ReadConnectionString(System.IO.Path.Combine(DataObject.SQLConfigPath, "SQLConnection.config"), "ServerIP");
         }
 
         /// <summary>

@@ -448,7 +448,7 @@ namespace ACCDAL.ProcessDAL
                     // an empty AccountID.
                     if (Value2 != "")
                     {
-                        objSql.Append(" AND AccountID = @AccountID ");
+                        objSql.Append(" AND AccBilling.AccountID = @AccountID ");
                         objSql.Append(" AND Status ='2'");
                     }
                     else
@@ -470,7 +470,7 @@ namespace ACCDAL.ProcessDAL
                     // Payables always filter by account, so an empty Value2 matches only notes
                     // with an empty AccountID.
                     objSql.Append(" WHERE Type ='P' ");
-                    objSql.Append(" AND AccountID = @AccountID ");
+                    objSql.Append(" AND AccBilling.AccountID = @AccountID ");
                     objSql.Append(" AND Status ='1'");
 
                 }

@@ -1,9 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SQLite;
-using System.Data.SqlClient;
 using System.Text;
-using ZalneVo;
 
 using com.jalroNex.IFComponents.IFMessageBox; //自訂訊息框
 using System.Windows.Forms;
@@ -63,12 +61,12 @@ namespace ACCDAL.ProcessDAL
 
             try
             {
-                SqlConnection cnn = new SqlConnection(this.ConnectionString);
+                SQLiteConnection cnn = new SQLiteConnection(this.ConnectionString);
                 StringBuilder sb = new StringBuilder();
                 sb.Remove(0, sb.Length);
                 cnn.Open();
                 sb.Append("SELECT isQuit FROM AccUsers WHERE UserID = @UserNo AND PasswordCode = @Password");
-                SqlCommand cmd = new SqlCommand(sb.ToString(), cnn);
+                SQLiteCommand cmd = new SQLiteCommand(sb.ToString(), cnn);
                 cmd.Parameters.AddWithValue("@UserNo", UserNo);
                 cmd.Parameters.AddWithValue("@Password", Password);
                 // When no row matches, ExecuteScalar returns null and this cast throws. The

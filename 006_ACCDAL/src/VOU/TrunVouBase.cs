@@ -1,4 +1,4 @@
-using System.Data.SqlClient;
+using System.Data.SQLite;
 using System.Data;
 using System;
 using System.Text;
@@ -31,6 +31,14 @@ namespace ACCDAL.VOU
             Conn = conn;
         }
 
+        /// <summary>
+        /// 顯示提示訊息
+        /// </summary>
+        protected void InfoMessage(string message)
+        {
+            IFMessage.Show(message, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
+        }
+
 
         /// <summary>
         /// 查詢已轉入之外系統單據
@@ -42,9 +50,9 @@ namespace ACCDAL.VOU
             // Reads the TrunVou log through ConnectionString, the same database RunAddData writes
             // it to, not the asset-side TrunVouConnectionString.
             DataSet trunVouDatas = new DataSet();
-            SqlConnection sqlConn = new SqlConnection(ConnectionString);
-            SqlCommand comm;
-            SqlDataAdapter da = new SqlDataAdapter();
+            SQLiteConnection sqlConn = new SQLiteConnection(ConnectionString);
+            SQLiteCommand comm;
+            SQLiteDataAdapter da = new SQLiteDataAdapter();
             StringBuilder sqlTxt = new StringBuilder();
             string tableName = "";
 
@@ -58,7 +66,7 @@ namespace ACCDAL.VOU
                 sqlTxt.Append("WHERE Host=@Host AND InstanceName=@InstanceName AND DBName=@DBName ");
                 sqlTxt.Append("AND ProductType=@ProductType AND TrunType=@TrunType ");
 
-                comm = new SqlCommand(sqlTxt.ToString(), sqlConn);
+                comm = new SQLiteCommand(sqlTxt.ToString(), sqlConn);
                 comm.Parameters.Clear();
                 comm.Parameters.AddWithValue("@Host", Conn.Host);
                 comm.Parameters.AddWithValue("@InstanceName", Conn.InstanceName);

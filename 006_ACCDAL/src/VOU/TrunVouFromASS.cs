@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SQLite;
 using ACCDAL.ProcessDAL;
 using System.Windows.Forms;
 using ACCBLL;
@@ -506,14 +507,14 @@ namespace ACCDAL.VOU
             StringBuilder SQLTxt = new StringBuilder();
             try
             {
-                using (SqlConnection cn = new SqlConnection(ConnectionString))
+                using (SQLiteConnection cn = new SQLiteConnection(ConnectionString))
                 {
-                    using (SqlCommand cm = new SqlCommand())
+                    using (SQLiteCommand cm = new SQLiteCommand())
                     {
                         cm.Connection = cn;
                         cn.Open();
 
-                        using (SqlTransaction tran = cn.BeginTransaction())
+                        using (SQLiteTransaction tran = cn.BeginTransaction())
                         {
                             cm.Transaction = tran;
                             try

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SQLite;
 using System.Text;
 using System.Linq;
 using ACCBLL;
 using ACCDAL.ProcessDAL;
 using com.jalroNex.IFComponents.IFMessageBox;
-using DorneVex.RHtools;
 
 namespace ACCDAL.VOU
 {
@@ -34,9 +34,8 @@ namespace ACCDAL.VOU
             set
             {
                 // On a parse failure only a warning is shown and nothing is thrown; mstrBegDate
-                // keeps whatever the parser wrote to its out argument. CreateDataSet passes that
-                // text to DateTime.Parse, which throws if it is not a date.
-                if (!Parser.ParseStringToMinDateString(value, out mstrBegDate))
+                // keeps its previous value.
+                if (!Parser.ParseStringToMinDateString(value, ref mstrBegDate))
                 {
                     IFMessage.Show("於轉換起始日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK,
                         IFMessageBoxIcon.Warning);
@@ -51,9 +50,8 @@ namespace ACCDAL.VOU
         {
             set
             {
-                // Same as BegDate: a failure only warns, and a bad mstrEndDate surfaces later from
-                // DateTime.Parse in CreateDataSet.
-                if (!Parser.ParseStringToMinDateString(value, out mstrEndDate))
+                // Same as BegDate: a failure only warns and keeps the previous value.
+                if (!Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
                     IFMessage.Show("於轉換截止日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK,
                         IFMessageBoxIcon.Warning);
@@ -521,16 +519,16 @@ namespace ACCDAL.VOU
             StringBuilder strSQL = new StringBuilder();
             try
             {
-                using (SqlConnection conn = new SqlConnection(ConnectionString))
+                using (SQLiteConnection conn = new SQLiteConnection(ConnectionString))
                 {
-                    using (SqlCommand cmd = new SqlCommand())
+                    using (SQLiteCommand cmd = new SQLiteCommand())
                     {
                         cmd.Connection = conn;
                         conn.Open();
                         // The header, the lines and the TrunVou links share one transaction. Any
                         // failed insert rolls all of them back, so a document is never linked to a
                         // voucher that was not saved.
-                        using (SqlTransaction tran = conn.BeginTransaction())
+                        using (SQLiteTransaction tran = conn.BeginTransaction())
                         {
                             cmd.Transaction = tran;
                             try

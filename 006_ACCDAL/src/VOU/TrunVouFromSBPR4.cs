@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using System.Data;
 using System.Data.SqlClient;
+using System.Data.SQLite;
 using System.Windows.Forms;
 using com.jalroNex.IFComponents.IFMessageBox;
 using ACCBLL;
@@ -330,13 +331,13 @@ namespace ACCDAL.VOU
             StringBuilder objInsert = new StringBuilder();
             try
             {
-                using (SqlConnection objConn = new SqlConnection(this.ConnectionString))
+                using (SQLiteConnection objConn = new SQLiteConnection(this.ConnectionString))
                 {
-                    using (SqlCommand objComm = new SqlCommand())
+                    using (SQLiteCommand objComm = new SQLiteCommand())
                     {
                         objComm.Connection = objConn;
                         objConn.Open();
-                        using (SqlTransaction objTran = objConn.BeginTransaction())
+                        using (SQLiteTransaction objTran = objConn.BeginTransaction())
                         {
                             objComm.Transaction = objTran;
                             try

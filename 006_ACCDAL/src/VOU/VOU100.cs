@@ -1,11 +1,10 @@
 using System;
 using System.Data;
-using System.Data.SqlClient;
+using System.Data.SQLite;
 using ACCBLL;
 using ACCDAL.ProcessDAL;
 using System.Windows.Forms;
 using System.Text;
-using ACCComponents;
 using com.jalroNex.IFComponents;
 using com.jalroNex.IFComponents.IFMessageBox;
 
@@ -33,8 +32,8 @@ namespace ACCDAL.VOU
         /// </summary>
         private String mStrType = "";
 
-        private SqlDataAdapter sdaMaster;
-        private SqlDataAdapter sdaDetail;
+        private SQLiteDataAdapter sdaMaster;
+        private SQLiteDataAdapter sdaDetail;
         Utility objUti = new Utility();
 
         /// <summary>
@@ -81,7 +80,7 @@ namespace ACCDAL.VOU
             {
                 if (!Parser.ParseStringToMinDateString(value, ref mstrBegDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }
@@ -92,7 +91,7 @@ namespace ACCDAL.VOU
             {
                 if (!Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }
@@ -109,7 +108,7 @@ namespace ACCDAL.VOU
 
         /// <summary>
         /// Fills master vouchers and their detail lines for printing, linked by VoucherID. There is
-        /// no Status or IsVoid filter here, and the queries go through SqlClient.
+        /// no Status or IsVoid filter here.
         /// </summary>
         public override DataSet CreateDataSet()
         {
@@ -139,13 +138,12 @@ namespace ACCDAL.VOU
 
 
             //使用Datapter的填充設定
-            SqlDataAdapter objData = new SqlDataAdapter(strSql.ToString(), ConnectionString);
-            // The declared sizes cap what is sent: an ID longer than 13 characters is cut to 13.
-            objData.SelectCommand.Parameters.Add("@BegID", SqlDbType.VarChar, 13).Value = this.mStrBegID;
-            objData.SelectCommand.Parameters.Add("@EndID", SqlDbType.VarChar, 13).Value = this.mStrEndID;
-            objData.SelectCommand.Parameters.Add("@BegDate", SqlDbType.DateTime, 8).Value = DateTime.Parse(this.mstrBegDate);
-            objData.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime, 8).Value = DateTime.Parse(this.mstrEndDate);
-            objData.SelectCommand.Parameters.Add("@Type", SqlDbType.VarChar, 1).Value = this.mStrType;
+            SQLiteDataAdapter objData = new SQLiteDataAdapter(strSql.ToString(), ConnectionString);
+            objData.SelectCommand.Parameters.Add("@BegID", DbType.String, 13).Value = this.mStrBegID;
+            objData.SelectCommand.Parameters.Add("@EndID", DbType.String, 13).Value = this.mStrEndID;
+            objData.SelectCommand.Parameters.Add("@BegDate", DbType.DateTime, 8).Value = DateTime.Parse(this.mstrBegDate);
+            objData.SelectCommand.Parameters.Add("@EndDate", DbType.DateTime, 8).Value = DateTime.Parse(this.mstrEndDate);
+            objData.SelectCommand.Parameters.Add("@Type", DbType.String, 1).Value = this.mStrType;
             // This table name must match MasterTableName, which is used to look the table up
             // below.
             objData.Fill(ds, "VOU100Master");
@@ -166,12 +164,12 @@ namespace ACCDAL.VOU
             }
             strSql.Append(" ORDER BY AccVoucherDetail" + base.AccStandard + ".VoucherID,AccVoucherDetail" + base.AccStandard + ".SEQ;");
 
-            SqlDataAdapter objDat = new SqlDataAdapter(strSql.ToString(), ConnectionString);
-            objDat.SelectCommand.Parameters.Add("@BegID", SqlDbType.VarChar, 13).Value = this.mStrBegID;
-            objDat.SelectCommand.Parameters.Add("@EndID", SqlDbType.VarChar, 13).Value = this.mStrEndID;
-            objDat.SelectCommand.Parameters.Add("@BegDate", SqlDbType.DateTime, 8).Value = DateTime.Parse(this.mstrBegDate);
-            objDat.SelectCommand.Parameters.Add("@EndDate", SqlDbType.DateTime, 8).Value = DateTime.Parse(this.mstrEndDate);
-            objDat.SelectCommand.Parameters.Add("@Type", SqlDbType.VarChar, 1).Value = this.mStrType;
+            SQLiteDataAdapter objDat = new SQLiteDataAdapter(strSql.ToString(), ConnectionString);
+            objDat.SelectCommand.Parameters.Add("@BegID", DbType.String, 13).Value = this.mStrBegID;
+            objDat.SelectCommand.Parameters.Add("@EndID", DbType.String, 13).Value = this.mStrEndID;
+            objDat.SelectCommand.Parameters.Add("@BegDate", DbType.DateTime, 8).Value = DateTime.Parse(this.mstrBegDate);
+            objDat.SelectCommand.Parameters.Add("@EndDate", DbType.DateTime, 8).Value = DateTime.Parse(this.mstrEndDate);
+            objDat.SelectCommand.Parameters.Add("@Type", DbType.String, 1).Value = this.mStrType;
             // This table name must match DetailTableName, which is used to look the table up
             // below.
             objDat.Fill(ds, "VOU100Detail");

@@ -5,7 +5,6 @@ using ACCBLL;
 using ACCDAL.ProcessDAL;
 using System.Windows.Forms;
 using System.Text;
-using ACCComponents;
 using com.jalroNex.IFComponents;
 using com.jalroNex.IFComponents.IFMessageBox;
 using System.Data.SQLite;
@@ -66,7 +65,7 @@ namespace ACCDAL.VOU
                 // then runs with whatever mstrBegDate holds.
                 if (!Parser.ParseStringToMinDateString(value, ref mstrBegDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }
@@ -77,7 +76,7 @@ namespace ACCDAL.VOU
             {
                 if (!Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }

@@ -67,7 +67,7 @@ namespace ACCDAL.VOU
                 // then runs with whatever mstrBegDate holds.
                 if (!Parser.ParseStringToMinDateString(value, ref mstrBegDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }
@@ -77,7 +77,7 @@ namespace ACCDAL.VOU
             {
                 if (!Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
-                    Framework.DialogProvider.IFMessageBox.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    IFMessage.Show(Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
         }

@@ -20,7 +20,7 @@ namespace ACCDAL.VOU
         /// </summary>
         private int _ProductType;
         private SQLiteDataAdapter VouSda;
-        private SqlDataAdapter mySda;
+        private SQLiteDataAdapter mySda;
         private string _DataBaseName = "";        
         private static VOU130 myProfile = null;
         private string _SBPString = "";
@@ -239,8 +239,8 @@ namespace ACCDAL.VOU
         public DataSet GetHistory()
         {
             DataSet History = new DataSet();
-            SqlConnection MyConn = new SqlConnection(base.ConnectionString);
-            SqlCommand MyComm;
+            SQLiteConnection MyConn = new SQLiteConnection(base.ConnectionString);
+            SQLiteCommand MyComm;
             StringBuilder strSql = new StringBuilder();
             strSql.Remove(0, strSql.Length);
             
@@ -275,12 +275,12 @@ namespace ACCDAL.VOU
                         strSql.Append(" AND  (TrunDate <=@EndDate  OR @EndDate  ='') ");
                         strSql.Append(" ORDER BY VoucherID ASC ");
 
-                        MyComm = new SqlCommand(strSql.ToString(), MyConn);
+                        MyComm = new SQLiteCommand(strSql.ToString(), MyConn);
                         MyComm.Parameters.AddWithValue("@BegVouID", this.BegVouID);
                         MyComm.Parameters.AddWithValue("@EndVouID", this.EndVouID);
                         MyComm.Parameters.AddWithValue("@BegDate", this.BegDate);
                         MyComm.Parameters.AddWithValue("@EndDate", this.EndDate);
-                        this.mySda = new SqlDataAdapter();
+                        this.mySda = new SQLiteDataAdapter();
                         this.mySda.SelectCommand = MyComm;
                         this.mySda.Fill(History, "TrunVou");
                         break;
@@ -306,12 +306,12 @@ namespace ACCDAL.VOU
                         strSql.Append(" AND  (TrunDate <=@EndDate  OR @EndDate  ='') ");
                         strSql.Append(" ORDER BY VoucherID ASC ");
 
-                        MyComm = new SqlCommand(strSql.ToString(), MyConn);
+                        MyComm = new SQLiteCommand(strSql.ToString(), MyConn);
                         MyComm.Parameters.AddWithValue("@BegVouID", this.BegVouID);
                         MyComm.Parameters.AddWithValue("@EndVouID", this.EndVouID);
                         MyComm.Parameters.AddWithValue("@BegDate", this.BegDate);
                         MyComm.Parameters.AddWithValue("@EndDate", this.EndDate);
-                        this.mySda = new SqlDataAdapter();
+                        this.mySda = new SQLiteDataAdapter();
                         this.mySda.SelectCommand = MyComm;
                         this.mySda.Fill(History, "TrunVou");           
                         break;
@@ -342,12 +342,12 @@ namespace ACCDAL.VOU
                         }
                         strSql.Append(" ORDER BY VoucherID ASC ");
 
-                        MyComm = new SqlCommand(strSql.ToString(), MyConn);
+                        MyComm = new SQLiteCommand(strSql.ToString(), MyConn);
                         MyComm.Parameters.AddWithValue("@BegVouID", this.BegVouID);
                         MyComm.Parameters.AddWithValue("@EndVouID", this.EndVouID);
                         MyComm.Parameters.AddWithValue("@BegDate", this.BegDate);
                         MyComm.Parameters.AddWithValue("@EndDate", this.EndDate);
-                        this.mySda = new SqlDataAdapter();
+                        this.mySda = new SQLiteDataAdapter();
                         this.mySda.SelectCommand = MyComm;
                         this.mySda.Fill(History, "TrunVou");
                         break;
@@ -519,7 +519,7 @@ namespace ACCDAL.VOU
             // them.
             DataSet tmpDataSet = new DataSet();
 
-            SqlConnection tmpMyConn = new SqlConnection(objDataObject.ConnectionString);
+            SQLiteConnection tmpMyConn = new SQLiteConnection(objDataObject.ConnectionString);
             StringBuilder sbStrSql = new StringBuilder();
 
 
@@ -529,12 +529,12 @@ namespace ACCDAL.VOU
 
                 sbStrSql.Remove(0, sbStrSql.Length);
                 sbStrSql.Append(" Select VoucherID,VoucherType,VoucherDate,Status,SysUser,SysDate,AppUser,AppDate,Amount,Notes,Source,VouCount,CurrName,ExcRate from AccVoucher"+ base.AccStandard);
-                SqlDataAdapter MySda = new SqlDataAdapter(sbStrSql.ToString(), objDataObject.ConnectionString);
+                SQLiteDataAdapter MySda = new SQLiteDataAdapter(sbStrSql.ToString(), objDataObject.ConnectionString);
                 MySda.Fill(tmpDataSet, "AccVoucher");
 
                 sbStrSql.Remove(0, sbStrSql.Length);
                 sbStrSql.Append(" Select VoucherID,SEQ,ItemID,DepNo,Notes,DAmount,CAmount,CurrName,ExcRate,CurrDAmount,CurrCAmount from AccVoucherDetail" + base.AccStandard);
-                SqlDataAdapter MyDe = new SqlDataAdapter(sbStrSql.ToString(), objDataObject.ConnectionString);
+                SQLiteDataAdapter MyDe = new SQLiteDataAdapter(sbStrSql.ToString(), objDataObject.ConnectionString);
                 MyDe.Fill(tmpDataSet, "AccVoucherDetail");
 
                 sbStrSql.Remove(0, sbStrSql.Length);
@@ -570,11 +570,11 @@ namespace ACCDAL.VOU
             
             short intRow = 0;            
             Utility objUti = new Utility();
-            using (SqlConnection MyConn = new SqlConnection(base.ConnectionString))
+            using (SQLiteConnection MyConn = new SQLiteConnection(base.ConnectionString))
             {
-                using (SqlCommand MyComm = new SqlCommand())
+                using (SQLiteCommand MyComm = new SQLiteCommand())
                 {
-                    SqlTransaction SqlTran;
+                    SQLiteTransaction SqlTran;
                     MyComm.Connection = MyConn;
                     MyConn.Open();
                     // The header and all detail rows share one transaction, so either the whole
@@ -646,23 +646,23 @@ namespace ACCDAL.VOU
                     // The transfer log goes to the database named by SBPString, after the voucher
                     // commit and outside its transaction. A failure here leaves the saved voucher
                     // in place with no log row.
-                    MyComm.Connection = SBPMyConn;
+                    SqlCommand SBPComm = new SqlCommand("", SBPMyConn);
                     SBPMyConn.Open();
 
                     //新增轉換記錄檔
                     MyStrSql.Remove(0, MyStrSql.Length);
                     MyStrSql.Append("INSERT INTO TrunVou(TrunType,TrunNo,TrunDate,TrunID,TrunName,VoucherID,Amount) ");
                     MyStrSql.Append("VALUES (@TrunType,@TrunNo,@TrunDate,@TrunID,@TrunName,@VoucherID,@Amount) ");
-                    MyComm.CommandText = MyStrSql.ToString();
-                    MyComm.Parameters.Clear();
-                    MyComm.Parameters.AddWithValue("@TrunType", drTrun["TrunType"]);
-                    MyComm.Parameters.AddWithValue("@TrunNo", drTrun["TrunNo"]);
-                    MyComm.Parameters.AddWithValue("@TrunDate", Convert.ToDateTime(drTrun["TrunDate"]));
-                    MyComm.Parameters.AddWithValue("@TrunID", drTrun["TrunID"]);
-                    MyComm.Parameters.AddWithValue("@VoucherID", drTrun["VoucherID"]);
-                    MyComm.Parameters.AddWithValue("@Amount", drTrun["Amount"]);
-                    MyComm.Parameters.AddWithValue("@TrunName", drTrun["TrunName"]);
-                    MyComm.ExecuteNonQuery();
+                    SBPComm.CommandText = MyStrSql.ToString();
+                    SBPComm.Parameters.Clear();
+                    SBPComm.Parameters.AddWithValue("@TrunType", drTrun["TrunType"]);
+                    SBPComm.Parameters.AddWithValue("@TrunNo", drTrun["TrunNo"]);
+                    SBPComm.Parameters.AddWithValue("@TrunDate", Convert.ToDateTime(drTrun["TrunDate"]));
+                    SBPComm.Parameters.AddWithValue("@TrunID", drTrun["TrunID"]);
+                    SBPComm.Parameters.AddWithValue("@VoucherID", drTrun["VoucherID"]);
+                    SBPComm.Parameters.AddWithValue("@Amount", drTrun["Amount"]);
+                    SBPComm.Parameters.AddWithValue("@TrunName", drTrun["TrunName"]);
+                    SBPComm.ExecuteNonQuery();
                 }
             }
             return result;
@@ -690,11 +690,11 @@ namespace ACCDAL.VOU
             tmpMyda.Fill(tmpDataSet, "SBPCustomer");
             tmpMyconn.Close();
 
-            SqlConnection MyConn2 = new SqlConnection(objDataObject.ConnectionString);
+            SQLiteConnection MyConn2 = new SQLiteConnection(objDataObject.ConnectionString);
             sbStrSql.Remove(0, sbStrSql.Length);
             sbStrSql.Append("Select * From Customer");
-            SqlCommand MyComm2 = new SqlCommand(sbStrSql.ToString(), MyConn2);
-            SqlDataAdapter MyDE2 = new SqlDataAdapter();
+            SQLiteCommand MyComm2 = new SQLiteCommand(sbStrSql.ToString(), MyConn2);
+            SQLiteDataAdapter MyDE2 = new SQLiteDataAdapter();
             MyDE2.SelectCommand = MyComm2;
             MyConn2.Open();
             MyDE2.Fill(tmpDataSet, "ACCCustomer");
@@ -729,7 +729,7 @@ namespace ACCDAL.VOU
                             sbStrSql.Append("PayDays=@PayDays,");
                             sbStrSql.Append("Notes=@Notes ");
                             sbStrSql.Append("WHERE CustomerID = @CustomerID");
-                            MyComm2 = new SqlCommand(sbStrSql.ToString(), MyConn2);
+                            MyComm2 = new SQLiteCommand(sbStrSql.ToString(), MyConn2);
                             MyComm2.Parameters.Clear();
                             MyComm2.Parameters.AddWithValue("@CustomerAttribName", dr["CustomerAttribName"]);
                             MyComm2.Parameters.AddWithValue("@CustomerName", dr["CustomerName"]);
@@ -762,7 +762,7 @@ namespace ACCDAL.VOU
                             sbStrSql.Append("VALUES (@CustomerID,@CustomerAttribName,@CustomerName,@InvoiceNo,@Owner,@RocID,@ContactMan1,@ContactMan2,@ContactPhone1,@ContactPhone2, ");
                             sbStrSql.Append("@Fax,@CustomerAddress,@DeliveryAddress,@InvoiceAddress,@PayDays,@Notes)");
 
-                            MyComm2 = new SqlCommand(sbStrSql.ToString(), MyConn2);
+                            MyComm2 = new SQLiteCommand(sbStrSql.ToString(), MyConn2);
                             MyComm2.Parameters.Clear();
                             MyComm2.Parameters.AddWithValue("@CustomerAttribName", dr["CustomerAttribName"]);
                             MyComm2.Parameters.AddWithValue("@CustomerName", dr["CustomerName"]);
@@ -814,12 +814,12 @@ namespace ACCDAL.VOU
             tmpMyda.Fill(tmpDataSet, "SBPSupplier");
             tmpMyconn.Close();
 
-            SqlConnection MyConn2 = new SqlConnection(objDataObject.ConnectionString);
+            SQLiteConnection MyConn2 = new SQLiteConnection(objDataObject.ConnectionString);
             StringBuilder MyStrSql2 = new StringBuilder();
             MyStrSql2.Remove(0, MyStrSql2.Length);
             MyStrSql2.Append("SELECT * FROM Supplier ");
-            SqlCommand MyComm2 = new SqlCommand(MyStrSql2.ToString(), MyConn2);
-            SqlDataAdapter MyDE2 = new SqlDataAdapter();
+            SQLiteCommand MyComm2 = new SQLiteCommand(MyStrSql2.ToString(), MyConn2);
+            SQLiteDataAdapter MyDE2 = new SQLiteDataAdapter();
             MyDE2.SelectCommand = MyComm2;
             // Fill opens and closes the closed connection itself.
             MyDE2.Fill(tmpDataSet, "ACCSupplier");
@@ -853,7 +853,7 @@ namespace ACCDAL.VOU
                             MyStrSql2.Append("PayDays = @PayDays, ");
                             MyStrSql2.Append("Notes = @Notes ");
                             MyStrSql2.Append("WHERE SupplierID = @SupplierID");
-                            MyComm2 = new SqlCommand(MyStrSql2.ToString(), MyConn2);
+                            MyComm2 = new SQLiteCommand(MyStrSql2.ToString(), MyConn2);
                             MyComm2.Parameters.Clear();
                             MyComm2.Parameters.AddWithValue("@SupplierID", dr["SupplierID"]);
                             MyComm2.Parameters.AddWithValue("@SupplierAttribName", dr["SupplierAttribName"]);
@@ -884,7 +884,7 @@ namespace ACCDAL.VOU
                             MyStrSql2.Append("Phone2, Fax, CompanyAddress, DeliveryAddress, InvoiceAddress,PayDays, Notes) ");
                             MyStrSql2.Append("VALUES (@SupplierID,@SupplierAttribName,@SupplierName,@InvoiceNo,@Owner, @RocID, @ContactName1, @ContactName2, @Phone1, @Phone2,");
                             MyStrSql2.Append("@Fax, @CompanyAddress, @DeliveryAddress, @InvoiceAddress, @PayDays, @Notes) ");
-                            MyComm2 = new SqlCommand(MyStrSql2.ToString(), MyConn2);
+                            MyComm2 = new SQLiteCommand(MyStrSql2.ToString(), MyConn2);
                             MyComm2.Parameters.Clear();
                             MyComm2.Parameters.AddWithValue("@SupplierID", dr["SupplierID"]);
                             MyComm2.Parameters.AddWithValue("@SupplierAttribName", dr["SupplierAttribName"]);
@@ -923,9 +923,9 @@ namespace ACCDAL.VOU
             StringBuilder MyStrSql = new StringBuilder();
             try
             {
-                using (SqlConnection MyConn = new SqlConnection(this.ConnectionString))
+                using (SQLiteConnection MyConn = new SQLiteConnection(this.ConnectionString))
                 {
-                    using (SqlCommand MyComm = new SqlCommand())
+                    using (SQLiteCommand MyComm = new SQLiteCommand())
                     {
                         MyComm.Connection = MyConn;
                         MyConn.Open();
@@ -978,9 +978,9 @@ namespace ACCDAL.VOU
             StringBuilder MyStrSql = new StringBuilder();
             try
             {
-                using (SqlConnection MyConn = new SqlConnection(this.ConnectionString))
+                using (SQLiteConnection MyConn = new SQLiteConnection(this.ConnectionString))
                 {
-                    using (SqlCommand MyComm = new SqlCommand())
+                    using (SQLiteCommand MyComm = new SQLiteCommand())
                     {
                         MyComm.Connection = MyConn;
                         MyConn.Open();
@@ -1126,13 +1126,13 @@ namespace ACCDAL.VOU
             // and updating it otherwise. The INSERT names no columns, so SetParameter must have
             // exactly ParName and ParValue in that order.
             string strRemark = "";
-            SqlConnection MyConn = new SqlConnection(objDataObject.ConnectionString);
+            SQLiteConnection MyConn = new SQLiteConnection(objDataObject.ConnectionString);
             StringBuilder MyStrSql = new StringBuilder();
             MyConn.Open();
 
             //判斷是否有此筆新增參數
             MyStrSql.Append("SELECT COUNT(*) FROM SetParameter WHERE ParName = @ParName");
-            SqlCommand MyComm = new SqlCommand(MyStrSql.ToString(), MyConn);
+            SQLiteCommand MyComm = new SQLiteCommand(MyStrSql.ToString(), MyConn);
             MyComm.Parameters.Clear();
             MyComm.Parameters.AddWithValue("@ParName", "comSBPString");
             int intRowCount = Convert.ToInt32(MyComm.ExecuteScalar());
@@ -1143,7 +1143,7 @@ namespace ACCDAL.VOU
                     MyStrSql.Remove(0, MyStrSql.Length);
                     MyStrSql.Append("INSERT INTO SetParameter ");
                     MyStrSql.Append("VALUES(@ParName, @ParValue)");
-                    SqlCommand AddComm = new SqlCommand(MyStrSql.ToString(), MyConn);
+                    SQLiteCommand AddComm = new SQLiteCommand(MyStrSql.ToString(), MyConn);
                     AddComm.Parameters.Clear();
                     AddComm.Parameters.AddWithValue("@ParName", "comSBPString");
                     AddComm.Parameters.AddWithValue("@ParValue", _SBPString);
@@ -1165,7 +1165,7 @@ namespace ACCDAL.VOU
                     MyStrSql.Remove(0, MyStrSql.Length);
                     MyStrSql.Append("UPDATE SetParameter SET ParValue = @ParValue ");
                     MyStrSql.Append("WHERE ParName = @ParName ");
-                    SqlCommand UpdateComm = new SqlCommand(MyStrSql.ToString(), MyConn);
+                    SQLiteCommand UpdateComm = new SQLiteCommand(MyStrSql.ToString(), MyConn);
                     UpdateComm.Parameters.Clear();
                     UpdateComm.Parameters.AddWithValue("@ParName", "comSBPString");
                     UpdateComm.Parameters.AddWithValue("@ParValue", _SBPString);
@@ -1223,8 +1223,8 @@ namespace ACCDAL.VOU
             // Proposes the next voucher number for a date: it builds a prefix from the date, finds
             // the highest VoucherID with that prefix and steps it on. Nothing is reserved, so the
             // number is only taken once a voucher is saved with it.
-            SqlConnection MyConn;
-            SqlDataReader MyDr;
+            SQLiteConnection MyConn;
+            SQLiteDataReader MyDr;
             string ReturnID = "";
             string strSql;
             int iLan;
@@ -1282,7 +1282,7 @@ namespace ACCDAL.VOU
             iLan = sDate.Length;
             try
             {
-                MyConn = new SqlConnection(base.ConnectionString);
+                MyConn = new SQLiteConnection(base.ConnectionString);
                 MyConn.Open();
 
                 strSql = "";
@@ -1293,11 +1293,11 @@ namespace ACCDAL.VOU
                 {
                     // Matches VoucherIDs whose first iLan characters equal the prefix, where iLan
                     // is the prefix length.
-                    strSql = strSql + " WHERE LEFT(VoucherID,@Len) = @Prefix ";
+                    strSql = strSql + " WHERE SUBSTR(VoucherID,1,@Len) = @Prefix ";
                 }
 
 
-                SqlCommand MyCmd = new SqlCommand(strSql, MyConn);
+                SQLiteCommand MyCmd = new SQLiteCommand(strSql, MyConn);
                 if (sDate != "")
                 {
                     MyCmd.Parameters.AddWithValue("@Len", iLan);

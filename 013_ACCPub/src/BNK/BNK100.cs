@@ -76,9 +76,9 @@ namespace ACCPub.BNK
         {
             set
             {
-                // A parse failure only shows a message and does not throw; the out argument is
-                // still assigned, so the field is overwritten either way.
-                if (!Parser.ParseStringToMinDateString(value, out mstrBegDate))
+                // A parse failure only shows a message and does not throw; the field keeps its
+                // previous value.
+                if (!Parser.ParseStringToMinDateString(value, ref mstrBegDate))
                 {
                     IFMessage.Show("於轉換起始日期失敗: " + ACCBLL.Parser.LastErrorMessage, "訊息");
                 }
@@ -90,7 +90,7 @@ namespace ACCPub.BNK
         {
             set
             {
-                if (!Parser.ParseStringToMaxDateString(value, out mstrEndDate))
+                if (!Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
                     IFMessage.Show("於轉換結束日期失敗: " + ACCBLL.Parser.LastErrorMessage, "訊息");
                 }

@@ -66,9 +66,9 @@ namespace ACCPub.VOU
         {
             set
             {
-                // A failed parse shows an error box and raises no exception. The field then holds
-                // whatever the parser wrote to its out argument.
-                if (!Parser.ParseStringToMinDateString(value, out mstrBegDate))
+                // A failed parse shows an error box and raises no exception. The field then keeps
+                // its previous value.
+                if (!Parser.ParseStringToMinDateString(value, ref mstrBegDate))
                 {
                     IFMessage.Show("於轉換起始日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
@@ -84,7 +84,7 @@ namespace ACCPub.VOU
             set
             {
                 // As with BegDate, a parse failure is reported only by a message box.
-                if (!Parser.ParseStringToMaxDateString(value, out mstrEndDate))
+                if (!Parser.ParseStringToMaxDateString(value, ref mstrEndDate))
                 {
                     IFMessage.Show("於轉換結束日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
@@ -940,7 +940,7 @@ namespace ACCPub.VOU
         /// <returns>回傳明細檔資料集</returns>
         public DataSet SelectVoucherDetail(string ID)
         {
-            SqlConnection myConn = new SqlConnection(ConnectionString);
+            SQLiteConnection myConn = new SQLiteConnection(ConnectionString);
             StringBuilder mySQL = new StringBuilder();
 
             DataSet myDataSet = new DataSet();
@@ -948,10 +948,10 @@ namespace ACCPub.VOU
             {
                 mySQL.Remove(0, mySQL.Length);
                 mySQL.Append("SELECT AccVoucherDetail" + AccStandard + ".*,Department.DepName FROM AccVoucherDetail" + AccStandard);
-                mySQL.Append("LEFT  OUTER JOIN Department ON AccVoucherDetail" + AccStandard + ".DepNo = Department.DepNo ");
+                mySQL.Append(" LEFT  OUTER JOIN Department ON AccVoucherDetail" + AccStandard + ".DepNo = Department.DepNo ");
                 mySQL.Append("WHERE VoucherID = @VoucherID");
-                SqlDataAdapter myDetailDataAdapter = new SqlDataAdapter(mySQL.ToString(), myConn);
-                myDetailDataAdapter.SelectCommand.Parameters.Add("@VoucherID", SqlDbType.VarChar, 13).Value = ID;
+                SQLiteDataAdapter myDetailDataAdapter = new SQLiteDataAdapter(mySQL.ToString(), myConn);
+                myDetailDataAdapter.SelectCommand.Parameters.AddWithValue("@VoucherID", ID);
                 myConn.Open();
                 myDetailDataAdapter.Fill(myDataSet);
             }

@@ -133,8 +133,7 @@ namespace ACCSYS.QueryForm
 
         private void frmSYS120Query_Load(object sender, EventArgs e)
         {
-            // This ties butOK_Click to the base QueryOK_Click event as well. The designer also
-            // attaches it to butOK.Click directly.
+            // This ties butOK_Click to the base QueryOK_Click event, which butOK raises.
             this.QueryOK_Click += new EventHandler(this.butOK_Click);
             base.SetPopFormBanner(this.PictureBox1);
         }
@@ -188,7 +187,6 @@ namespace ACCSYS.QueryForm
             this.butOK.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
             this.butOK.Location = new System.Drawing.Point(350, 174);
             this.butOK.Size = new System.Drawing.Size(110, 30);
-            this.butOK.Click += new System.EventHandler(this.butOK_Click);
             // 
             // PictureBox1
             // 
