@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.ServiceProcess;
 
@@ -17,5 +18,15 @@ static class Program
 
         // This must run before any window is created, or it throws.
         Application.SetCompatibleTextRenderingDefault(false);
+
+        // A clean machine has no database yet: create and seed it where the login looks for it.
+        string dbPath = Path.Combine(new ACCDAL.ProcessDAL.MasterDatabaseManager().DataBasePath, "jalroNexAcc4.HDB");
+        if (!File.Exists(dbPath))
+        {
+            SQLHelper sqlHelper = new SQLHelper();
+            sqlHelper.CreateDataBase(dbPath);
+            sqlHelper.AppendData(ACCDAL.Config.GDataSourceFileNameB);
+        }
+        new frmMainConnect().ShowDialog();
     }
 }

@@ -88,6 +88,7 @@ public class SQLHelper
     {
         try
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(installPath));
             SQLiteConnection.CreateFile(installPath);
         }
         catch (Exception)
@@ -164,7 +165,7 @@ public class SQLHelper
         try
         {
             // 寫入本機資料庫檔案路徑
-            string dtBasePath = new MasterDatabaseManager().DataBasePath + "jalroNexAcc4".Replace(@"\\", @"\");
+            string dtBasePath = Path.Combine(new MasterDatabaseManager().DataBasePath, "jalroNexAcc4.HDB");
             if (System.IO.File.Exists(dtBasePath))
             {
                 System.IO.File.Copy(dtBasePath, backupPath);
@@ -185,9 +186,9 @@ public class SQLHelper
 
     public string GetConnectionString()
     {
-        // Version=3 selects the SQLite 3 file format. Server, Instance, Account and Password are
-        // not read here.
-        return "Data Source=C:\\Users\\Public\\Documents\\i-Freelancer.net\\DorneVex ACC 4.0 EDU\\QA4ED\\jalroNexAcc4.HDB;Version=3;";
+        // The database the login opens (MasterDatabaseManager). Version=3 selects the SQLite 3 file
+        // format. Server, Instance, Account and Password are not read here.
+        return "Data Source=" + Path.Combine(new MasterDatabaseManager().DataBasePath, "jalroNexAcc4.HDB") + ";Version=3;";
     }
 
     /// <summary>

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using System.ServiceProcess;
-using com.jalroNex.DorneVex;
 using RHTools;
 using com.jalroNex.IFComponents.IFMessageBox;
 using System.Threading;
@@ -44,7 +43,14 @@ namespace ACCDBAccess {
         private void GetServerList() {
             cboInstances.DataBindings.Clear();
 
-            ServiceController[] srvCry = System.ServiceProcess.ServiceController.GetServices();
+            ServiceController[] srvCry;
+            try {
+                srvCry = System.ServiceProcess.ServiceController.GetServices();
+            }
+            catch (Exception) {
+                // No Windows service list here (Mono throws): no instance is listed.
+                srvCry = new ServiceController[0];
+            }
             string serverName = "";
             DataTable servers = new DataTable("Instances");
             DataColumn colDescription = new DataColumn();
@@ -103,7 +109,7 @@ namespace ACCDBAccess {
 
         private void butTest_Click(object sender, EventArgs e) {
             if (txInstance.Text.Trim() == "") {
-                IFMessage.Show("未選擇具名執行個體", "訊息", IFMessageBoxButtons.Ok, IFMessageBoxIcon.Information);
+                IFMessage.Show("未選擇具名執行個體", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
 
             }
             sqlHelper.Server = txServer.Text;
@@ -118,10 +124,10 @@ namespace ACCDBAccess {
                 // database.
                 if (sqlHelper.TestConnection("Master")) {
                     if (txServer.Text == "(local)") {
-                        IFMessage.Show("測試連線 Master 資料庫成功。", "訊息", IFMessageBoxButtons.Ok);
+                        IFMessage.Show("測試連線 Master 資料庫成功。", "訊息", IFMessageBoxButtons.OK);
                     }
                     else {
-                        IFMessage.Show("測試連線 Master 資料庫成功。", "訊息", IFMessageBoxButtons.Ok, IFMessageBoxIcon.None);
+                        IFMessage.Show("測試連線 Master 資料庫成功。", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.None);
                     }
                     // Ready enables OK and locks the server and instance inputs until the form
                     // state changes again.
@@ -130,11 +136,11 @@ namespace ACCDBAccess {
                 }
                 else {
                     LastError = sqlHelper.LastError;
-                    IFMessage.Show(sqlHelper.LastError, "訊息", IFMessageBoxButtons.Ok, IFMessageBoxIcon.Error);
+                    IFMessage.Show(sqlHelper.LastError, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 }
             }
             else {
-                IFMessage.Show(LastError, "訊息", IFMessageBoxButtons.Ok, IFMessageBoxIcon.Error);
+                IFMessage.Show(LastError, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
                 return;
             }
         }
@@ -171,7 +177,7 @@ namespace ACCDBAccess {
             if (blnHasDB) {
                 XmlControl xmlControl = new XmlControl();
                 Microsoft.VisualBasic.Devices.Computer myComputer = new Microsoft.VisualBasic.Devices.Computer();
-                string xmlPath = System.Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + @"\i-Freelancer.net\DorneVex ACC 4.0 EDU\" + "SQLConnection.config".Replace(@"\\", @"\");
+                string xmlPath = System.IO.Path.Combine(ACCDAL.ProcessDAL.DataObject.SQLConfigPath, "SQLConnection.config");
 
                 // Only the server text is written, under key "ServerIP"; the instance, login and
                 // password are not saved here.

@@ -1,0 +1,28 @@
+namespace ACCDBAccess.Properties {
+
+    /// <summary>
+    ///   用於查閱當地語系化字串等的強類型資源。
+    /// </summary>
+    internal class Resources {
+
+        private static global::System.Resources.ResourceManager resourceMan;
+
+        internal static global::System.Resources.ResourceManager ResourceManager {
+            get {
+                if (object.ReferenceEquals(resourceMan, null)) {
+                    resourceMan = new global::System.Resources.ResourceManager("ACCDBAccess.Properties.Resources", typeof(Resources).Assembly);
+                }
+                return resourceMan;
+            }
+        }
+
+        /// <summary>
+        ///   frmUserData 左側圖片 (its art is missing: a blank placeholder).
+        /// </summary>
+        internal static System.Drawing.Bitmap ParameterLeft {
+            get {
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("ParameterLeft")));
+            }
+        }
+    }
+}
