@@ -68,7 +68,7 @@ namespace DBBackup
 
         }
 
-        protected string SetConnString
+        protected internal string SetConnString
         {
             set { connString = value; }
         }
@@ -138,6 +138,7 @@ namespace DBBackup
             // cross-thread check is turned off until the backup finishes.
             Control.CheckForIllegalCrossThreadCalls = false;
 
+            frmWait = new frmWait2();
             Thread oThread = new Thread(new ThreadStart(this.ShowWaitToBackup));
             oThread.Start();
             this.Refresh();
@@ -430,7 +431,7 @@ namespace DBBackup
 
                     // Drops pooled connections opened against the database as it was before the
                     // restore, so later connections are made fresh.
-                    SqlConnection.ClearAllPools();
+                    SQLiteConnection.ClearAllPools();
                     frmWait.Hide();
                     
                     // 1 is success, -1 is a wrong password, and -2 is any other failure with the

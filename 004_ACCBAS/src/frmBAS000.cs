@@ -4,8 +4,8 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ACCBase;
-using com.jalroNex.IFComponents.IFRadioButton;
 using com.jalroNex.IFComponents.IFMessageBox;
+using IFMessageBox = com.jalroNex.IFComponents.IFMessageBox;
 
 using System.Data.OleDb;
 using System.Diagnostics;

@@ -8,7 +8,6 @@ using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using ACCBase;
 using ACCBase.popupForm;
-using ACCBase.Process;
 using ACCPub;
 using ACCDAL;
 using ACCDAL.BAS;
@@ -17,10 +16,8 @@ using ACCBAS.QueryForm;
 using ACCBAS.PrintForm;
 using ACCBAS.ClearCloseAccounting;
 using ACCBAS.AccIncomeForm;
-using ACCBAS.Report;
 using com.jalroNex.IFComponents.IFMessageBox;
 using CountDownMessageBox;
-using ACCPRT;
 using IDAL;
 
 namespace ACCBAS
@@ -228,8 +225,8 @@ namespace ACCBAS
             string FourthClassID = txFourthClassID.Text.Trim();
             switch (CurrActionMode)
             {
-                case FormActionMode.AddData:
-                case FormActionMode.CopyData:
+                case FormActionMode.Adding:
+                case FormActionMode.AddingDetail:
                     try
                     {
                         if (!string.IsNullOrEmpty(FourthClassID))
@@ -284,8 +281,8 @@ namespace ACCBAS
                     }
                     break;
 
-                case FormActionMode.NormalView:
-                case FormActionMode.BrowseViewData:
+                case FormActionMode.Brows:
+                case FormActionMode.Cancel:
                     lbmessage.Visible = false;
                     lblFourthClassChineseName.Visible = true;
                     txItemID.Enabled = true;
@@ -294,7 +291,7 @@ namespace ACCBAS
                     txNotes.Enabled = true;
                     break;
 
-                case FormActionMode.EditData:
+                case FormActionMode.Editing:
                     return;
 
                 default:
@@ -306,15 +303,15 @@ namespace ACCBAS
         {
             switch (CurrActionMode)
             {
-                case FormActionMode.AddData:
-                case FormActionMode.CopyData:
+                case FormActionMode.Adding:
+                case FormActionMode.AddingDetail:
                     try
                     {
                         string strHistoryID = txItemID.Text.ToUpper().Trim();
 
                         if (strHistoryID != "")
                         {
-                            if (CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.CopyData || CurrActionMode == FormActionMode.EditData)
+                            if (CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.AddingDetail || CurrActionMode == FormActionMode.Editing)
                             {
                                 Regex r = new Regex(@"\s+");
                                 r.Match(txItemID.Text);
@@ -355,13 +352,13 @@ namespace ACCBAS
                                     IFMessage.Show("會計科目前六碼須與會計類別一致", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
                                     // In add mode the row is left as typed, so the user can
                                     // correct it. In copy mode the pending edit is rolled back.
-                                    if (CurrActionMode != FormActionMode.AddData)
+                                    if (CurrActionMode != FormActionMode.Adding)
                                         bmMaster.CancelCurrentEdit();
                                     txItemID.Select();
                                     break;
                                 }
 
-                                if (CurrActionMode == FormActionMode.AddData)
+                                if (CurrActionMode == FormActionMode.Adding)
                                 {
                                     // 編號或名稱修改時先寫回資料列再判斷中文名稱的空值狀況，要不然資料會被清掉
                                     this.SaveMasterData();
@@ -384,13 +381,13 @@ namespace ACCBAS
                                 if (strHistoryID.Substring(0, 4) != txFourthClassID.Text.Trim())
                                 {
                                     IFMessage.Show("會計科目前四碼須與會計類別一致", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
-                                    if (CurrActionMode != FormActionMode.AddData)
+                                    if (CurrActionMode != FormActionMode.Adding)
                                         bmMaster.CancelCurrentEdit();
                                     txItemID.Select();
                                     break;
                                 }
 
-                                if (CurrActionMode == FormActionMode.AddData)
+                                if (CurrActionMode == FormActionMode.Adding)
                                 {
                                     // 編號或名稱修改時先寫回資料列再判斷中文名稱的空值狀況，要不然資料會被清掉
                                     this.SaveMasterData();
@@ -466,6 +463,10 @@ namespace ACCBAS
             {
                 if (frmSelDepNo.ShowDialog() == DialogResult.OK)
                 {
+                    // Mono's grid fails on a row added in code while it shows its own new row,
+                    // and lists each such row twice until its list is refreshed.
+                    bool allowAdd = DataGrid1.AllowUserToAddRows;
+                    DataGrid1.AllowUserToAddRows = false;
                     foreach (DataGridViewRow drvSelected in frmSelDepNo.SelectedRows)
                     {
                         // Checked against every detail row of the account, including rows added
@@ -487,6 +488,8 @@ namespace ACCBAS
                         cur["DepName"] = drvSelected.Cells[1].Value;
                         bmDetail.EndCurrentEdit();
                     }
+                    ((CurrencyManager)bmDetail).Refresh();
+                    DataGrid1.AllowUserToAddRows = allowAdd;
                 }
             }
             catch (InvalidOperationException)
@@ -655,13 +658,13 @@ namespace ACCBAS
             this.dDBalance.ReadOnly = true;
             this.dNotes.ReadOnly = true;
 
-            if (CurrActionMode == FormActionMode.EditData)
+            if (CurrActionMode == FormActionMode.Editing)
             {
                 this.dCBalance.ReadOnly = false;
                 this.dDBalance.ReadOnly = false;
                 this.dNotes.ReadOnly = false;
             }
-            else if (CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.CopyData)
+            else if (CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.AddingDetail)
             {
                 this.dCBalance.ReadOnly = false;
                 this.dDBalance.ReadOnly = false;
@@ -825,7 +828,7 @@ namespace ACCBAS
         protected override void ShowMessageNoNullAllowed(string ColumnID)
         {
             //checkMustEntryColumn方法,發生傳來的欄位名稱只是一個簡稱,沒有中文名稱,此方法加強錯誤警告,將簡稱轉成中文名稱
-            ErrorCatch objErrorCatch = new ErrorCatch();
+            ACCPub.ErrorCatch objErrorCatch = new ACCPub.ErrorCatch();
             string strCHName = objErrorCatch.GetCHFieldName(ColumnID);
 
             base.ShowMessageNoNullAllowed(strCHName);
@@ -841,8 +844,8 @@ namespace ACCBAS
             btnadd.Enabled = true;
             btndelete.Enabled = true;
 
-            InitButtonHide(ButtonType.btnLeave, false);
-            InitButtonHide(ButtonType.btnSingle, false);
+            InitButtonHide(ButtonType.DataVoid, false);
+            InitButtonHide(ButtonType.DataVoid, false);
 
             // 一般情況按下Cancel鍵，取消此次編輯的動作，回復至編輯前的狀態 
             // 特殊部分會有1個例外：
@@ -856,9 +859,9 @@ namespace ACCBAS
             {
                 this.ChangeDataGridViewState();
 
-                btnCreatStartAccount.Enabled = (CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.EditData || CurrActionMode == FormActionMode.CopyData) ? false : true;
-                btnadd.Enabled = CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.CopyData || CurrActionMode == FormActionMode.EditData ? true : false;
-                btndelete.Enabled = CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.CopyData || CurrActionMode == FormActionMode.EditData ? true : false;
+                btnCreatStartAccount.Enabled = (CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing || CurrActionMode == FormActionMode.AddingDetail) ? false : true;
+                btnadd.Enabled = CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.AddingDetail || CurrActionMode == FormActionMode.Editing ? true : false;
+                btndelete.Enabled = CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.AddingDetail || CurrActionMode == FormActionMode.Editing ? true : false;
                 btnClearClose.Enabled = false;
             }
             else
@@ -873,19 +876,19 @@ namespace ACCBAS
                 btnClearClose.Enabled = (LastTimeEvent != "進行切換會計準則" && LastTimeEvent != "清除會計年度結轉" && LastTimeEvent != "");
             }
 
-            txFourthClassID.ReadOnly = CurrActionMode == FormActionMode.AddData ? false : true;
-            txItemID.ReadOnly = CurrActionMode == FormActionMode.AddData ? false : true;
-            txItemChineseName.Enabled = CurrActionMode == FormActionMode.NormalView || CurrActionMode == FormActionMode.NotAction || CurrActionMode == FormActionMode.BrowseViewData ? false : true;
-            txNotes.Enabled = CurrActionMode == FormActionMode.NormalView || CurrActionMode == FormActionMode.NotAction || CurrActionMode == FormActionMode.BrowseViewData ? false : true;
-            chkTorF.Enabled = CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.EditData ? true : false;
-            chkClose.Enabled = CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.EditData ? true : false;
-            butBal.Enabled = CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.EditData || CurrActionMode == FormActionMode.CopyData ? false : true;
-            butAddAccItem.Enabled = CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.EditData || CurrActionMode == FormActionMode.CopyData ? false : true;
+            txFourthClassID.ReadOnly = CurrActionMode == FormActionMode.Adding ? false : true;
+            txItemID.ReadOnly = CurrActionMode == FormActionMode.Adding ? false : true;
+            txItemChineseName.Enabled = CurrActionMode == FormActionMode.Brows || CurrActionMode == FormActionMode.None || CurrActionMode == FormActionMode.Cancel ? false : true;
+            txNotes.Enabled = CurrActionMode == FormActionMode.Brows || CurrActionMode == FormActionMode.None || CurrActionMode == FormActionMode.Cancel ? false : true;
+            chkTorF.Enabled = CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing ? true : false;
+            chkClose.Enabled = CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing ? true : false;
+            butBal.Enabled = CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing || CurrActionMode == FormActionMode.AddingDetail ? false : true;
+            butAddAccItem.Enabled = CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing || CurrActionMode == FormActionMode.AddingDetail ? false : true;
 
-            cboID.Enabled = CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.EditData || CurrActionMode == FormActionMode.CopyData ? false : true;
-            cboClassID.Enabled = CurrActionMode == FormActionMode.AddData ? true : false;
-            ucTree.Enabled = CurrActionMode == FormActionMode.AddData ? false : true;
-            butAddforthclass.Enabled = CurrActionMode == FormActionMode.EditData ? false : true;
+            cboID.Enabled = CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing || CurrActionMode == FormActionMode.AddingDetail ? false : true;
+            cboClassID.Enabled = CurrActionMode == FormActionMode.Adding ? true : false;
+            ucTree.Enabled = CurrActionMode == FormActionMode.Adding ? false : true;
+            butAddforthclass.Enabled = CurrActionMode == FormActionMode.Editing ? false : true;
             
             // Posting the opening balances stays disabled while the last computed debit and credit
             // totals differ.
@@ -894,12 +897,12 @@ namespace ACCBAS
                 btnCreatStartAccount.Enabled = false;
             }
 
-            radioCr.Enabled = CurrActionMode == FormActionMode.AddData ? true : false;
-            radioDr.Enabled = CurrActionMode == FormActionMode.AddData ? true : false;
+            radioCr.Enabled = CurrActionMode == FormActionMode.Adding ? true : false;
+            radioDr.Enabled = CurrActionMode == FormActionMode.Adding ? true : false;
 
             // After closing, the debit/credit side is locked when CheckAccBalance reports balances
             // for the account.
-            if (CurrActionMode == FormActionMode.EditData && accCloseDate != "")
+            if (CurrActionMode == FormActionMode.Editing && accCloseDate != "")
             {
                 if (objBAS120.CheckAccBalance(((DataRowView)bmMaster.Current).Row))
                 {
@@ -991,7 +994,7 @@ namespace ACCBAS
             DataRow row_CurrentProfitLossAccount = dsBAS120.Tables["AccItem"].Rows.Find(this.objBAS120.GetParValue("acc3353"));
             string strHistoryID = txItemID.Text.ToUpper().Trim();
 
-            if (!string.IsNullOrEmpty(strHistoryID) && (CurrActionMode == FormActionMode.AddData || CurrActionMode == FormActionMode.CopyData))
+            if (!string.IsNullOrEmpty(strHistoryID) && (CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.AddingDetail))
             {
                 if (!objBAS120.CheckDuplicate(strHistoryID))
                 {
@@ -1103,7 +1106,7 @@ namespace ACCBAS
         /// </summary>
         protected override void RunCancel()
         {
-            if (actionMode == FormActionMode.EditData)
+            if (actionMode == FormActionMode.Editing)
             {
                 DataRow row_Master = ((DataRowView)BMaster.Current).Row;
                 foreach (DataRow row_Detail in row_Master.GetChildRows("MasterDetail"))
@@ -1458,8 +1461,8 @@ namespace ACCBAS
         }
 
         /// <summary>
-        /// Class nodes have no Tag and are ignored. The record moves through the combo's
-        /// SelectedValue between the base class's MoveTree and AfterMoveTree calls.
+        /// Class nodes have no Tag and are ignored. The record moves between the base class's
+        /// MoveTree and AfterMoveTree calls.
         /// </summary>
         private void ucTree_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
@@ -1468,7 +1471,12 @@ namespace ACCBAS
                 string strPersonID = ucTree.SelectedNode.Tag.ToString();
                 base.MoveTree();
 
-                cboID.SelectedValue = strPersonID;
+                // Mono's combo cannot take a DataSet member path ("AccItem.ItemID"), so the account
+                // is found in the master list itself.
+                DataView view = (DataView)((CurrencyManager)bmMaster).List;
+                for (int i = 0; i < view.Count; i++)
+                    if (view[i]["ItemID"].ToString() == strPersonID)
+                        bmMaster.Position = i;
 
                 base.AfterMoveTree();
             }
@@ -1576,7 +1584,7 @@ namespace ACCBAS
             string strFourthClassID = txFourthClassID.Text.Trim();            
             try
             {
-                if (CurrActionMode == FormActionMode.AddData ||CurrActionMode == FormActionMode.CopyData)
+                if (CurrActionMode == FormActionMode.Adding ||CurrActionMode == FormActionMode.AddingDetail)
                 {
                     if (!string.IsNullOrEmpty(strFourthClassID))
                     {                        
@@ -1639,7 +1647,7 @@ namespace ACCBAS
         private void tabControl1_Selecting(object sender, TabControlCancelEventArgs e)
         {
             //這裡增加退出保護，防止不當退出
-            if (CurrActionMode != FormActionMode.BrowseViewData && CurrActionMode != FormActionMode.NotAction && CurrActionMode != FormActionMode.NormalView)
+            if (CurrActionMode != FormActionMode.Cancel && CurrActionMode != FormActionMode.None && CurrActionMode != FormActionMode.Brows)
             {
                 e.Cancel = true;
                 IFMessage.Show("新增編輯資料中…請勿離開此頁籤", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Warning);
@@ -1694,6 +1702,8 @@ namespace ACCBAS
                 this.DataGrid2.DataSource = ds;
                 this.DataGrid2.DataMember = "AccItem";
 
+                // The totals come first: RunControlEnabled keeps 開帳結轉 off while they differ.
+                AdjustDecimalFormat();
                 RunControlEnabled();
                 AdjustDecimalFormat();
             }
@@ -1774,7 +1784,7 @@ namespace ACCBAS
         private void DataGrid1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
             //Add or Edit or Copy
-            if (CurrActionMode != FormActionMode.AddData && CurrActionMode != FormActionMode.CopyData && CurrActionMode != FormActionMode.EditData)
+            if (CurrActionMode != FormActionMode.Adding && CurrActionMode != FormActionMode.AddingDetail && CurrActionMode != FormActionMode.Editing)
             {
                 return;
             }
@@ -1960,7 +1970,7 @@ namespace ACCBAS
                 }
                 // A "33" or "34" account that is not yet a close account may be saved as a
                 // transaction account only after the user confirms. Cancel blocks the save.
-                if ((CurrActionMode == FormActionMode.AddData|| CurrActionMode == FormActionMode.CopyData || CurrActionMode == FormActionMode.EditData) 
+                if ((CurrActionMode == FormActionMode.Adding|| CurrActionMode == FormActionMode.AddingDetail || CurrActionMode == FormActionMode.Editing) 
                     &&(txItemID.Text.Substring(0, 2) == "33" | txItemID.Text.Substring(0, 2) == "34") 
                     && cnt_AccSysCloseItem <= 0 && cnt_AccCloseItem <= 0 && chkTorF.Checked )
                 {
@@ -1989,7 +1999,7 @@ namespace ACCBAS
         //表單重新啟用時重新載入資料
         private void frmBAS120_Activated(object sender, EventArgs e)
         {
-            if (CurrActionMode == FormActionMode.NormalView)
+            if (CurrActionMode == FormActionMode.Brows)
             {
                 RunLoadData();
             }
@@ -2051,7 +2061,7 @@ namespace ACCBAS
         /// </summary>
         private void ucTree_MouseDown(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Right)
+            if (e.Button == System.Windows.Forms.MouseButtons.Right)
             {
                 contextMenuStrip1.Show(System.Windows.Forms.Cursor.Position);
             }

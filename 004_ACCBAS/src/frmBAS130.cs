@@ -12,6 +12,8 @@ using com.jalroNex.IFComponents.IFMessageBox;
 using ACCBAS.PrintForm;
 using ACCBAS.QueryForm;
 using ACCPub;
+// 選取科目 is the voucher module's item picker (same dialog: SelectedRows, cells ItemID and name).
+using frmBAS130AddItem = ACCVOU.frmVOU100AddItem;
 
 namespace ACCBAS
 {
@@ -113,8 +115,8 @@ namespace ACCBAS
         {
             switch (CurrActionMode)
             {
-                case FormActionMode.Add:
-                case FormActionMode.AfterAdd:
+                case FormActionMode.Adding:
+                case FormActionMode.AddingDetail:
                     string strID = txRecordID.Text.Trim().ToUpper();
                     if (strID != "")
                     {
@@ -126,7 +128,7 @@ namespace ACCBAS
                             this.ShowErrorMessage("分錄代號輸入重覆");
                             // In AfterAdd the pending edit is cancelled, which restores the bound
                             // value before focus is refused; in Add the typed text stays.
-                            if (CurrActionMode != FormActionMode.Add)
+                            if (CurrActionMode != FormActionMode.Adding)
                             {
                                 BMaster.CancelCurrentEdit();
                             }
@@ -274,7 +276,7 @@ namespace ACCBAS
             DAmountCount = 0;
             // Only sums in BeforeEdit; in every other mode the result is 0, so the voucher-type
             // check never fails there.
-            if (actionMode == FormActionMode.BeforeEdit)
+            if (actionMode == FormActionMode.Editing)
             {
                 DataRow dr = ((DataRowView)BMaster.Current).Row;
                 DAmountCount = 0;
@@ -320,6 +322,10 @@ namespace ACCBAS
                 {
                     if (frmBAS130Add.ShowDialog() == DialogResult.OK)
                     {
+                        // Mono's grid fails on a row added in code while it shows its own new row,
+                        // and lists each such row twice until its list is refreshed.
+                        bool allowAdd = DataGrid1.AllowUserToAddRows;
+                        DataGrid1.AllowUserToAddRows = false;
                         foreach (DataGridViewRow es in frmBAS130Add.SelectedRows)
                         {
                             //如果dtDetail裡面沒有空白列，才執行新增
@@ -338,6 +344,8 @@ namespace ACCBAS
                             if (!string.IsNullOrEmpty(DepNo)) dr["DepName"] = DepNo;
                             bmDetail.EndCurrentEdit();
                         }
+                        ((CurrencyManager)bmDetail).Refresh();
+                        DataGrid1.AllowUserToAddRows = allowAdd;
                     }
                 }
                 catch (InvalidOperationException)
@@ -381,7 +389,9 @@ namespace ACCBAS
             #region DataGridView顯示資料表方法
             DataGrid1.AutoGenerateColumns = false;
             DataGrid1.DataSource = dsBAS130;
-            DataGrid1.DataMember = "BAS130Master.MasterDetail";
+            // Mono cannot bind a relation while its parent list is empty: the (empty) detail table
+            // stands in until the first template is added (RunAfterAdd).
+            DataGrid1.DataMember = dsBAS130.Tables["BAS130Master"].Rows.Count > 0 ? "BAS130Master.MasterDetail" : "BAS130Detail";
             #endregion
 
             //--------------------------------------
@@ -423,12 +433,14 @@ namespace ACCBAS
             // Uses the same data source and member strings as DataGrid1, which takes its
             // BindingContext from the form. The grid and bmDetail therefore share one currency
             // manager, so bmDetail.Position is the grid's current row.
-            bmDetail = this.BindingContext[dsBAS130, "BAS130Master.MasterDetail"];
+            bmDetail = this.BindingContext[dsBAS130, DataGrid1.DataMember];
 
             dtMaster = dsBAS130.Tables["BAS130Master"];
             dtDetail = dsBAS130.Tables["BAS130Detail"];
 
             BMaster.PositionChanged += new System.EventHandler(this.BMaster_PositionChanged);
+            // MyCombo outlives each reload, so its handler is attached once.
+            MyCombo.Click -= new System.EventHandler(this.Ctrls_Click);
             MyCombo.Click += new System.EventHandler(this.Ctrls_Click);
 
             dtDetail.ColumnChanged += new System.Data.DataColumnChangeEventHandler(dtDetail_ColumnChanged);
@@ -480,6 +492,11 @@ namespace ACCBAS
 
             //儲存Master資料
             SaveMasterData();
+            if (DataGrid1.DataMember != "BAS130Master.MasterDetail")
+            {
+                DataGrid1.DataMember = "BAS130Master.MasterDetail";
+                bmDetail = this.BindingContext[dsBAS130, DataGrid1.DataMember];
+            }
             txRecordID.Focus();
         }
 
@@ -487,7 +504,7 @@ namespace ACCBAS
         protected override void RunCancel()
         {
             // Row errors are cleared only in BeforeEdit; the grid is refreshed in every mode.
-            if (actionMode == FormActionMode.BeforeEdit)
+            if (actionMode == FormActionMode.Editing)
             {
                 DataRow dr = ((DataRowView)BMaster.Current).Row;
                 foreach (DataRow cr in dr.GetChildRows("MasterDetail"))
@@ -505,14 +522,14 @@ namespace ACCBAS
             SetControlEnabled(groupBox1);
             SetControlEnabled(DataGrid1, "AccRecord", true);
 
-            InitButtonHide(ButtonType.btModify | ButtonType.btDelete | ButtonType.btCopy | ButtonType.btLocate | ButtonType.btClear, false);
+            InitButtonHide(ButtonType.DataVoid, false);
             // The code can be typed only while adding.
-            txRecordID.ReadOnly = !(CurrActionMode == FormActionMode.Add);
+            txRecordID.ReadOnly = !(CurrActionMode == FormActionMode.Adding);
             // The combo is disabled while adding, because a selection would move BMaster off the
             // new row.
-            cboID.Enabled = !(CurrActionMode == FormActionMode.Add);
-            btndel.Enabled = (CurrActionMode == FormActionMode.AfterAdd | CurrActionMode == FormActionMode.Add | CurrActionMode == FormActionMode.BeforeEdit);
-            btnadd.Enabled = (CurrActionMode == FormActionMode.AfterAdd | CurrActionMode == FormActionMode.Add | CurrActionMode == FormActionMode.BeforeEdit);
+            cboID.Enabled = !(CurrActionMode == FormActionMode.Adding);
+            btndel.Enabled = (CurrActionMode == FormActionMode.AddingDetail | CurrActionMode == FormActionMode.Adding | CurrActionMode == FormActionMode.Editing);
+            btnadd.Enabled = (CurrActionMode == FormActionMode.AddingDetail | CurrActionMode == FormActionMode.Adding | CurrActionMode == FormActionMode.Editing);
 
             // AdjustDecimalFormat reads the columns' ReadOnly state, so it runs after the enabling
             // calls.
@@ -521,11 +538,11 @@ namespace ACCBAS
 
         protected override void SetDataGridViewControl(DataGridView dgv)
         {
-            //當CurrActionMode=FormActionMode.AfterAdd, FormActionMode.Add, FormActionMode.BeforeEdit時啟用
+            //當CurrActionMode=FormActionMode.AddingDetail, FormActionMode.Adding, FormActionMode.BeforeEdit時啟用
             dCBalance.ReadOnly = true;
             dDBalance.ReadOnly = true;
             dNotes.ReadOnly = true;
-            if ((CurrActionMode == FormActionMode.AfterAdd) || CurrActionMode == FormActionMode.Add || CurrActionMode == FormActionMode.BeforeEdit)
+            if ((CurrActionMode == FormActionMode.AddingDetail) || CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing)
             {
                 dCBalance.ReadOnly = false;
                 dDBalance.ReadOnly = false;
@@ -1024,7 +1041,7 @@ namespace ACCBAS
         private void DataGrid1_CurrentCellChanged_1(object sender, EventArgs e)
         {
 
-            if (actionMode == FormActionMode.Read || actionMode == FormActionMode.View || actionMode == FormActionMode.Unknown) return;
+            if (actionMode == FormActionMode.Brows || actionMode == FormActionMode.Cancel || actionMode == FormActionMode.None) return;
             if (DataGrid1.CurrentCell == null) return;
             // Lays the overlay combo over the right 20 pixels of the department cell, at full cell
             // height. It stays hidden in Read, View and Unknown modes.
@@ -1079,7 +1096,7 @@ namespace ACCBAS
         private void DataGrid1_MouseUp(object sender, MouseEventArgs pos)
         {
             // A left click on empty grid space opens the add-item dialog.
-            if (pos.Button == MouseButtons.Left && DataGrid1.HitTest(pos.X, pos.Y).Type == DataGridViewHitTestType.None)
+            if (pos.Button == System.Windows.Forms.MouseButtons.Left && DataGrid1.HitTest(pos.X, pos.Y).Type == DataGridViewHitTestType.None)
             {
                 AddRecordDetail();
             }
@@ -1096,7 +1113,7 @@ namespace ACCBAS
         
         private void DataGrid1_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)
         {
-            if(CurrActionMode == FormActionMode.AfterAdd || CurrActionMode == FormActionMode.Add || CurrActionMode == FormActionMode.BeforeEdit)
+            if(CurrActionMode == FormActionMode.AddingDetail || CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.Editing)
             {
                 if(DataGrid1.EditingControl != null)
                 {

@@ -88,7 +88,7 @@ namespace ACCBAS
 		{
 			// The duplicate check applies only to new records, because the code is read-only in
 			// other modes.
-			if (CurrActionMode != ACCBase.FormActionMode.Insert)
+			if (CurrActionMode != ACCBase.FormActionMode.Adding)
 				return;
 
 			string strValue = "";
@@ -102,7 +102,7 @@ namespace ACCBAS
 				if (!objBAS140.CheckDuplicate(strValue))
 				{
 					ShowErrorMessage("客戶編號輸入重覆");
-					if (CurrActionMode != ACCBase.FormActionMode.Insert)
+					if (CurrActionMode != ACCBase.FormActionMode.Adding)
 						bmMaster.CancelCurrentEdit();
 					else
 						txCustomerID.Text = "";
@@ -123,7 +123,7 @@ namespace ACCBAS
 			// The position is read before any edits move it, so the stored row values can be
 			// compared with the typed text below.
 			int intCurPosition = bmMaster.Position;
-			if (CurrActionMode == ACCBase.FormActionMode.NoDataFound || CurrActionMode == ACCBase.FormActionMode.Init || CurrActionMode == ACCBase.FormActionMode.InitWithoutData)
+			if (CurrActionMode == ACCBase.FormActionMode.None || CurrActionMode == ACCBase.FormActionMode.Brows || CurrActionMode == ACCBase.FormActionMode.Cancel)
 				return;
 			string newTextString = "";
 			string oldTextString = "";
@@ -157,7 +157,7 @@ namespace ACCBAS
 					break;
 
 					case "txRocID":
-						if (CurrActionMode != ACCBase.FormActionMode.Insert)
+						if (CurrActionMode != ACCBase.FormActionMode.Adding)
 						{
 							if (dsBAS140.Tables["BAS140"].Rows[intCurPosition]["RocID"].GetType() != typeof(System.DBNull))
 								oldTextString = dsBAS140.Tables["BAS140"].Rows[intCurPosition]["RocID"].ToString().ToUpper().Trim();
@@ -175,7 +175,7 @@ namespace ACCBAS
 						break;
 
 					case "txInvoiceNo":
-						if (CurrActionMode != ACCBase.FormActionMode.Insert)
+						if (CurrActionMode != ACCBase.FormActionMode.Adding)
 						{
 							if (dsBAS140.Tables["BAS140"].Rows[intCurPosition]["InvoiceNo"].GetType() != typeof(System.DBNull))
 								oldTextString = dsBAS140.Tables["BAS140"].Rows[intCurPosition]["InvoiceNo"].ToString().ToUpper().Trim();
@@ -481,7 +481,7 @@ namespace ACCBAS
             dsBAS140.Tables["BAS140"].Columns["CreditLine"].DefaultValue = 0;
             dsBAS140.Tables["BAS140"].Columns["Advance"].DefaultValue = 0;
             dsBAS140.Tables["BAS140"].Columns["CreditBalance"].DefaultValue = 0;
-            dsBAS140.Tables["BAS140"].Columns["LastDeliveryDate"].DefaultValue = "1911/1/1";
+            dsBAS140.Tables["BAS140"].Columns["LastDeliveryDate"].DefaultValue = "1911-01-01"; // SQLite reads a DATETIME back only in ISO form.
             dsBAS140.Tables["BAS140"].Columns["Notes"].DefaultValue = "";
 
             // A new data set is built on every load, so the binding manager must be fetched again.
@@ -503,12 +503,12 @@ namespace ACCBAS
 			SetControlEnabled(panel2);
 			// The code can be typed only while inserting. The navigation combos are disabled then,
 			// so the user cannot move off the new row.
-			txCustomerID.ReadOnly = !(CurrActionMode == ACCBase.FormActionMode.Insert);
-			cboID.Enabled = !(CurrActionMode == ACCBase.FormActionMode.Insert);
-			cboUnifyNo.Enabled = !(CurrActionMode == ACCBase.FormActionMode.Insert);
+			txCustomerID.ReadOnly = !(CurrActionMode == ACCBase.FormActionMode.Adding);
+			cboID.Enabled = !(CurrActionMode == ACCBase.FormActionMode.Adding);
+			cboUnifyNo.Enabled = !(CurrActionMode == ACCBase.FormActionMode.Adding);
 
             //「特殊欄」的功能鍵，全部設為不顯示
-            InitButtonHide(ACCBase.ButtonType.IntlButton9Type, false);
+            InitButtonHide(ACCBase.ButtonType.DataVoid, false);
         }
 
 		private void CallAddCustomerID(string strCrierial)
@@ -999,6 +999,7 @@ namespace ACCBAS
 			this.txRocID.Name = "txRocID";
 			this.txRocID.Size = new System.Drawing.Size(170, 29);
 			this.txRocID.TabIndex = 227;
+			this.txRocID.Validating += new System.ComponentModel.CancelEventHandler(this.txInvoiceNo_Validating);
 			// 
 			// lbCustomerAttribName
 			// 
@@ -1190,6 +1191,7 @@ namespace ACCBAS
 			this.cboID.Size = new System.Drawing.Size(121, 27);
 			this.cboID.TabIndex = 221;
 			this.cboID.TabStop = false;
+			this.cboID.SelectionChangeCommitted += new System.EventHandler(this.cboID_SelectionChangeCommitted);
 			// 
 			// cboARItemID
 			// 
@@ -1243,6 +1245,7 @@ namespace ACCBAS
 			this.txCustomerAddress.Name = "txCustomerAddress";
 			this.txCustomerAddress.Size = new System.Drawing.Size(611, 29);
 			this.txCustomerAddress.TabIndex = 7;
+			this.txCustomerAddress.Validating += new System.ComponentModel.CancelEventHandler(this.txInvoiceNo_Validating);
 			this.txCustomerAddress.Validating += new System.ComponentModel.CancelEventHandler(this.txInvoiceNo_Validating);
 			// 
 			// Label12

@@ -109,12 +109,12 @@ namespace ACCBAS
             // be read back from the DataSet and compared with what was typed.
             int 						 iRecNo = bmMaster.Position;
             string 						 strData, strOriData;
-            jalroNexCheck.checkUnifyNo checkUnify;
-            jalroNexCheck.checkIdentifyNo checkIdentify;
+            iFreelancerCheck.checkUnifyNo checkUnify;
+            iFreelancerCheck.checkIdentifyNo checkIdentify;
 
             // The checks run only in add and edit modes. When browsing, and at or below it, or in
             // query mode, the handler returns without checking.
-            if (CurrActionMode <= FormActionMode.eBrowse || CurrActionMode == FormActionMode.eQuery) return;
+            if (CurrActionMode <= FormActionMode.Brows || CurrActionMode == FormActionMode.Cancel) return;
 
             strData = "";
             strOriData = "";
@@ -146,7 +146,7 @@ namespace ACCBAS
 
                     //身分證號檢查
                     case "txRocID":
-                        if (CurrActionMode != FormActionMode.eAddNew)
+                        if (CurrActionMode != FormActionMode.Adding)
                         {                            
                             if (dsBAS150.Tables["BAS150"].Rows[iRecNo]["RocID"].GetType() != typeof(System.DBNull))
                             {
@@ -159,7 +159,7 @@ namespace ACCBAS
 
                         if (strData != "")
                         {
-                            checkIdentify = new jalroNexCheck.checkIdentifyNo();
+                            checkIdentify = new iFreelancerCheck.checkIdentifyNo();
                             // This is a warning only. e.Cancel is not set, so the user can keep a
                             // number that fails the check.
                             if (!checkIdentify.IdentifyCheck(strData))
@@ -171,7 +171,7 @@ namespace ACCBAS
 
                     //統一編號
                     case "txInvoiceNo":
-                        if (CurrActionMode != FormActionMode.eAddNew)
+                        if (CurrActionMode != FormActionMode.Adding)
                         {
                             if (dsBAS150.Tables["BAS150"].Rows[iRecNo]["InvoiceNo"].GetType() != typeof(System.DBNull))
                             {
@@ -181,7 +181,7 @@ namespace ACCBAS
                         }
                         if (strData != "")
                         {
-                            checkUnify = new jalroNexCheck.checkUnifyNo();
+                            checkUnify = new iFreelancerCheck.checkUnifyNo();
                             if (!checkUnify.UnifyNoCheck(strData))
                             {
                                 this.ShowErrorMessage("統一編號邏輯檢查錯誤！請確定該統編是否正確，若正確，請勿理會本訊息！");
@@ -265,7 +265,7 @@ namespace ACCBAS
 
             // The duplicate check runs only in add mode. In other modes the ID box is read-only,
             // as set in RunControlEnabled.
-            if (CurrActionMode != FormActionMode.eAddNew)
+            if (CurrActionMode != FormActionMode.Adding)
             {
                 return;
             }
@@ -279,7 +279,7 @@ namespace ACCBAS
                 {
                     ShowErrorMessage("廠商編號輸入重覆");
 
-                    if (CurrActionMode != FormActionMode.eAddNew)
+                    if (CurrActionMode != FormActionMode.Adding)
                         bmMaster.CancelCurrentEdit();
                     else
                         txSupplierID.Text = "";
@@ -405,7 +405,7 @@ namespace ACCBAS
             // DBNull for columns that have no text box, or whose box is left untouched.
             dsBAS150.Tables["BAS150"].Columns["PayDays"].DefaultValue			= 0;
             dsBAS150.Tables["BAS150"].Columns["Prepaid"].DefaultValue			= 0;
-            dsBAS150.Tables["BAS150"].Columns["LastPurchaseDate"].DefaultValue	= "1911/1/1";
+            dsBAS150.Tables["BAS150"].Columns["LastPurchaseDate"].DefaultValue	= "1911-01-01"; // SQLite reads a DATETIME back only in ISO form.
             dsBAS150.Tables["BAS150"].Columns["Notes"].DefaultValue				= "";
 
             // bmMaster is set only after all bindings exist. The validating handlers and
@@ -423,11 +423,11 @@ namespace ACCBAS
 
             // In add mode the ID can be typed and the navigation combos are disabled. In every
             // other mode the ID is read-only and the combos are used to move between records.
-            txSupplierID.ReadOnly = CurrActionMode != FormActionMode.eAddNew;
-            cboID.Enabled         = CurrActionMode != FormActionMode.eAddNew;
-            cboUnifyNo.Enabled    = CurrActionMode != FormActionMode.eAddNew;
+            txSupplierID.ReadOnly = CurrActionMode != FormActionMode.Adding;
+            cboID.Enabled         = CurrActionMode != FormActionMode.Adding;
+            cboUnifyNo.Enabled    = CurrActionMode != FormActionMode.Adding;
             
-            this.InitButtonHide(ButtonType.Prepared, false);
+            this.InitButtonHide(ButtonType.DataVoid, false);
         }
 
         protected override void RunAfterAdd()
@@ -440,7 +440,7 @@ namespace ACCBAS
         {
             // Turns the column ID into its display name before the base class builds the "not
             // null" message.
-            string strColName = new ErrorCatch().GetCHFieldName(ColumnID);
+            string strColName = new ACCPub.ErrorCatch().GetCHFieldName(ColumnID);
             base.ShowMessageNoNullAllowed(strColName);
         }
 

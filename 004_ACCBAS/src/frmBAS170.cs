@@ -110,7 +110,7 @@ namespace ACCBAS
 			}
 			catch (Exception)
 			{
-				IFMessage.Show(objBAS170.GetMessage(bAppendMsg: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
+				IFMessage.Show(objBAS170.GetMessage(reset: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
 			}
 		}
 
@@ -120,7 +120,7 @@ namespace ACCBAS
 		/// </summary>
 		private void txAccountID_Validating(object sender, CancelEventArgs e)
 		{
-			if (base.CurrActionMode != FormActionMode.Add)
+			if (base.CurrActionMode != FormActionMode.Adding)
 			{
 				return;
 			}
@@ -132,7 +132,7 @@ namespace ACCBAS
 				if (!objBAS170.CheckDuplicate(text))
 				{
 					ShowErrorMessage("帳戶編號輸入重覆");
-					if (base.CurrActionMode != FormActionMode.Add)
+					if (base.CurrActionMode != FormActionMode.Adding)
 					{
 						bmMaster.CancelCurrentEdit();
 					}
@@ -217,7 +217,7 @@ namespace ACCBAS
 		{
 			// Bank and ledger codes are checked against the lookups only outside Browse, Edit and
 			// Query.
-			if (base.CurrActionMode == FormActionMode.Browse || base.CurrActionMode == FormActionMode.Edit || base.CurrActionMode == FormActionMode.Query)
+			if (base.CurrActionMode == FormActionMode.Brows || base.CurrActionMode == FormActionMode.Editing || base.CurrActionMode == FormActionMode.None)
 			{
 				return;
 			}
@@ -347,10 +347,10 @@ namespace ACCBAS
 			// Add mode, and the record picker is disabled then so navigation cannot move off the
 			// new row.
 			txEndBalance.ReadOnly = true;
-			txAccountID.ReadOnly = base.CurrActionMode != FormActionMode.Add;
-			cboID.Enabled = base.CurrActionMode != FormActionMode.Add;
+			txAccountID.ReadOnly = base.CurrActionMode != FormActionMode.Adding;
+			cboID.Enabled = base.CurrActionMode != FormActionMode.Adding;
 			butRefresh.Enabled = false;
-			InitButtonHide(ButtonType.LockEdit, isHide: false);
+			InitButtonHide(ButtonType.DataVoid, visibleBtn: false);
 			AdjustDecimalFormat();
 		}
 
@@ -394,7 +394,7 @@ namespace ACCBAS
 		protected override void RunBeforeModify()
 		{
 			// On a new account, the current balance starts equal to the opening balance.
-			if (base.CurrActionMode == FormActionMode.Add)
+			if (base.CurrActionMode == FormActionMode.Adding)
 			{
 				txEndBalance.Text = txStartBalance.Text;
 			}
@@ -436,7 +436,7 @@ namespace ACCBAS
 			}
 			catch (Exception)
 			{
-				IFMessage.Show("重整失敗" + Environment.NewLine + objBAS170.GetMessage(bAppendMsg: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
+				IFMessage.Show("重整失敗" + Environment.NewLine + objBAS170.GetMessage(reset: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
 			}
 			// Reloads whether the refresh succeeded or failed, so the screen shows the stored
 			// balances.
@@ -456,7 +456,7 @@ namespace ACCBAS
 			{
 				return true;
 			}
-			IFMessage.Show(objBAS170.GetMessage(bAppendMsg: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
+			IFMessage.Show(objBAS170.GetMessage(reset: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
 			return false;
 		}
 
@@ -483,7 +483,7 @@ namespace ACCBAS
 			{
 				return true;
 			}
-			IFMessage.Show(objBAS170.GetMessage(bAppendMsg: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
+			IFMessage.Show(objBAS170.GetMessage(reset: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
 			return false;
 		}
 
@@ -498,7 +498,7 @@ namespace ACCBAS
 			{
 				return true;
 			}
-			IFMessage.Show(objBAS170.GetMessage(bAppendMsg: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
+			IFMessage.Show(objBAS170.GetMessage(reset: true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Hand);
 			return false;
 		}
 

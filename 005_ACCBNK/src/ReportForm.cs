@@ -3,6 +3,7 @@ using ACCDAL;
 using ACCDAL.BAS;
 using ACCDAL.ProcessDAL;
 using ACCPub.BNK;
+using ACCBAS.PrintForm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -32,7 +33,7 @@ namespace ACCBNK
         private void ReportForm_Load(object sender, EventArgs e)
         {
             Stimulsoft.Report.StiReport report = new Stimulsoft.Report.StiReport();
-            ZalneVo.StiReportTools StiReportTools = new ZalneVo.StiReportTools();
+            RHTools.StiReportTools StiReportTools = new RHTools.StiReportTools();
             DataSet ds = new DataSet();
             try
             {
@@ -86,7 +87,7 @@ namespace ACCBNK
                         strReportName = "BAS170";
                         BAS170 x170 = new BAS170();
                         x170.BegID= ((frmBAS170Dlg)dialogForm).BegID;
-                        x170.BegID = ((frmBAS170Dlg)dialogForm).BegID;
+                        x170.EndID = ((frmBAS170Dlg)dialogForm).EndID;
                         ds = x170.CreateDataSet();
                         break;
                 }

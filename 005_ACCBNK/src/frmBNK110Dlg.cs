@@ -207,7 +207,7 @@ namespace ACCBNK
             // 
             TwBegDate.Location = new System.Drawing.Point(97, 101);
             TwBegDate.Name = "TwBegDate";
-            TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.則顯示日期選單文字;
+            TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             TwBegDate.ShowText = "113/11/19";
             TwBegDate.Size = new System.Drawing.Size(159, 29);
             TwBegDate.TabIndex = 207;
@@ -216,7 +216,7 @@ namespace ACCBNK
             // 
             TwEndDate.Location = new System.Drawing.Point(294, 101);
             TwEndDate.Name = "TwEndDate";
-            TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.則顯示日期選單文字;
+            TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             TwEndDate.ShowText = "113/11/19";
             TwEndDate.Size = new System.Drawing.Size(159, 29);
             TwEndDate.TabIndex = 208;

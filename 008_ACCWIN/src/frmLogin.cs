@@ -503,6 +503,10 @@ namespace ACCWIN {
                 = this.objMasterDatabaseManager.DataBasePath;
             objDataObject.SetConnectionString(directoryName);
             string DataBasePath = Path.Combine(directoryName, "jalroNexAcc4.HDB");
+            if (!File.Exists(DataBasePath)) {
+                sqlHelper.CreateDataBase(DataBasePath);
+                sqlHelper.AppendData(ACCDAL.Config.GDataSourceFileNameB);
+            }
 
             //公司名稱
             this.companyName
@@ -630,13 +634,13 @@ namespace ACCWIN {
                                 dtEndDate.AddDays(-1);
 
                             string encryptExpiredDate
-                                = Crypto.EncryptText(
+                                = ProcessDAL.Crypto.EncryptText(
                                 expriedDate.ToString());
 
                             if (!string.IsNullOrEmpty(objDB.GetSetParameter(
                                 "comExpiredDate"))) {
                                 string strExpiredDate
-                                    = Crypto.DecryptText(
+                                    = ProcessDAL.Crypto.DecryptText(
                                     objDB.GetSetParameter("comExpiredDate"));
                                 if (strExpiredDate != null &&
                                     strExpiredDate != string.Empty) {
@@ -891,13 +895,7 @@ namespace ACCWIN {
 
                 string sysVersion = sy180.SYSVersion;
                 string dbVersion = sy180.DBVersion;
-                string backupPath = Path.Combine(
-                    Environment.GetFolderPath(
-                    Environment.SpecialFolder.CommonDocuments),
-                    "jalronex.net",
-                    "DorneVex ACC 4.0 EDU",
-                    "QA4ED"
-                    );
+                string backupPath = this.objMasterDatabaseManager.DataBasePath;
                 string mdbPath = Path.Combine(backupPath,
                     "jalroNexAcc4.HDB");
                 if (Convert.ToInt32(
@@ -993,6 +991,7 @@ namespace ACCWIN {
                                      IFMessageBoxDialogResult.Yes) {
                                     _thread.Abort();
                                     File.Delete(filePath);
+                                    return false;
                                 } else {
                                     t = DateTime.Now;
                                 }
@@ -1003,14 +1002,17 @@ namespace ACCWIN {
                             IFMessage.Show("無效的路徑格式", "結果", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
                             _thread.Abort();
                             File.Delete(filePath);
+                            return false;
                         } else if (ex is FileNotFoundException) {
                             IFMessage.Show("找不到路徑指定的檔案", "結果", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
                             _thread.Abort();
                             File.Delete(filePath);
+                            return false;
                         } else {
                             IFMessage.Show("資料備份失敗", "結果", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
                             _thread.Abort();
                             File.Delete(filePath);
+                            return false;
                         }
                     }
                 }
@@ -1081,10 +1083,7 @@ namespace ACCWIN {
             this.currenttype = frmType.CreateDB;
             this.SetControlEnable();
 
-            string path = Path.Combine(
-                Environment.GetFolderPath(
-                Environment.SpecialFolder.CommonDocuments),
-                "jalronex.net\\DorneVex ACC 4.0 EDU\\QA4ED\\jalroNexAcc4.HDB");
+            string path = Path.Combine(this.objMasterDatabaseManager.DataBasePath, "jalroNexAcc4.HDB");
             try {
                 if (this.frm.ShowDialog() == DialogResult.OK) {
                     //1.備份
@@ -1100,6 +1099,9 @@ namespace ACCWIN {
 
                         result
                         = BackupDB(backupPath);
+                        // Under Mono the wait dialog of BackupDB's thread, ended by Abort, leaves
+                        // this form disabled, and a disabled form does not close.
+                        this.Enabled = true;
                     }
 
                     if (File.Exists(path)) {

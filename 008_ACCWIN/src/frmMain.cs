@@ -22,7 +22,7 @@ using ACCHLP;
 using ACCSYS;
 using RHTools;
 using DorneVex.ACC.BLL;
-using DorneVex.BusinessLogic.Security;
+using static DorneVex.BusinessLogic.Security;
 using DataObject = ACCDAL.ProcessDAL.DataObject;
 using Appearance = Infragistics.Win.Appearance;
 using IFMessageBox = com.jalroNex.IFComponents.IFMessageBox;
@@ -122,7 +122,7 @@ namespace ACCWIN
                 if (子視窗 is frmBase)
                 {
                     FormActionMode 編輯狀態 = ((frmBase)子視窗).CurrActionMode;
-                    if (編輯狀態 == FormActionMode.AddMode | 編輯狀態 == FormActionMode.EditMode | 編輯狀態 == FormActionMode.ConfirmMode)
+                    if (編輯狀態 == FormActionMode.Adding | 編輯狀態 == FormActionMode.Editing | 編輯狀態 == FormActionMode.AddingDetail)
                     {
                         if (frmName != "")
                         {
@@ -277,7 +277,7 @@ namespace ACCWIN
                         CheckResetReport();
 
                         //----啟動自動更新
-                        string ConfigPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\i-Freelancer.net\\DorneVex ACC 4.0 EDU\\SQLConnection.config";
+                        string ConfigPath = System.IO.Path.Combine(DataObject.SQLConfigPath, "SQLConnection.config");
                         // Any value other than exactly "true" disables the background version
                         // check.
                         if (RHTools.XmlControl.ReadConnectionString(ConfigPath, "AutoUpdate") == "true")
@@ -840,7 +840,7 @@ namespace ACCWIN
         {
             // An empty frmMainMemoCounter entry in the SQL connection config shows the memo icon.
             // Any other value hides it.
-            if (XmlControl.ReadConnectionString(DataObject.SQLConfigPath + "\\SQLConnection.Config", "frmMainMemoCounter") == "")
+            if (XmlControl.ReadConnectionString(System.IO.Path.Combine(DataObject.SQLConfigPath, "SQLConnection.config"), "frmMainMemoCounter") == "")
             {
                 PictureBox1.Visible = true;
                 PictureBox1.Anchor = AnchorStyles.Bottom;
@@ -904,7 +904,7 @@ namespace ACCWIN
             {
                 // A missing or malformed ReportVersion lands in the catch and counts as 1.0.0.
                 // That is older than any later program version, so the restore prompt is shown.
-                reportversion = new Version(XmlControl.ReadConnectionString(DataObject.SQLConfigPath + "\\SQLConnection.Config", "ReportVersion"));
+                reportversion = new Version(XmlControl.ReadConnectionString(System.IO.Path.Combine(DataObject.SQLConfigPath, "SQLConnection.config"), "ReportVersion"));
             }
             catch (Exception)  //假設ReportVersion不存在，忽略錯誤訊息(如果是此情況，Version類別會判斷為能夠複寫)
             {
@@ -928,7 +928,7 @@ namespace ACCWIN
             if (reportversion > new Version(SysManager.SYSVersion))
             {  // 如果版本較高，則寫入進去
                 XmlControl xmlControl = new XmlControl();
-                xmlControl.AddXmlConnectionString(DataObject.SQLConfigPath + "\\SQLConnection.Config", "ReportVersion", SysManager.SYSVersion);
+                xmlControl.AddXmlConnectionString(System.IO.Path.Combine(DataObject.SQLConfigPath, "SQLConnection.config"), "ReportVersion", SysManager.SYSVersion);
             }
         }
         #endregion
@@ -936,10 +936,10 @@ namespace ACCWIN
         private void UltraTabbedMdiManager1_TabClosing(object sender, CancelableMdiTabEventArgs e)
         {
             pnlMain.Visible = (MdiChildren.Length == 0);
-            // Every tab close asks the frmHLP150 from CreateForm for StartResult. If it is true,
-            // the main window closes without the exit prompts.
-            frmHLP150 frm = (frmHLP150)CreateForm.GetObject("ACCHLP.frmHLP150", "ACCHLP");
-            if (frm.StartResult == true)
+            // Closing the frmHLP150 tab with StartResult true closes the main window without the
+            // exit prompts.
+            frmHLP150 frm = e.Tab.Form as frmHLP150;
+            if (frm != null && frm.StartResult == true)
             {
                 startresult = true;
                 this.Close();

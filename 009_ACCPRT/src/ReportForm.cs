@@ -387,7 +387,7 @@ namespace ACCPRT
                 r.Dictionary.Variables["CompanyName"].Value = base.GetCompanyName == "" ? "未啟動" : base.GetCompanyName;
                 // 幣別
                 r.Dictionary.Variables["Cur"].Value = objUti.GetParValue("accCur");
-                r.Dictionary.Variables["ShowSortForm"].Value = objUti.GetParValue("IsShowSortForm") == "1 " ? "true" : "false";
+                r.Dictionary.Variables["ShowSortForm"].Value = objUti.GetParValue("IsShowSortForm") == "1" ? "true" : "false";
 
                 // Decimal places follow the standard the report is printed in. The system setting
                 // applies when that standard matches the company's current one. Otherwise the

@@ -198,7 +198,7 @@ namespace ACCPRT
 			this.TwEndDate.Font = new System.Drawing.Font("微軟正黑體", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Convert.ToByte(136));
 			this.TwEndDate.Location = new System.Drawing.Point(280, 26);
 			this.TwEndDate.Name = "TwEndDate";
-			this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.DateOnly;
+			this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwEndDate.ShowText = "113/10/09";
 			this.TwEndDate.Size = new System.Drawing.Size(142, 29);
 			this.TwEndDate.TabIndex = 254;
@@ -209,7 +209,7 @@ namespace ACCPRT
 			this.TwBegDate.Font = new System.Drawing.Font("微軟正黑體", 12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, Convert.ToByte(136));
 			this.TwBegDate.Location = new System.Drawing.Point(111, 26);
 			this.TwBegDate.Name = "TwBegDate";
-			this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.DateOnly;
+			this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwBegDate.ShowText = "113/10/09";
 			this.TwBegDate.Size = new System.Drawing.Size(142, 29);
 			this.TwBegDate.TabIndex = 267;

@@ -165,7 +165,7 @@ namespace ACCPRT
             this.TwEndDate.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.TwEndDate.Location = new System.Drawing.Point(267, 42);
             this.TwEndDate.Name = "TwEndDate";
-            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.LongRoc;
+            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate.ShowText = "113/11/19";
             this.TwEndDate.Size = new System.Drawing.Size(143, 29);
             this.TwEndDate.TabIndex = 305;
@@ -176,7 +176,7 @@ namespace ACCPRT
             this.TwBegDate.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.TwBegDate.Location = new System.Drawing.Point(98, 42);
             this.TwBegDate.Name = "TwBegDate";
-            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.LongRoc;
+            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate.ShowText = "113/11/19";
             this.TwBegDate.Size = new System.Drawing.Size(142, 29);
             this.TwBegDate.TabIndex = 314;
@@ -486,7 +486,7 @@ namespace ACCPRT
             this.TwEndDate2.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.TwEndDate2.Location = new System.Drawing.Point(697, 42);
             this.TwEndDate2.Name = "TwEndDate2";
-            this.TwEndDate2.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.LongRoc;
+            this.TwEndDate2.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate2.ShowText = "113/11/19";
             this.TwEndDate2.Size = new System.Drawing.Size(143, 29);
             this.TwEndDate2.TabIndex = 319;
@@ -497,7 +497,7 @@ namespace ACCPRT
             this.TwBegDate2.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.TwBegDate2.Location = new System.Drawing.Point(528, 42);
             this.TwBegDate2.Name = "TwBegDate2";
-            this.TwBegDate2.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.LongRoc;
+            this.TwBegDate2.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate2.ShowText = "113/11/19";
             this.TwBegDate2.Size = new System.Drawing.Size(142, 29);
             this.TwBegDate2.TabIndex = 321;

@@ -279,6 +279,9 @@ namespace ACCBase
                     RunBeforeModify();
 
                     //註記將資料從User Control中讀出
+                    // Mono's EndCurrentEdit does not read the bound controls itself, so each binding writes its value first.
+                    foreach (Binding binding in BMaster.Bindings)
+                        binding.WriteValue();
                     BMaster.EndCurrentEdit();
                     // Adding and AddingDetail are both saved through RunAddNewData; every other
                     // mode goes through RunUpdateData.

@@ -27,9 +27,9 @@ namespace ACCSYS
         {
             SetGridUIFormat(DataGrid1);
             SetTextBoxSelectionLength(this);
-            InitButtonHide(ACCBase.ButtonType.bConfirm, false);
-            InitButtonHide(ACCBase.ButtonType.bExport, false);
-            InitButtonHide(ACCBase.ButtonType.bImport, false);
+            InitButtonHide(ACCBase.ButtonType.DataVoid, false);
+            InitButtonHide(ACCBase.ButtonType.PrintReport, false);
+            InitButtonHide(ACCBase.ButtonType.PrintReport, false);
             DataGrid1.AutoGenerateColumns = false;
             txUserID.Focus();
         }
@@ -107,7 +107,7 @@ namespace ACCSYS
                 return false;
             }
 
-            if (CurrActionMode == ACCBase.FormActionMode.eAddNew)
+            if (CurrActionMode == ACCBase.FormActionMode.Adding)
             {
                 //檢查帳號重複
                 if (txUserID.Text.Trim().Length > 0)
@@ -154,7 +154,7 @@ namespace ACCSYS
                     }
                 }
             }
-            else if (CurrActionMode == ACCBase.FormActionMode.eEdit)
+            else if (CurrActionMode == ACCBase.FormActionMode.Editing)
             {
                 //檢查帳號重複
                 if (txUserID.Text != "admin" && txUserID.Text.Trim().Length > 0)
@@ -204,7 +204,7 @@ IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMe
                 // An empty password on edit keeps the stored one, but only when the name, the quit
                 // flag or the admin's login alias changed. Otherwise the save is refused as if the
                 // password were required.
-                if (CurrActionMode == ACCBase.FormActionMode.eEdit)
+                if (CurrActionMode == ACCBase.FormActionMode.Editing)
                 {
                     //檢查其中一項是否被更改了
                     //若有更改則不用輸入密碼                    
@@ -257,26 +257,26 @@ IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMe
 
             // The user ID can be typed only when adding or finding, so an existing account's key
             // stays fixed.
-            txUserID.ReadOnly = !(this.CurrActionMode == ACCBase.FormActionMode.eAddNew || this.CurrActionMode == ACCBase.FormActionMode.eFind);
-            txUserName.ReadOnly = !(this.CurrActionMode == ACCBase.FormActionMode.eAddNew || this.CurrActionMode == ACCBase.FormActionMode.eEdit || this.CurrActionMode == ACCBase.FormActionMode.eFind);
-            txPasswordCode.ReadOnly = !(this.CurrActionMode == ACCBase.FormActionMode.eAddNew || this.CurrActionMode == ACCBase.FormActionMode.eEdit || this.CurrActionMode == ACCBase.FormActionMode.eFind);
-            cboID.Enabled = !(this.CurrActionMode == ACCBase.FormActionMode.eAddNew);
+            txUserID.ReadOnly = !(this.CurrActionMode == ACCBase.FormActionMode.Adding || this.CurrActionMode == ACCBase.FormActionMode.None);
+            txUserName.ReadOnly = !(this.CurrActionMode == ACCBase.FormActionMode.Adding || this.CurrActionMode == ACCBase.FormActionMode.Editing || this.CurrActionMode == ACCBase.FormActionMode.None);
+            txPasswordCode.ReadOnly = !(this.CurrActionMode == ACCBase.FormActionMode.Adding || this.CurrActionMode == ACCBase.FormActionMode.Editing || this.CurrActionMode == ACCBase.FormActionMode.None);
+            cboID.Enabled = !(this.CurrActionMode == ACCBase.FormActionMode.Adding);
             // Later set again by CheckAdmin and by the IsAdmin rule below.
-            checkQuit.Enabled = this.CurrActionMode == ACCBase.FormActionMode.eEdit;
-            PictureBox1.Visible = this.CurrActionMode == ACCBase.FormActionMode.eAddNew || this.CurrActionMode == ACCBase.FormActionMode.eEdit;
+            checkQuit.Enabled = this.CurrActionMode == ACCBase.FormActionMode.Editing;
+            PictureBox1.Visible = this.CurrActionMode == ACCBase.FormActionMode.Adding || this.CurrActionMode == ACCBase.FormActionMode.Editing;
 
-            DataGrid1.Enabled = this.CurrActionMode == ACCBase.FormActionMode.eBrowse;
+            DataGrid1.Enabled = this.CurrActionMode == ACCBase.FormActionMode.Brows;
 
             //進入編輯或查詢模式管理者或admin不可離職
             CheckAdmin();
 
             DataRowView dtvrow = (DataRowView)BMaster.Current;
-            if (this.CurrActionMode == ACCBase.FormActionMode.eAddNew || this.CurrActionMode == ACCBase.FormActionMode.eEdit)
+            if (this.CurrActionMode == ACCBase.FormActionMode.Adding || this.CurrActionMode == ACCBase.FormActionMode.Editing)
             {
                 //不顯示密碼但清空密碼
                 txPasswordCode.Text = "";
             }
-            if (CurrActionMode == ACCBase.FormActionMode.eBrowse)
+            if (CurrActionMode == ACCBase.FormActionMode.Brows)
             {
                 // Masking is restored on returning to browse mode, in case it was turned off.
                 txPasswordCode.PasswordChar = '*';
@@ -390,7 +390,7 @@ IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMe
                 txLoginName.Visible = true;
                 return;
             }
-            if (this.CurrActionMode == ACCBase.FormActionMode.eEdit)
+            if (this.CurrActionMode == ACCBase.FormActionMode.Editing)
             {
                 checkQuit.Enabled = true;
             }
@@ -543,7 +543,7 @@ IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMe
         {
             // Revealing works only while adding or editing and only when there is text. '\0' turns
             // masking off.
-            if ((this.CurrActionMode == ACCBase.FormActionMode.eAddNew || this.CurrActionMode == ACCBase.FormActionMode.eEdit) && txPasswordCode.Text != "")
+            if ((this.CurrActionMode == ACCBase.FormActionMode.Adding || this.CurrActionMode == ACCBase.FormActionMode.Editing) && txPasswordCode.Text != "")
             {
                 if (txPasswordCode.PasswordChar == '*')
                 {

@@ -39,9 +39,9 @@ namespace ACCSYS
 		private void frmSYS170_Invalidated(object sender, InvalidateEventArgs e)
 		{
 			string text = new DataObject().ServerName();
-			// Runs on every invalidation, not just once; only a server name containing "(local)"
-			// or exactly "." counts as this host.
-			if (text.IndexOf("(local)") == -1 && !(text == "."))
+			// Runs on every invalidation, not just once. The server name is the SQLite file: this
+			// is the host only where that file is on this machine, not reached through a share.
+			if (!System.IO.File.Exists(text) || new Uri(System.IO.Path.GetFullPath(text)).IsUnc)
 			{
 				IFMessage.Show("產品啟動，必須在主機才能執行，請至主機執行產品啟動！！", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
 				this.Close();

@@ -32,8 +32,8 @@ namespace ACCSYS
             this.GroupBox1 = new System.Windows.Forms.GroupBox();
             this.GroupBox2 = new System.Windows.Forms.GroupBox();
             this.panel1 = new System.Windows.Forms.Panel();
-            this.rdoAutoCheck = new com.jalroNex.IFComponents.IFRadioButton_For_FX48com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
-            this.rdoManual = new com.jalroNex.IFComponents.IFRadioButton_For_FX48com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
+            this.rdoAutoCheck = new com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
+            this.rdoManual = new com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
             this.Label4 = new System.Windows.Forms.Label();
             this.Panel3 = new System.Windows.Forms.Panel();
             this.lblDBVersion = new System.Windows.Forms.Label();
@@ -285,8 +285,8 @@ namespace ACCSYS
 
         internal System.Windows.Forms.GroupBox GroupBox1;
         internal System.Windows.Forms.GroupBox GroupBox2;
-        internal com.jalroNex.IFComponents.IFRadioButton_For_FX48com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton rdoManual;
-        internal com.jalroNex.IFComponents.IFRadioButton_For_FX48com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton rdoAutoCheck;
+        internal com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton rdoManual;
+        internal com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton rdoAutoCheck;
         internal System.Windows.Forms.Label Label4;
         internal System.Windows.Forms.TextBox txProductName;
         internal System.Windows.Forms.Label lblLastVersion;

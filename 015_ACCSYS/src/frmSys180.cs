@@ -53,11 +53,11 @@ namespace ACCSYS
         /// <param name="e"></param>
         private void frmSYS180_Load(object sender, EventArgs e)
         {
-            string strLocalPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
+            string strLocalPath = ACCDAL.ProcessDAL.DataObject.SQLConfigPath;
             string strPath = Application.UserAppDataPath;
 
             // Any value other than "true", including a missing entry, selects manual checking.
-            if (XmlControl.ReadConnectionString(strLocalPath + @"\i-Freelancer.net\DorneVex ACC 4.0 EDU" + "\\" + "SQLConnection.config", "AutoUpdate") == "true")
+            if (XmlControl.ReadConnectionString(System.IO.Path.Combine(strLocalPath, "SQLConnection.config"), "AutoUpdate") == "true")
             {
                 rdoAutoCheck.Checked = true;
                 rdoManual.Checked = false;                
@@ -104,8 +104,8 @@ namespace ACCSYS
         private void rdoAutoCheck_CheckedChanged(object sender, EventArgs e)
         {
             RHTools.XmlControl objXml = new RHTools.XmlControl();
-            string strLocalPath = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments);
-            string strWriteFile = strLocalPath + @"\i-Freelancer.net\DorneVex ACC 4.0 EDU" + "\\" + "SQLConnection.config";
+            string strLocalPath = ACCDAL.ProcessDAL.DataObject.SQLConfigPath;
+            string strWriteFile = System.IO.Path.Combine(strLocalPath, "SQLConnection.config");
             // Only rdoAutoCheck has this handler. Picking rdoManual unchecks rdoAutoCheck and
             // raises it, which is why the else branch writes false. Setting Checked in Load also
             // raises it and writes back the value just read.

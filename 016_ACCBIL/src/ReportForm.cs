@@ -279,7 +279,7 @@ namespace ACCBIL
                             sbSqlQuery.Append("  when '2' then '託收' ");
                             sbSqlQuery.Append("  when '3' then '兌現' ");
                             sbSqlQuery.Append("  when '4' then '退票' ");
-                            sbSqlQuery.Append("  when '5' then '轉付' end AS　Status　");
+                            sbSqlQuery.Append("  when '5' then '轉付' end AS Status ");
                             sbSqlQuery.Append(" FROM AccBilling ");
                             // The inner join keeps only bills with a detail row whose Kind equals
                             // the bill's current status, supplying the date of that move. A bill
@@ -329,7 +329,7 @@ namespace ACCBIL
                         {
                             sbSqlQuery.Append(" Select AccBilling.Type,AccBilling.BillingID,DueDate,PreCashDay,SupplierAttribName as Name,Amount,BillingDate,");
                             sbSqlQuery.Append(" BankAttribName,BankAccount.AccountNo,BankAccount.BankID,DepName,AccBillingDetail.MoveDate,");
-                            sbSqlQuery.Append("　case Status ");
+                            sbSqlQuery.Append(" case Status ");
                             sbSqlQuery.Append("  when '1' then '未兌' ");
                             sbSqlQuery.Append("  when '2' then '託收' ");
                             sbSqlQuery.Append("  when '3' then '兌現' ");

@@ -4,7 +4,6 @@ using System.Data;
 using System.Windows.Forms;
 using ACCBase;
 using ACCBase.popupForm;
-using ACCBIL.PrintForm;
 using ACCBIL.QueryForm;
 using ACCBLL;
 using ACCDAL.BIL;
@@ -202,6 +201,8 @@ namespace ACCBIL
                 if (frmBIL000Form.objBIL000.DataStatus == "5")
                 {
                     dataRow["SupplierID"] = frmBIL000Form.objBIL000.DataAccID;
+                    // Mono shows a row value set in code in the bound boxes only after a refresh.
+                    ((CurrencyManager)bmMaster).Refresh();
                     if (!(SetlblName(txSupplierID, lblSupplierName, "SupplierAttribName", "SupplierID", "廠商")))
                     {
                         lblSupplierName.Text = "";
@@ -210,6 +211,7 @@ namespace ACCBIL
                 else if (frmBIL000Form.objBIL000.DataStatus == "2")
                 {
                     dataRow["AccountID"] = frmBIL000Form.objBIL000.DataAccID;
+                    ((CurrencyManager)bmMaster).Refresh();
                     DataSet ds1 = objGetData.GetAccountValue(txAccountID.Text.Trim());                    
                     // Rows[0] expects the account lookup to return at least one row. It throws on
                     // an empty result.
@@ -219,6 +221,7 @@ namespace ACCBIL
                    
                 }
 
+                ((CurrencyManager)bmMaster).Refresh();
                 // Labels are refreshed and the history reloaded so the new status entry appears in
                 // the grid.
                 this.CheckPostButton();
@@ -267,14 +270,14 @@ namespace ACCBIL
 
             switch (currActionMode)
             {
-                case FormActionMode.AddNew:
+                case FormActionMode.Adding:
                     try
                     {
                         string strID = this.txBillingID.Text.ToUpper().Trim();
                         if (!(strID == "") && (objBIL100.CheckBillingID("R", strID) == false))
                         {
                             this.ShowErrorMessage("票據號碼輸入重覆");
-                            if (this.CurrActionMode != FormActionMode.AddNew)
+                            if (this.CurrActionMode != FormActionMode.Adding)
                             {
                                 this.bmMaster.CancelCurrentEdit();
                             }
@@ -612,7 +615,6 @@ namespace ACCBIL
 
         protected override void RunLoadData()
         {
-            this.InitButtonHide(ButtonType.ApproveBtn, false);
 
             objBIL100.Type = "R"; //應收票據
 
@@ -668,7 +670,9 @@ namespace ACCBIL
 
             DataGrid1.AutoGenerateColumns = false;
             DataGrid1.DataSource = dsBIL100;
-            DataGrid1.DataMember = "AccBilling.MasterDetail";
+            // Mono cannot bind a relation while its parent list is empty: the (empty) detail table stands in
+            // until the next load finds bills.
+            DataGrid1.DataMember = dsBIL100.Tables["AccBilling"].Rows.Count > 0 ? "AccBilling.MasterDetail" : "AccBillingDetail";
 
             TwBillingDate.DataBindings.Clear();
             TwBillingDate.DataBindings.Add(new Binding("Value", dsBIL100, "AccBilling.BillingDate", true));
@@ -751,7 +755,7 @@ namespace ACCBIL
             // -------------
 
             bmMaster = this.BindingContext[dsBIL100, "AccBilling"];
-            bmDetail = this.BindingContext[dsBIL100, "AccBilling.MasterDetail"];
+            bmDetail = this.BindingContext[dsBIL100, DataGrid1.DataMember];
             dtMaster = dsBIL100.Tables["AccBilling"];
             dtDetail = dsBIL100.Tables["AccBillingDetail"];            
 
@@ -781,7 +785,7 @@ namespace ACCBIL
         /// </summary>
         protected override void ShowMessageNoNullAllowed(string ColumnID)
         {
-            ErrorCatch eff = new ErrorCatch();
+            ACCPub.ErrorCatch eff = new ACCPub.ErrorCatch();
             string strColumnIDCH = eff.GetCHFieldName(ColumnID);
 
             base.ShowMessageNoNullAllowed(strColumnIDCH);
@@ -807,13 +811,13 @@ namespace ACCBIL
 
             CheckPostButton();
 
-            txBillingID.ReadOnly = !(CurrActionMode == FormActionMode.AddNew);
-            cboID.Enabled = !(CurrActionMode == FormActionMode.AddNew);
-            GroupBox1.Enabled = CurrActionMode == FormActionMode.AddNew | CurrActionMode == FormActionMode.Modify;
-            chkTrunVou.Enabled = CurrActionMode == FormActionMode.AddNew;
+            txBillingID.ReadOnly = !(CurrActionMode == FormActionMode.Adding);
+            cboID.Enabled = !(CurrActionMode == FormActionMode.Adding);
+            GroupBox1.Enabled = CurrActionMode == FormActionMode.Adding | CurrActionMode == FormActionMode.Editing;
+            chkTrunVou.Enabled = CurrActionMode == FormActionMode.Adding;
             ubtMove.Enabled =!(
-                CurrActionMode == FormActionMode.AddNew | CurrActionMode == FormActionMode.AddGen |
-                CurrActionMode == FormActionMode.Modify);
+                CurrActionMode == FormActionMode.Adding | CurrActionMode == FormActionMode.AddingDetail |
+                CurrActionMode == FormActionMode.Editing);
 
             txSysUser.ReadOnly = true;
             txSysUserIDName.ReadOnly = true; // 替代txSysUser
@@ -825,11 +829,11 @@ namespace ACCBIL
             // The voucher button is enabled only when idle and the current history row has a
             // voucher ID.
             btnOpenVou.Enabled = false;
-            if (DataGrid1.Rows.Count > 0)
+            if (DataGrid1.CurrentRow != null)
             {
                 if (!String.IsNullOrEmpty(DataGrid1.CurrentRow.Cells["dVoucherID"].Value.ToString()))
                 {
-                    btnOpenVou.Enabled = CurrActionMode == FormActionMode.Null;
+                    btnOpenVou.Enabled = CurrActionMode == FormActionMode.Brows;
                 }
                 else
                 {
@@ -864,23 +868,23 @@ namespace ACCBIL
             // 4. 不可刪除
             if (isVoid is true)
             {
-                base.InitButtonEnabled(ButtonType.VoidBtn, false);
-                base.InitButtonEnabled(ButtonType.ModifyBtn, false);
-                base.InitButtonEnabled(ButtonType.UpdateBtn, false);
-                base.InitButtonEnabled(ButtonType.DeleteBtn, false);
+                base.InitButtonEnabled(ButtonType.DataVoid, false);
+                base.InitButtonEnabled(ButtonType.DataEdit, false);
+                base.InitButtonEnabled(ButtonType.DataUpdate, false);
+                base.InitButtonEnabled(ButtonType.DataDelete, false);
             }
 
             // 支出票據:
             // 1. 不可異動
             if (this.txStatus.Text.Trim() == "3"| this.txStatus.Text.Trim() == "4" | this.txStatus.Text.Trim() == "5")
             {
-                base.InitButtonEnabled(ButtonType.ModifyBtn, false);
+                base.InitButtonEnabled(ButtonType.DataEdit, false);
             }
 
 
-            if (this.CurrActionMode == FormActionMode.AddNew |
-                    this.CurrActionMode == FormActionMode.AddGen |
-                    this.CurrActionMode == FormActionMode.Modify)
+            if (this.CurrActionMode == FormActionMode.Adding |
+                    this.CurrActionMode == FormActionMode.AddingDetail |
+                    this.CurrActionMode == FormActionMode.Editing)
             {
                 ubtMove.Enabled = false;
             }
@@ -927,7 +931,7 @@ namespace ACCBIL
                 return false;
             }
 
-            if (chkTrunVou.Checked && CurrActionMode == FormActionMode.AddNew)
+            if (chkTrunVou.Checked && CurrActionMode == FormActionMode.Adding)
             {
                 // Vouchers are produced only in the system currency at rate 1. A differing voucher
                 // currency needs the user's consent before saving.
@@ -1078,9 +1082,9 @@ namespace ACCBIL
 
             switch (currActionMode)
             {
-                case FormActionMode.Null:
-                case FormActionMode.Locate:
-                case FormActionMode.NoDatabound:
+                case FormActionMode.Brows:
+                case FormActionMode.None:
+                case FormActionMode.Cancel:
                     return;
             }
 
@@ -2055,7 +2059,7 @@ namespace ACCBIL
             // 
             this.TwPreCashDay.Location = new System.Drawing.Point(574, 150);
             this.TwPreCashDay.Name = "TwPreCashDay";
-            this.TwPreCashDay.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TW;
+            this.TwPreCashDay.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwPreCashDay.ShowText = "113/11/19";
             this.TwPreCashDay.Size = new System.Drawing.Size(143, 29);
             this.TwPreCashDay.TabIndex = 220;
@@ -2185,7 +2189,7 @@ namespace ACCBIL
             // 
             this.TwBillingDate.Location = new System.Drawing.Point(336, 30);
             this.TwBillingDate.Name = "TwBillingDate";
-            this.TwBillingDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TW;
+            this.TwBillingDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBillingDate.ShowText = "113/11/19";
             this.TwBillingDate.Size = new System.Drawing.Size(149, 29);
             this.TwBillingDate.TabIndex = 209;
@@ -2206,7 +2210,7 @@ namespace ACCBIL
             // 
             this.TwDueDate.Location = new System.Drawing.Point(336, 150);
             this.TwDueDate.Name = "TwDueDate";
-            this.TwDueDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TW;
+            this.TwDueDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwDueDate.ShowText = "113/11/19";
             this.TwDueDate.Size = new System.Drawing.Size(149, 29);
             this.TwDueDate.TabIndex = 210;

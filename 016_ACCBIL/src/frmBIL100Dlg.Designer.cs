@@ -100,7 +100,7 @@ namespace ACCBIL
             // 
             this.TwBegDate.Location = new System.Drawing.Point(106, 101);
             this.TwBegDate.Name = "TwBegDate";
-            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TwYearMonthDay;
+            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate.ShowText = "113/10/17";
             this.TwBegDate.Size = new System.Drawing.Size(159, 29);
             this.TwBegDate.TabIndex = 199;
@@ -109,7 +109,7 @@ namespace ACCBIL
             // 
             this.TwEndDate.Location = new System.Drawing.Point(303, 101);
             this.TwEndDate.Name = "TwEndDate";
-            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TwYearMonthDay;
+            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate.ShowText = "113/10/17";
             this.TwEndDate.Size = new System.Drawing.Size(159, 29);
             this.TwEndDate.TabIndex = 200;

@@ -19,7 +19,7 @@ namespace ACCBIL
 
         GetData objGetData = new GetData();
         DataSet dsBIL100;    //主檔
-        DataObject objDataObject = new DataObject();
+        ACCDAL.ProcessDAL.DataObject objDataObject = new ACCDAL.ProcessDAL.DataObject();
         WinAppHelper objWinAppHelper = new WinAppHelper();
 
         DataSet dsUser;
@@ -95,6 +95,8 @@ namespace ACCBIL
             {
                 bool acceptChange = true;
                 drSelected["Status"] = objBIL000.objBIL000.DataStatus;
+                // Mono shows a row value set in code in the bound boxes only after a refresh.
+                ((CurrencyManager)bmMaster).Refresh();
                 CheckPostButton();
                 SelectDetail(acceptChange);
             }
@@ -127,7 +129,7 @@ namespace ACCBIL
 
             // Duplicate IDs are checked only while adding; txBillingID is read-only in every other
             // mode.
-            if (formActionMode == FormActionMode.AddNew)
+            if (formActionMode == FormActionMode.Adding)
             {
                 try
                 {
@@ -140,7 +142,7 @@ namespace ACCBIL
                         if (!objBIL100.CheckBillingID("P",txtBillingID))
                         {
                             this.ShowErrorMessage("票據號碼輸入重覆");
-                            if (this.CurrActionMode != FormActionMode.AddNew)
+                            if (this.CurrActionMode != FormActionMode.Adding)
                             {
                                 this.bmMaster.CancelCurrentEdit();   //cancelCurrentEdit會導致DataGrid的欄位有Validate檢查資料的機制
                             }
@@ -206,7 +208,7 @@ namespace ACCBIL
         {
             FormActionMode formActionMode = CurrActionMode;
 
-            if (formActionMode == FormActionMode.Init || formActionMode == FormActionMode.Void || formActionMode == FormActionMode.View)
+            if (formActionMode == FormActionMode.None || formActionMode == FormActionMode.Cancel || formActionMode == FormActionMode.Brows)
                 return;
 
             try
@@ -522,8 +524,6 @@ namespace ACCBIL
         /// </summary>
         protected override void RunLoadData()
         {
-            //initialize button
-            this.InitButtonHide(ACCBase.ButtonType.Audit, false);
             //dataset filled
             this.DataGrid1.AutoGenerateColumns = false;
             objBIL100.Type = "P";
@@ -575,7 +575,9 @@ namespace ACCBIL
             DataGrid1.DataSource = dsBIL100;
             // The grid shows the children of the current master row through the MasterDetail
             // relation, the same relation name that GetChildRows uses in this form.
-            DataGrid1.DataMember = "AccBilling.MasterDetail";
+            // Mono cannot bind a relation while its parent list is empty: the (empty) detail table stands in
+            // until the next load finds bills.
+            DataGrid1.DataMember = dsBIL100.Tables["AccBilling"].Rows.Count > 0 ? "AccBilling.MasterDetail" : "AccBillingDetail";
             TwBillingDate.DataBindings.Clear();
             TwBillingDate.DataBindings.Add(new System.Windows.Forms.Binding("Value", dsBIL100, "AccBilling.BillingDate", true));
             TwDueDate.DataBindings.Clear();
@@ -658,7 +660,7 @@ namespace ACCBIL
             // BindingContext returns the same managers the controls bound above already use, so
             // moving bmMaster moves the whole form.
             bmMaster = this.BindingContext[dsBIL100, "AccBilling"];
-            bmDetail = this.BindingContext[dsBIL100, "AccBilling.MasterDetail"];
+            bmDetail = this.BindingContext[dsBIL100, DataGrid1.DataMember];
             //table
             dtMaster = dsBIL100.Tables["AccBilling"];
             dtDetail = dsBIL100.Tables["AccBillingDetail"];
@@ -701,13 +703,13 @@ namespace ACCBIL
             CheckPostButton();
             // The bill number can be typed only while adding. cboID is disabled then, so the
             // position cannot move off the new row.
-            txBillingID.ReadOnly = !(this.CurrActionMode == FormActionMode.AddNew);
-            cboID.Enabled = !(this.CurrActionMode == FormActionMode.AddNew);
-            this.DataGrid1.ReadOnly = !(this.CurrActionMode == FormActionMode.Update);
+            txBillingID.ReadOnly = !(this.CurrActionMode == FormActionMode.Adding);
+            cboID.Enabled = !(this.CurrActionMode == FormActionMode.Adding);
+            this.DataGrid1.ReadOnly = !(this.CurrActionMode == FormActionMode.Editing);
             // A voucher can be requested only for a new bill; BeforeUpdateToDataBase also runs the
             // voucher checks only in AddNew.
-            chkTrunVou.Enabled = (this.CurrActionMode == FormActionMode.AddNew);
-            ubtMove.Enabled = !((this.CurrActionMode == FormActionMode.AddNew) | (this.CurrActionMode == FormActionMode.Update));
+            chkTrunVou.Enabled = (this.CurrActionMode == FormActionMode.Adding);
+            ubtMove.Enabled = !((this.CurrActionMode == FormActionMode.Adding) | (this.CurrActionMode == FormActionMode.Editing));
             txSysUser.ReadOnly = true;
             txSysUserIDName.ReadOnly = true;
             txSysDate.ReadOnly = true;
@@ -715,11 +717,11 @@ namespace ACCBIL
             // The view-voucher button is enabled only in View mode and only when the current
             // history row has a voucher number.
             btnOpenVou.Enabled = false;
-            if (this.DataGrid1.Rows.Count > 0)
+            if (this.DataGrid1.CurrentRow != null)
             {
                 if (!string.IsNullOrEmpty(this.DataGrid1.CurrentRow.Cells["dVoucherID"].Value.ToString()))
                 {
-                    btnOpenVou.Enabled = CurrActionMode == FormActionMode.View;
+                    btnOpenVou.Enabled = CurrActionMode == FormActionMode.Brows;
                 }
                 else
                 {
@@ -747,21 +749,21 @@ namespace ACCBIL
                 var isVoid = Convert.ToBoolean(((DataRowView)BMaster.Current).Row["IsVoid"]);
                 if (isVoid)
                 {
-                    this.InitButtonEnabled(ButtonType.Void, false);
-                    this.InitButtonEnabled(ButtonType.Update, false);
-                    this.InitButtonEnabled(ButtonType.Audit, false);
-                    this.InitButtonEnabled(ButtonType.Delete, false);
+                    this.InitButtonEnabled(ButtonType.DataVoid, false);
+                    this.InitButtonEnabled(ButtonType.DataEdit, false);
+                    this.InitButtonEnabled(ButtonType.DataUpdate, false);
+                    this.InitButtonEnabled(ButtonType.DataDelete, false);
                 }
 
                 if (txStatus.Text.Trim() == "3" | txStatus.Text.Trim() == "4" | txStatus.Text.Trim() == "5")
                 {
-                    this.InitButtonEnabled(ButtonType.Update, false);
+                    this.InitButtonEnabled(ButtonType.DataEdit, false);
                 }
 
 
                 // The status change button is available only outside AddNew, Update and Delete,
                 // and only for a bill that is not voided and not in status 3, 4 or 5.
-                if (!((this.CurrActionMode == FormActionMode.AddNew) | (this.CurrActionMode == FormActionMode.Update) | (this.CurrActionMode == FormActionMode.Delete)))
+                if (!((this.CurrActionMode == FormActionMode.Adding) | (this.CurrActionMode == FormActionMode.Editing) | (this.CurrActionMode == FormActionMode.AddingDetail)))
                 {
                     ubtMove.Enabled = !(isVoid || txStatus.Text.Trim() == "3"
                                                         || txStatus.Text.Trim() == "4"
@@ -814,7 +816,7 @@ namespace ACCBIL
                 txAmount.Focus();
                 return false;
             }
-            if ((chkTrunVou.Checked && (formActionMode == FormActionMode.AddNew)))
+            if ((chkTrunVou.Checked && (formActionMode == FormActionMode.Adding)))
             {
                 // The voucher is created in the system currency at rate 1, so the user must
                 // confirm when the voucher currency differs.
@@ -845,7 +847,7 @@ namespace ACCBIL
             if (!DataCount())
             {
                 //檢查程式版本
-                DataObject objSY150 = new SY150();
+                ACCDAL.ProcessDAL.DataObject objSY150 = new SY150();
                 if (objSY150.ProgramVersion == "A")
                 {
                     //精裝版

@@ -100,7 +100,7 @@ namespace ACCBIL
             // 
             this.TwBegDate.Location = new System.Drawing.Point(107, 101);
             this.TwBegDate.Name = "TwBegDate";
-            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TwYearMonthDay;
+            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate.ShowText = "113/11/19";
             this.TwBegDate.Size = new System.Drawing.Size(159, 29);
             this.TwBegDate.TabIndex = 207;
@@ -109,7 +109,7 @@ namespace ACCBIL
             // 
             this.TwEndDate.Location = new System.Drawing.Point(304, 101);
             this.TwEndDate.Name = "TwEndDate";
-            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TwYearMonthDay;
+            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate.ShowText = "113/11/19";
             this.TwEndDate.Size = new System.Drawing.Size(159, 29);
             this.TwEndDate.TabIndex = 208;

@@ -43,8 +43,8 @@ namespace ACCBIL
             this.TwDate = new iFreelancerWinTools.TWDateTimePicker();
             this.label2 = new System.Windows.Forms.Label();
             this.lblAcNo = new System.Windows.Forms.Label();
-            this.bnAllCancel = new com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
-            this.bnAll = new com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
+            this.bnAllCancel = new com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
+            this.bnAll = new com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
             this.label3 = new System.Windows.Forms.Label();
             this.DataGrid1 = new com.jalroNex.IFComponents.DorneVexDataGridView_For_FX48.DorneVexDataGridView();
             this.daselection = new System.Windows.Forms.DataGridViewCheckBoxColumn();
@@ -204,7 +204,7 @@ namespace ACCBIL
             this.TwDate.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
             this.TwDate.Location = new System.Drawing.Point(100, 26);
             this.TwDate.Name = "TwDate";
-            this.TwDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.YMD;
+            this.TwDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwDate.ShowText = "113/11/19";
             this.TwDate.Size = new System.Drawing.Size(161, 29);
             this.TwDate.TabIndex = 275;
@@ -487,8 +487,8 @@ namespace ACCBIL
         internal System.Windows.Forms.TextBox txAccountID;
         private System.Windows.Forms.Label label2;
         internal System.Windows.Forms.Label lblAcNo;
-        private com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAllCancel;
-        private com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAll;
+        private com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAllCancel;
+        private com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAll;
         internal System.Windows.Forms.Label label3;
 
         private com.jalroNex.IFComponents.DorneVexDataGridView_For_FX48.DorneVexDataGridView DataGrid1;

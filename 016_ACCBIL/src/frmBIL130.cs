@@ -693,7 +693,7 @@ namespace ACCBIL
       this.TwDate.Font = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
       this.TwDate.Location = new System.Drawing.Point(99, 113);
       this.TwDate.Name = "TwDate";
-      this.TwDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Clean;
+      this.TwDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
       this.TwDate.ShowText = "113/11/19";
       this.TwDate.Size = new System.Drawing.Size(162, 29);
       this.TwDate.TabIndex = 269;

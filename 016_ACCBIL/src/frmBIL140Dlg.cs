@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using ACCBLL;
-using com.jalroNex.AccSystemBIL;
-using com.jalroNex.GenernalClass;
 using com.jalroNex.IFComponents.IFMessageBox;
 namespace ACCBIL
 {
@@ -536,7 +534,7 @@ namespace ACCBIL
 			TwEndBillingDate.Font = new System.Drawing.Font("微軟正黑體", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
 			TwEndBillingDate.Location = new System.Drawing.Point(339, 132);
 			TwEndBillingDate.Name = "TwEndBillingDate";
-			TwEndBillingDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.NoText;
+			TwEndBillingDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			TwEndBillingDate.ShowText = "113/10/09";
 			TwEndBillingDate.Size = new System.Drawing.Size(159, 29);
 			TwEndBillingDate.TabIndex = 339;
@@ -544,7 +542,7 @@ namespace ACCBIL
 			TwBegBillingDate.Font = new System.Drawing.Font("微軟正黑體", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
 			TwBegBillingDate.Location = new System.Drawing.Point(141, 132);
 			TwBegBillingDate.Name = "TwBegBillingDate";
-			TwBegBillingDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.NoText;
+			TwBegBillingDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			TwBegBillingDate.ShowText = "113/10/09";
 			TwBegBillingDate.Size = new System.Drawing.Size(159, 29);
 			TwBegBillingDate.TabIndex = 338;
@@ -552,7 +550,7 @@ namespace ACCBIL
 			TwEndDueDate.Font = new System.Drawing.Font("微軟正黑體", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
 			TwEndDueDate.Location = new System.Drawing.Point(339, 261);
 			TwEndDueDate.Name = "TwEndDueDate";
-			TwEndDueDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.NoText;
+			TwEndDueDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			TwEndDueDate.ShowText = "113/10/09";
 			TwEndDueDate.Size = new System.Drawing.Size(159, 29);
 			TwEndDueDate.TabIndex = 337;
@@ -560,7 +558,7 @@ namespace ACCBIL
 			TwBegDueDate.Font = new System.Drawing.Font("微軟正黑體", 12f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 136);
 			TwBegDueDate.Location = new System.Drawing.Point(140, 262);
 			TwBegDueDate.Name = "TwBegDueDate";
-			TwBegDueDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.NoText;
+			TwBegDueDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			TwBegDueDate.ShowText = "113/10/09";
 			TwBegDueDate.Size = new System.Drawing.Size(161, 29);
 			TwBegDueDate.TabIndex = 336;

@@ -12,7 +12,6 @@ using ACCDAL.BAS;
 using ACCDAL.ProcessDAL;
 using ACCBase;
 using ACCVOU.Voucherelf;
-using ACCDAL.SETUP;
 
 namespace ACCVOU
 {

@@ -7,6 +7,16 @@ namespace ACCVOU
 	{
 
 		/// <summary>
+		/// The party's default accounts ARItemID, BLItemID and PRItemID, "" each when the party is
+		/// not found.
+		/// </summary>
+		private static string[] ItemValues(System.Data.DataSet ds)
+		{
+			System.Data.DataTable dt = ds.Tables[0];
+			return dt.Rows.Count == 0 ? new string[] { "", "", "" } : new string[] { dt.Rows[0][0].ToString(), dt.Rows[0][1].ToString(), dt.Rows[0][2].ToString() };
+		}
+
+		/// <summary>
 		/// Shared Validating handler for every code box on the screen, chosen by the control's
 		/// Name. Any SetlblName failure sets e.Cancel, but the later steps still run, so the
 		/// default accounts are refilled even after the party code was rejected and cleared.
@@ -29,7 +39,7 @@ namespace ACCVOU
 							// The ref call may change the code, so it is written back to txID0. On
 							// a failed lookup above, txID0 is already empty at this point.
 							strID = txID0.Text;
-							Values = objGetData.GetSupplierItemValue(ref strID);
+							Values = ItemValues(objGetData.GetSupplierItemValue(strID));
 							txID0.Text = strID;
 							// The default account from the party record goes into the box matching
 							// the voucher type: the general voucher types (0 and 3) fill
@@ -47,7 +57,7 @@ namespace ACCVOU
 								e.Cancel = true;
 							}
 							strID = txID0.Text;
-							Values = objGetData.GetSupplierItemValue(ref strID);
+							Values = ItemValues(objGetData.GetSupplierItemValue(strID));
 							txID0.Text = strID;
 							txItemID10.Text = Values[0];
 							if (SetlblName(txItemID10, Label11, "ItemChineseName", "ItemID", "會計科目" ))
@@ -62,7 +72,7 @@ namespace ACCVOU
 								e.Cancel = true;
 							}
 							strID = txID0.Text;
-							Values = objGetData.GetCustomerItemValue(ref strID);
+							Values = ItemValues(objGetData.GetCustomerItemValue(strID));
 							txID0.Text = strID;
 							txItemID10.Text = Values[0];
 							if (SetlblName(txItemID10, Label11, "ItemChineseName", "ItemID", "會計科目" ))
@@ -77,7 +87,7 @@ namespace ACCVOU
 								e.Cancel = true;
 							}
 							strID = txID0.Text;
-							Values = objGetData.GetCustomerItemValue(ref strID);
+							Values = ItemValues(objGetData.GetCustomerItemValue(strID));
 							txID0.Text = strID;
 							txItemID30.Text = Values[0];
 							if (SetlblName(txItemID30, Label13, "ItemChineseName", "ItemID", "會計科目" ))
@@ -100,7 +110,7 @@ namespace ACCVOU
 							// txItemID11, txItemID31 and txItemID61. Each is checked so that its
 							// name label is refreshed.
 							strID = txID1.Text;
-							Values = objGetData.GetSupplierItemValue(ref strID);
+							Values = ItemValues(objGetData.GetSupplierItemValue(strID));
 							txID1.Text = strID;
 							txItemID11.Text = Values[0];
 							if (SetlblName(txItemID11, Label33, "ItemChineseName", "ItemID", "會計科目" ))
@@ -129,7 +139,7 @@ namespace ACCVOU
 							// txID1 here. The customer's three accounts go to txItemID61,
 							// txItemID21 and txItemID51, so the order differs from the supplier
 							// order.
-							Values = objGetData.GetCustomerItemValue(ref strID);
+							Values = ItemValues(objGetData.GetCustomerItemValue(strID));
 							txItemID61.Text = Values[0];
 							if (SetlblName(txItemID61, Label57, "ItemChineseName", "ItemID", "會計科目" ))
 							{
@@ -524,7 +534,7 @@ namespace ACCVOU
 			{
                 // strTemp is passed by ref, so the lookup may hand back a changed form of the
                 // code; only on a match is it written back to the box.
-                strGetValue = objGetData.GetDataValue(ref strTemp, strFieldName, strKeyName);
+                strGetValue = objGetData.GetDataValue(strTemp, strFieldName, strKeyName);
 				// An empty result from the lookup means no match, so a code whose name field is
 				// empty is treated as unknown.
 				if (!string.Equals(strGetValue, ""))

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ACCBase;
 using ACCDAL;
-using IFreelancerWinTools;
 using ACCPub;
 
 namespace ACCVOU

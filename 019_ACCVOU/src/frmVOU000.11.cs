@@ -1,13 +1,8 @@
-using ACCBLL.Base;
 using ACCDAL.BAS;
 using ACCDAL.ProcessDAL;
-using ACCPub.ToolsFunction;
 using com.jalroNex.IFComponents.IFMessageBox;
 using DecimalText;
-using Infragistics.Documents.Excel;
 using Infragistics.Win.UltraWinEditors;
-using Infragistics.Win.UltraWinGrid;
-using Infragistics.Win.UltraWinSchedule;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -294,7 +294,7 @@ namespace ACCVOU
                             // wizard without asking.
                             if (tmp.Records.Count > 0)
                             {
-                                if (IFMessage.Show("傳票精靈仍在編輯狀態中，若取消視窗，所新增的資料將不被存入，" + Environment.NewLine + "是否仍要取消視窗?", "訊息", IFMessageBoxButtons.YesNo, IFMessageBoxIcon.Question) == IFMessageBoxDialogResult.No)
+                                if (IFMessage.Show("傳票精靈仍在編輯狀態中，若取消視窗，所新增的資料將不被存入，" + Environment.NewLine + "是否仍要取消視窗?", "訊息", IFMessageBoxButtons.YesNo, IFMessageBoxIcon.Question) == IFMessageBoxDialogResult.Yes)
                                 {
                                     formcount = 0;
                                 }
@@ -1133,7 +1133,7 @@ namespace ACCVOU
                                         + Environment.NewLine + "否：您可以透過智能傳票精靈繼續建立其他類別的傳票資料。"
                                         , "新增傳票成功"
                                         , IFMessageBoxButtons.YesNo
-                                        , default(IFMessageBoxIcon)) == IFMessageBoxDialogResult.No)
+                                        , default(IFMessageBoxIcon)) == IFMessageBoxDialogResult.Yes)
                                     {
                                         formcount = 0;
                                         // BegID is the new number and the date bounds span every

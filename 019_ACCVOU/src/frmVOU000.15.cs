@@ -6,13 +6,11 @@ using System.Linq;
 using System.Runtime.InteropServices.ComTypes;
 using System.Text;
 using System.Windows.Forms;
-using static Stimulsoft.Report.StiOptions.Engine;
 using ACCVOU.Voucherelf;
 using ACCDAL;
 using ACCDAL.VOU;
 using ACCDAL.ProcessDAL;
 using ACCBase;
-using com.jalroNex.IFWinUI;
 using com.jalroNex.IFComponents.IFMessageBox;
 
 namespace ACCVOU

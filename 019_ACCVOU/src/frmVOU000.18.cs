@@ -12,7 +12,6 @@ using ACCDAL.BAS;
 using ACCDAL.ProcessDAL;
 using ACCBase;
 using ACCVOU.Voucherelf;
-using ACCBLL.Base;
 
 using com.jalroNex.IFComponents;
 using com.jalroNex.IFComponents.IFMessageBox;

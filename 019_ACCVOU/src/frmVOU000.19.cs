@@ -7,7 +7,6 @@ using System.Text;
 using System.Windows.Forms;
 using ACCBase;
 using ACCDAL.ProcessDAL;
-using IFRLL = ifreelancer.Controls.RoundedLineLabel;
 using system = System.Data;
 using ACCDAL;
 using System.Resources;

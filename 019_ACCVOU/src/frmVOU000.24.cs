@@ -10,15 +10,8 @@ using ACCDAL.ProcessDAL;
 using ACCBase;
 using ACCPub;
 using ACCDAL.VOU;
-using ACCDAL.ReportUtil;
-using ACCBLL.CallBLL;
-using ACCBLL.CallVou;
-using IDAL.IVOU100;
 using System.Media;
-using ACCBLL.VOU;
 using com.jalroNex.IFComponents.IFMessageBox;
-using ACCDAL.AJMP;
-using ACCDAL.VOU100;
 using ACCDAL.BAS;
 using ACCVOU.Voucherelf;
 

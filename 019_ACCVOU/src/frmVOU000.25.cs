@@ -2,16 +2,10 @@ using RHTools;
 using System.Drawing;
 using System.Windows.Forms;
 using ACCBase;
-using ACCBLL.Model;
 using System.Data.SqlClient;
-using IDAL.Model;
 
 using System.Collections.Generic;
-using IFMessageBox.MessageLocalized;
-using IFMessageBox;
 using IDAL;
-using IDAL.Docket;
-using PDF106246;
 using ACCVOU.Voucherelf;
 
 

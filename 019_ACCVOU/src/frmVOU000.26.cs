@@ -10,7 +10,6 @@ using com.jalroNex.IFComponents.IFMessageBox;
 using ACCDAL.ProcessDAL;
 using IDAL;
 using ACCPub;
-using Infragistics.Win.UltraWinGrid;
 
 namespace ACCVOU
 {    

@@ -1,9 +1,7 @@
 using ACCBase;
 using ACCBLL;
 using ACCDAL.ProcessDAL;
-using com.jalroNex.IFComponents.IFFlowchartComponents.DataGridViewService;
 using com.jalroNex.IFComponents.IFMessageBox;
-using com.jalroNex.IFComponents.IFRadioButton;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -141,7 +139,7 @@ namespace ACCVOU
                             // The code reads the list from GetControlLocation as left, top, width
                             // and height. The box goes 68px right of the label's right edge and
                             // 2px above its top.
-                            location = this.GetControlLocation((Control)frmDvalue, "Name", strPoint);
+                            location = this.GetControlLocation(frmDvalue, "Name", strPoint);
                             txName.Name = "txName";
                             txName.Text = "";
                             txName.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
@@ -152,7 +150,7 @@ namespace ACCVOU
                             TextBox txAmount = new TextBox();
                             location.Clear();
                             strPoint = "label";
-                            location = this.GetControlLocation((Control)frmDvalue, "Amount", strPoint);
+                            location = this.GetControlLocation(frmDvalue, "Amount", strPoint);
                             txAmount.Name = "txAmount";
                             txAmount.Text = "0";
                             txAmount.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
@@ -167,7 +165,7 @@ namespace ACCVOU
                             TextBox txItemID = new TextBox();
                             location.Clear();
                             strPoint = "label";
-                            location = this.GetControlLocation((Control)frmDvalue, "ItemID", strPoint);
+                            location = this.GetControlLocation(frmDvalue, "ItemID", strPoint);
                             txItemID.Name = "txItemID";
                             txItemID.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                             txItemID.Left = txAmount.Left;
@@ -179,7 +177,7 @@ namespace ACCVOU
                             cboItemID.Name = "cboItemID";
                             location.Clear();
                             strPoint = "label";
-                            location = this.GetControlLocation((Control)frmDvalue, "ItemID", strPoint);
+                            location = this.GetControlLocation(frmDvalue, "ItemID", strPoint);
                             cboItemID.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                             cboItemID.FormattingEnabled = true;
                             cboItemID.Left = txName.Left;
@@ -219,7 +217,7 @@ namespace ACCVOU
                             Label lbNotice = new Label();
                             location.Clear();
                             strPoint = "label";
-                            location = this.GetControlLocation((Control)frmDvalue, "ItemID", strPoint);
+                            location = this.GetControlLocation(frmDvalue, "ItemID", strPoint);
                             lbNotice.AutoSize = true;
                             lbNotice.Name = "Notice1";
                             lbNotice.Text = "※ 若有其他明細需登錄。請點選【下一步】，並點擊【新增其他股利收入明細】。";
@@ -547,7 +545,7 @@ namespace ACCVOU
                                 TextBox textBox = new TextBox();
                                 location.Clear();
                                 strPoint = "label";
-                                location = this.GetControlLocation((Control)frmCvalue, "lbpayname" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "lbpayname" + payTypes[index], strPoint);
                                 textBox.Font = new Font("微軟正黑體", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                                 textBox.Left = location[0] + location[2];
                                 textBox.Top = location[1] - 3;
@@ -567,7 +565,7 @@ namespace ACCVOU
                                 label.AutoSize = true;
                                 location.Clear();
                                 strPoint = "textbox";
-                                location = this.GetControlLocation((Control)frmCvalue, "txAmount" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "txAmount" + payTypes[index], strPoint);
                                 label.BackColor = Color.Transparent;
                                 label.Font = new Font("微軟正黑體", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                                 label.ForeColor = SystemColors.ControlText;
@@ -582,7 +580,7 @@ namespace ACCVOU
                                 TextBox textBox = new TextBox();
                                 location.Clear();
                                 strPoint = "label";
-                                location = this.GetControlLocation((Control)frmCvalue, "lb" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "lb" + payTypes[index], strPoint);
                                 textBox.Font = new Font("微軟正黑體", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                                 textBox.Left = location[0] + location[2] + 5;
                                 textBox.Top = location[1] - 3;
@@ -597,7 +595,7 @@ namespace ACCVOU
                                 ComboBox comboBox = new ComboBox();
                                 location.Clear();
                                 strPoint = "label";
-                                location = this.GetControlLocation((Control)frmCvalue, "lb" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "lb" + payTypes[index], strPoint);
                                 comboBox.Font = new Font("微軟正黑體", 12.55f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                                 comboBox.ForeColor = SystemColors.ControlText;
                                 comboBox.FormattingEnabled = true;
@@ -614,7 +612,7 @@ namespace ACCVOU
                                 Label label = new Label();
                                 location.Clear();
                                 strPoint = "combobox";
-                                location = this.GetControlLocation((Control)frmCvalue, "cbo" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "cbo" + payTypes[index], strPoint);
                                 label.AutoSize = true;
                                 label.BackColor = Color.Transparent;
                                 label.Font = new Font("微軟正黑體", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
@@ -630,7 +628,7 @@ namespace ACCVOU
                                 Label label = new Label();
                                 location.Clear();
                                 strPoint = "combobox";
-                                location = this.GetControlLocation((Control)frmCvalue, "cbo" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "cbo" + payTypes[index], strPoint);
                                 label.AutoSize = true;
                                 label.BackColor = Color.Transparent;
                                 label.Font = new Font("微軟正黑體", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
@@ -647,7 +645,7 @@ namespace ACCVOU
                                 label.AutoSize = true;
                                 location.Clear();
                                 strPoint = "label";
-                                location = this.GetControlLocation((Control)frmCvalue, "lbname" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "lbname" + payTypes[index], strPoint);
                                 label.BackColor = Color.Transparent;
                                 label.Font = new Font("微軟正黑體", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                                 label.ForeColor = SystemColors.ControlText;
@@ -662,7 +660,7 @@ namespace ACCVOU
                                 TextBox textBox = new TextBox();
                                 location.Clear();
                                 strPoint = "label";
-                                location = this.GetControlLocation((Control)frmCvalue, "lbnote" + payTypes[index], strPoint);
+                                location = this.GetControlLocation(frmCvalue, "lbnote" + payTypes[index], strPoint);
                                 textBox.Font = new Font("微軟正黑體", 12f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                                 textBox.Left = location[0] + location[2] + 6;
                                 textBox.Top = location[1] - 3;

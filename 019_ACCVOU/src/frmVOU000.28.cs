@@ -7,8 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ACCVOU.Voucherelf;
 using ACCBase;
-using IFPub.DecimalText;
-using IFPub.IFLogMessages;
 using ACCDAL.BAS;
 using ACCDAL.ProcessDAL;
 using com.jalroNex.IFComponents.IFMessageBox;

@@ -10,9 +10,6 @@ using ACCDAL;
 using ACCDAL.BAS;
 using ACCDAL.ProcessDAL;
 using ACCVOU.Voucherelf;
-using ACCVOU.BLL;
-using ACCPub.Public.CommonClass;
-using jalroNexWinTools;
 using ACCPub;
 
 namespace ACCVOU

@@ -2,7 +2,6 @@ using ACCPub;
 using ACCBase;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using ACCVOU.ElfController;
 using Registry = Microsoft.Win32.Registry;
 
 namespace ACCVOU

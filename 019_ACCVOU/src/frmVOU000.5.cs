@@ -5,11 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ACCDAL.iADDAL;
 using ACCDAL.BAS;
 using ACCDAL.ProcessDAL;
 using com.jalroNex.IFComponents.IFMessageBox;
-using ACCUltility;
 using System.Linq;
 using ACCVOU.Voucherelf;
 

@@ -7,10 +7,8 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using com.jalroNex.IFComponents.IFMessageBox;
-using FlowLibrary;
 using ACCDAL.ProcessDAL;
 using ACCVOU.Voucherelf;
-using ACCPub.Unility;
 
 namespace ACCVOU
 {

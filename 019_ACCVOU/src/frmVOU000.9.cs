@@ -267,11 +267,10 @@ namespace ACCVOU
                         {
                             if (voucher.Records.Count > 0)
                             {
-                                // A Cancel result from this YesNo box is handled as confirming the
-                                // quit and ends the wizard. Any other answer keeps process at 3,
+                                // Yes confirms the quit and ends the wizard. No keeps process at 3,
                                 // and the loop shows a fresh step-3 form. The question is asked
                                 // only when earlier lines already sit in voucher.Records.
-                                if (IFMessage.Show("傳票精靈仍在編輯狀態中，若取消視窗，所新增的資料將不被存入，" + Environment.NewLine + "是否仍要取消視窗?", "訊息", IFMessageBoxButtons.YesNo, IFMessageBoxIcon.Question) == IFMessageBoxDialogResult.Cancel)
+                                if (IFMessage.Show("傳票精靈仍在編輯狀態中，若取消視窗，所新增的資料將不被存入，" + Environment.NewLine + "是否仍要取消視窗?", "訊息", IFMessageBoxButtons.YesNo, IFMessageBoxIcon.Question) == IFMessageBoxDialogResult.Yes)
                                     process = 0;
                                 else
                                     process = 3;
@@ -1010,12 +1009,11 @@ namespace ACCVOU
                                 if (objVOU100.RunAddData(voucherset))
                                 {
                                     //新智能傳單新增成功，接下來是否要到傳票登錄維護
-                                    DialogResult checkresult2 = IFMessage.Show("傳票資料產生成功!!" + System.Environment.NewLine + "是否需至【傳票登錄維護作業】查看?" + System.Environment.NewLine + "是：系統將會開啟此傳票單據，您可以檢視或修改資料。" + System.Environment.NewLine + "否：您可以透過智能傳票精靈繼續建立其他類別的傳票資料。", "新增傳票成功",
+                                    IFMessageBoxDialogResult checkresult2 = IFMessage.Show("傳票資料產生成功!!" + System.Environment.NewLine + "是否需至【傳票登錄維護作業】查看?" + System.Environment.NewLine + "是：系統將會開啟此傳票單據，您可以檢視或修改資料。" + System.Environment.NewLine + "否：您可以透過智能傳票精靈繼續建立其他類別的傳票資料。", "新增傳票成功",
                                     IFMessageBoxButtons.YesNo, IFMessageBoxIcon.None);
-                                    // As in step 3, a Cancel result from this YesNo box is handled
-                                    // as the Yes answer. It ends the wizard and opens VOU100 on
-                                    // the new voucher id. Any other answer just ends the wizard.
-                                    if (checkresult2 == IFMessageBoxDialogResult.Cancel)
+                                    // Yes ends the wizard and opens VOU100 on the new voucher id.
+                                    // Any other answer just ends the wizard.
+                                    if (checkresult2 == IFMessageBoxDialogResult.Yes)
                                     {
                                         process = 0;
                                         objVOU100.BegID = voucherid;

@@ -268,7 +268,7 @@ namespace ACCVOU
                                     if (IFMessageBox.IFMessage.Show("傳票精靈仍在編輯狀態中，若取消視窗，所新增的資料將不被存入，" +
                             	                                    Environment.NewLine + "是否仍要取消視窗?", "訊息",
                                               IFMessageBox.IFMessageBoxButtons.OKCancel, IFMessageBox.IFMessageBoxIcon.Question) ==
-                                              IFMessageBox.IFMessageBoxDialogResult.Cancel)
+                                              IFMessageBox.IFMessageBoxDialogResult.OK)
                                     {
                                         flow = 0;
                                     }
@@ -872,7 +872,7 @@ namespace ACCVOU
 			                            "否：您可以透過智能傳票精靈繼續建立其他類別的傳票資料。"
 			                            , "新增傳票成功", 
 	                                    IFMessageBox.IFMessageBoxButtons.OKCancel, IFMessageBox.IFMessageBoxIcon.Information) == 
-                                            IFMessageBox.IFMessageBoxDialogResult.Cancel)
+                                            IFMessageBox.IFMessageBoxDialogResult.OK)
                                         {
                                             flow = 0;
                                             //開啟傳票維護作業

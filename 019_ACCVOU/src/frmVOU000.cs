@@ -68,7 +68,8 @@ namespace ACCVOU
                 dsVOUTemplate.Tables.Add(dsVoucher.Tables["AccVoucherDetail"].Clone());
                 dsItem = objGetData.GetAccTorFItemORFourthClass();
                 dtAccitem = dsItem.Tables["AccTorFItemORFourthClass"];
-                scale = GetScale();
+                // gdi32 GetDeviceCaps is not there under Mono: the default scale then stands.
+                scale = Type.GetType("Mono.Runtime") == null ? GetScale() : Scale.S100;
                 //選單
                 menuList.AddRange(new string[]
                 {
@@ -207,12 +208,6 @@ namespace ACCVOU
                     otherrevenue_Click();
                     break;
             }
-        }
-        enum Scale
-        {
-            S100,
-            S125,
-            S150
         }
         /// <summary>
         /// Works out the display scaling from two readings and returns S100 unless one of them

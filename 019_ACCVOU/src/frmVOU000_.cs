@@ -7,8 +7,6 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 using System.IO.Ports;
-using com.jalroNex.Tools;
-using iFreeTools;
 using System.Net.NetworkInformation;
 using ACCBase;
 using ACCDAL.ProcessDAL;
@@ -20,7 +18,6 @@ using ACCVOU.Voucherelf;
 using ACCBLL;
 using System.IO.Compression;
 using System.Collections.Concurrent;
-using ACCBLL.VOU;
 
 
 namespace ACCVOU

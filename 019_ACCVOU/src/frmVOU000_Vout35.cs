@@ -8,13 +8,8 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 using System.Text;
-using jalroNex.BASE;
-using ACCBLL.BAS;
-using jalroNex.Coding;
-using com.jalroNex.WinMessageBox;
 using com.jalroNex.IFComponents.IFMessageBox;
 using ACCVOU.Voucherelf;
-using com.jalroNex.IFDataGridView;
 
 namespace ACCVOU
 {

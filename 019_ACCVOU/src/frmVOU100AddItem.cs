@@ -7,9 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using ACCBase;
 using ACCDAL.ProcessDAL;
-using ACCPub.BaseData;
 using ACCPub.VOU;
-using com.jalroNex.IFComponents.iFreelancerWinTools;
 using com.jalroNex.IFComponents.IFMessageBox;
 
 namespace ACCVOU

@@ -51,8 +51,8 @@ namespace ACCVOU
         internal System.Windows.Forms.Label Label1;
         internal iFreelancerWinTools.TWDateTimePicker TwEndDate;
         internal iFreelancerWinTools.TWDateTimePicker TwBegDate;
-        private com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAll;
-        private com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAllCancel;
+        private com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAll;
+        private com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton bnAllCancel;
         private System.Windows.Forms.DataGridViewCheckBoxColumn dselect;
         private System.Windows.Forms.DataGridViewTextBoxColumn dVoucherID;
         private System.Windows.Forms.DataGridViewTextBoxColumn dVoucherDate;
@@ -92,8 +92,8 @@ namespace ACCVOU
             this.dSysUsername = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.d1 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Label6 = new System.Windows.Forms.Label();
-            this.bnAllCancel = new com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
-            this.bnAll = new com.jalroNex.IFComponents.IFRadioButton_For_FX48com.iFreelancer.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
+            this.bnAllCancel = new com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
+            this.bnAll = new com.jalroNex.IFComponents.IFRadioButton_For_FX48.IFRadioButton();
             this.Panel1.SuspendLayout();
             this.Panel2.SuspendLayout();
             this.groupBox1.SuspendLayout();
@@ -182,7 +182,7 @@ namespace ACCVOU
             this.TwEndDate.Location = new System.Drawing.Point(269, 26);
             this.TwEndDate.Margin = new System.Windows.Forms.Padding(2);
             this.TwEndDate.Name = "TwEndDate";
-            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TextBox;
+            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate.ShowText = "113/11/18";
             this.TwEndDate.Size = new System.Drawing.Size(142, 29);
             this.TwEndDate.TabIndex = 238;
@@ -194,7 +194,7 @@ namespace ACCVOU
             this.TwBegDate.Location = new System.Drawing.Point(100, 26);
             this.TwBegDate.Margin = new System.Windows.Forms.Padding(2);
             this.TwBegDate.Name = "TwBegDate";
-            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TextBox;
+            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate.ShowText = "113/11/18";
             this.TwBegDate.Size = new System.Drawing.Size(142, 29);
             this.TwBegDate.TabIndex = 237;

@@ -425,6 +425,7 @@ namespace ACCVOU
 			this.bnVou0.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnVou0.Location = new System.Drawing.Point(672, 16);
 			this.bnVou0.Name = "bnVou0";
+			this.bnVou0.Click += new System.EventHandler(this.bnVou0_Click);
 			this.bnVou0.Size = new System.Drawing.Size(80, 26);
 			this.bnVou0.TabIndex = 271;
 			this.bnVou0.Text = "傳票列印(&V)";
@@ -492,6 +493,7 @@ namespace ACCVOU
 			this.cboDepNo30.ItemHeight = 15;
 			this.cboDepNo30.Location = new System.Drawing.Point(403, 133);
 			this.cboDepNo30.Name = "cboDepNo30";
+			this.cboDepNo30.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo30.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo30.TabIndex = 264;
 			this.cboDepNo30.TabStop = false;
@@ -519,6 +521,7 @@ namespace ACCVOU
 			this.cboDepNo20.ItemHeight = 15;
 			this.cboDepNo20.Location = new System.Drawing.Point(403, 104);
 			this.cboDepNo20.Name = "cboDepNo20";
+			this.cboDepNo20.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo20.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo20.TabIndex = 261;
 			this.cboDepNo20.TabStop = false;
@@ -546,6 +549,7 @@ namespace ACCVOU
 			this.cboDepNo10.ItemHeight = 15;
 			this.cboDepNo10.Location = new System.Drawing.Point(403, 75);
 			this.cboDepNo10.Name = "cboDepNo10";
+			this.cboDepNo10.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo10.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo10.TabIndex = 258;
 			this.cboDepNo10.TabStop = false;
@@ -594,6 +598,7 @@ namespace ACCVOU
 			this.cboItemID30.ItemHeight = 15;
 			this.cboItemID30.Location = new System.Drawing.Point(149, 133);
 			this.cboItemID30.Name = "cboItemID30";
+			this.cboItemID30.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID30.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID30.TabIndex = 252;
 			this.cboItemID30.TabStop = false;
@@ -613,6 +618,7 @@ namespace ACCVOU
 			this.cboItemID20.ItemHeight = 15;
 			this.cboItemID20.Location = new System.Drawing.Point(149, 104);
 			this.cboItemID20.Name = "cboItemID20";
+			this.cboItemID20.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID20.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID20.TabIndex = 250;
 			this.cboItemID20.TabStop = false;
@@ -632,6 +638,7 @@ namespace ACCVOU
 			this.cboItemID10.ItemHeight = 15;
 			this.cboItemID10.Location = new System.Drawing.Point(149, 75);
 			this.cboItemID10.Name = "cboItemID10";
+			this.cboItemID10.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID10.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID10.TabIndex = 248;
 			this.cboItemID10.TabStop = false;
@@ -670,6 +677,7 @@ namespace ACCVOU
 			this.bnYes0.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnYes0.Location = new System.Drawing.Point(584, 16);
 			this.bnYes0.Name = "bnYes0";
+			this.bnYes0.Click += new System.EventHandler(this.bnYes0_Click);
 			this.bnYes0.Size = new System.Drawing.Size(80, 26);
 			this.bnYes0.TabIndex = 242;
 			this.bnYes0.Text = "確定(&Y)";
@@ -678,7 +686,7 @@ namespace ACCVOU
 			//
 			this.TwVoucherDate0.Location = new System.Drawing.Point(81, 16);
 			this.TwVoucherDate0.Name = "TwVoucherDate0";
-			this.TwVoucherDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.byDate;
+			this.TwVoucherDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwVoucherDate0.Size = new System.Drawing.Size(128, 22);
 			this.TwVoucherDate0.TabIndex = 10;
 			//
@@ -688,6 +696,7 @@ namespace ACCVOU
 			this.txVoucherID0.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txVoucherID0.Location = new System.Drawing.Point(335, 16);
 			this.txVoucherID0.Name = "txVoucherID0";
+			this.txVoucherID0.DoubleClick += new System.EventHandler(this.txVoucherID_DoubleClick);
 			this.txVoucherID0.ReadOnly = true;
 			this.txVoucherID0.Size = new System.Drawing.Size(120, 22);
 			this.txVoucherID0.TabIndex = 209;
@@ -767,6 +776,7 @@ namespace ACCVOU
 			this.butSupp0.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.butSupp0.Location = new System.Drawing.Point(632, 59);
 			this.butSupp0.Name = "butSupp0";
+			this.butSupp0.Click += new System.EventHandler(this.butSupp0_Click);
 			this.butSupp0.Size = new System.Drawing.Size(96, 26);
 			this.butSupp0.TabIndex = 267;
 			this.butSupp0.Text = "匯入廠商資料";
@@ -780,6 +790,7 @@ namespace ACCVOU
 			this.butCust0.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.butCust0.Location = new System.Drawing.Point(512, 59);
 			this.butCust0.Name = "butCust0";
+			this.butCust0.Click += new System.EventHandler(this.butCust0_Click);
 			this.butCust0.Size = new System.Drawing.Size(96, 26);
 			this.butCust0.TabIndex = 266;
 			this.butCust0.Text = "匯入客戶資料";
@@ -793,6 +804,7 @@ namespace ACCVOU
 			this.butTest0.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.butTest0.Location = new System.Drawing.Point(480, 24);
 			this.butTest0.Name = "butTest0";
+			this.butTest0.Click += new System.EventHandler(this.butTest0_Click);
 			this.butTest0.Size = new System.Drawing.Size(80, 26);
 			this.butTest0.TabIndex = 260;
 			this.butTest0.Text = "設定連線(&C)";
@@ -810,7 +822,7 @@ namespace ACCVOU
 			//
 			this.TwEndDate0.Location = new System.Drawing.Point(256, 80);
 			this.TwEndDate0.Name = "TwEndDate0";
-			this.TwEndDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.byDate;
+			this.TwEndDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwEndDate0.Size = new System.Drawing.Size(112, 22);
 			this.TwEndDate0.TabIndex = 3;
 			//
@@ -818,7 +830,7 @@ namespace ACCVOU
 			//
 			this.TwBegDate0.Location = new System.Drawing.Point(112, 80);
 			this.TwBegDate0.Name = "TwBegDate0";
-			this.TwBegDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.byDate;
+			this.TwBegDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwBegDate0.Size = new System.Drawing.Size(112, 22);
 			this.TwBegDate0.TabIndex = 2;
 			//
@@ -835,6 +847,7 @@ namespace ACCVOU
 			this.cboType0.Items.AddRange(new object[]{"進貨", "進貨退出/折讓", "銷貨", "銷貨退回/折讓"});
 			this.cboType0.Location = new System.Drawing.Point(112, 16);
 			this.cboType0.Name = "cboType0";
+			this.cboType0.SelectedIndexChanged += new System.EventHandler(this.cboType0_SelectedIndexChanged);
 			this.cboType0.Size = new System.Drawing.Size(112, 20);
 			this.cboType0.TabIndex = 0;
 			//
@@ -886,6 +899,7 @@ namespace ACCVOU
 			this.txID0.Location = new System.Drawing.Point(112, 46);
 			this.txID0.MaxLength = 8;
 			this.txID0.Name = "txID0";
+			this.txID0.Validating += new System.ComponentModel.CancelEventHandler(this.txID0_Validating);
 			this.txID0.Size = new System.Drawing.Size(94, 22);
 			this.txID0.TabIndex = 1;
 			this.txID0.Text = "";
@@ -903,6 +917,7 @@ namespace ACCVOU
 			this.cboID0.ItemHeight = 15;
 			this.cboID0.Location = new System.Drawing.Point(208, 46);
 			this.cboID0.Name = "cboID0";
+			this.cboID0.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboID0.Size = new System.Drawing.Size(20, 23);
 			this.cboID0.TabIndex = 109;
 			this.cboID0.TabStop = false;
@@ -924,6 +939,7 @@ namespace ACCVOU
 			this.bnPrint0.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnPrint0.Location = new System.Drawing.Point(664, 24);
 			this.bnPrint0.Name = "bnPrint0";
+			this.bnPrint0.Click += new System.EventHandler(this.bnPrint0_Click);
 			this.bnPrint0.Size = new System.Drawing.Size(80, 26);
 			this.bnPrint0.TabIndex = 7;
 			this.bnPrint0.Text = "列印(&P)";
@@ -938,6 +954,7 @@ namespace ACCVOU
 			this.bnQuery0.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnQuery0.Location = new System.Drawing.Point(572, 24);
 			this.bnQuery0.Name = "bnQuery0";
+			this.bnQuery0.Click += new System.EventHandler(this.bnQuery0_Click);
 			this.bnQuery0.Size = new System.Drawing.Size(80, 26);
 			this.bnQuery0.TabIndex = 6;
 			this.bnQuery0.Text = "搜尋(&Q)";
@@ -1073,7 +1090,7 @@ namespace ACCVOU
 			//
 			this.TwEndDate1.Location = new System.Drawing.Point(256, 80);
 			this.TwEndDate1.Name = "TwEndDate1";
-			this.TwEndDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.byDate;
+			this.TwEndDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwEndDate1.Size = new System.Drawing.Size(112, 22);
 			this.TwEndDate1.TabIndex = 23;
 			//
@@ -1081,7 +1098,7 @@ namespace ACCVOU
 			//
 			this.TwBegDate1.Location = new System.Drawing.Point(112, 80);
 			this.TwBegDate1.Name = "TwBegDate1";
-			this.TwBegDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.byDate;
+			this.TwBegDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwBegDate1.Size = new System.Drawing.Size(112, 22);
 			this.TwBegDate1.TabIndex = 22;
 			//
@@ -1166,6 +1183,7 @@ namespace ACCVOU
 			this.cboID1.ItemHeight = 15;
 			this.cboID1.Location = new System.Drawing.Point(208, 46);
 			this.cboID1.Name = "cboID1";
+			this.cboID1.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboID1.Size = new System.Drawing.Size(20, 23);
 			this.cboID1.TabIndex = 109;
 			this.cboID1.TabStop = false;
@@ -1213,6 +1231,7 @@ namespace ACCVOU
 			this.DataGrid1.HeaderForeColor = System.Drawing.SystemColors.ControlText;
 			this.DataGrid1.Location = new System.Drawing.Point(6, 160);
 			this.DataGrid1.Name = "DataGrid1";
+			this.DataGrid1.Click += new System.EventHandler(this.DataGrid1_Click);
 			this.DataGrid1.Size = new System.Drawing.Size(778, 144);
 			this.DataGrid1.TabIndex = 6;
 			this.DataGrid1.TableStyles.AddRange(new System.Windows.Forms.DataGridTableStyle[]{this.DataGridTableStyle2});
@@ -1454,6 +1473,7 @@ namespace ACCVOU
 			this.bnVou1.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnVou1.Location = new System.Drawing.Point(672, 16);
 			this.bnVou1.Name = "bnVou1";
+			this.bnVou1.Click += new System.EventHandler(this.bnVou1_Click);
 			this.bnVou1.Size = new System.Drawing.Size(80, 26);
 			this.bnVou1.TabIndex = 298;
 			this.bnVou1.Text = "傳票列印(&V)";
@@ -1462,7 +1482,7 @@ namespace ACCVOU
 			//
 			this.TwVoucherDate1.Location = new System.Drawing.Point(81, 16);
 			this.TwVoucherDate1.Name = "TwVoucherDate1";
-			this.TwVoucherDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.byDate;
+			this.TwVoucherDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwVoucherDate1.Size = new System.Drawing.Size(128, 22);
 			this.TwVoucherDate1.TabIndex = 30;
 			//
@@ -1529,6 +1549,7 @@ namespace ACCVOU
 			this.cboDepNo61.ItemHeight = 15;
 			this.cboDepNo61.Location = new System.Drawing.Point(402, 213);
 			this.cboDepNo61.Name = "cboDepNo61";
+			this.cboDepNo61.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo61.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo61.TabIndex = 291;
 			this.cboDepNo61.TabStop = false;
@@ -1556,6 +1577,7 @@ namespace ACCVOU
 			this.cboDepNo51.ItemHeight = 15;
 			this.cboDepNo51.Location = new System.Drawing.Point(402, 185);
 			this.cboDepNo51.Name = "cboDepNo51";
+			this.cboDepNo51.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo51.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo51.TabIndex = 288;
 			this.cboDepNo51.TabStop = false;
@@ -1583,6 +1605,7 @@ namespace ACCVOU
 			this.cboDepNo41.ItemHeight = 15;
 			this.cboDepNo41.Location = new System.Drawing.Point(402, 157);
 			this.cboDepNo41.Name = "cboDepNo41";
+			this.cboDepNo41.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo41.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo41.TabIndex = 285;
 			this.cboDepNo41.TabStop = false;
@@ -1631,6 +1654,7 @@ namespace ACCVOU
 			this.cboItemID61.ItemHeight = 15;
 			this.cboItemID61.Location = new System.Drawing.Point(149, 213);
 			this.cboItemID61.Name = "cboItemID61";
+			this.cboItemID61.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID61.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID61.TabIndex = 279;
 			this.cboItemID61.TabStop = false;
@@ -1650,6 +1674,7 @@ namespace ACCVOU
 			this.cboItemID51.ItemHeight = 15;
 			this.cboItemID51.Location = new System.Drawing.Point(149, 185);
 			this.cboItemID51.Name = "cboItemID51";
+			this.cboItemID51.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID51.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID51.TabIndex = 277;
 			this.cboItemID51.TabStop = false;
@@ -1669,6 +1694,7 @@ namespace ACCVOU
 			this.cboItemID41.ItemHeight = 15;
 			this.cboItemID41.Location = new System.Drawing.Point(149, 157);
 			this.cboItemID41.Name = "cboItemID41";
+			this.cboItemID41.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID41.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID41.TabIndex = 275;
 			this.cboItemID41.TabStop = false;
@@ -1759,6 +1785,7 @@ namespace ACCVOU
 			this.cboDepNo31.ItemHeight = 15;
 			this.cboDepNo31.Location = new System.Drawing.Point(402, 129);
 			this.cboDepNo31.Name = "cboDepNo31";
+			this.cboDepNo31.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo31.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo31.TabIndex = 264;
 			this.cboDepNo31.TabStop = false;
@@ -1786,6 +1813,7 @@ namespace ACCVOU
 			this.cboDepNo21.ItemHeight = 15;
 			this.cboDepNo21.Location = new System.Drawing.Point(402, 101);
 			this.cboDepNo21.Name = "cboDepNo21";
+			this.cboDepNo21.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo21.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo21.TabIndex = 261;
 			this.cboDepNo21.TabStop = false;
@@ -1813,6 +1841,7 @@ namespace ACCVOU
 			this.cboDepNo11.ItemHeight = 15;
 			this.cboDepNo11.Location = new System.Drawing.Point(402, 73);
 			this.cboDepNo11.Name = "cboDepNo11";
+			this.cboDepNo11.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboDepNo11.Size = new System.Drawing.Size(20, 23);
 			this.cboDepNo11.TabIndex = 258;
 			this.cboDepNo11.TabStop = false;
@@ -1861,6 +1890,7 @@ namespace ACCVOU
 			this.cboItemID31.ItemHeight = 15;
 			this.cboItemID31.Location = new System.Drawing.Point(149, 129);
 			this.cboItemID31.Name = "cboItemID31";
+			this.cboItemID31.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID31.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID31.TabIndex = 252;
 			this.cboItemID31.TabStop = false;
@@ -1880,6 +1910,7 @@ namespace ACCVOU
 			this.cboItemID21.ItemHeight = 15;
 			this.cboItemID21.Location = new System.Drawing.Point(149, 101);
 			this.cboItemID21.Name = "cboItemID21";
+			this.cboItemID21.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID21.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID21.TabIndex = 250;
 			this.cboItemID21.TabStop = false;
@@ -1899,6 +1930,7 @@ namespace ACCVOU
 			this.cboItemID11.ItemHeight = 15;
 			this.cboItemID11.Location = new System.Drawing.Point(149, 73);
 			this.cboItemID11.Name = "cboItemID11";
+			this.cboItemID11.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDepNo10_MouseDown);
 			this.cboItemID11.Size = new System.Drawing.Size(20, 23);
 			this.cboItemID11.TabIndex = 248;
 			this.cboItemID11.TabStop = false;
@@ -1946,6 +1978,7 @@ namespace ACCVOU
 			this.txVoucherID1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
 			this.txVoucherID1.Location = new System.Drawing.Point(334, 16);
 			this.txVoucherID1.Name = "txVoucherID1";
+			this.txVoucherID1.DoubleClick += new System.EventHandler(this.txVoucherID_DoubleClick);
 			this.txVoucherID1.ReadOnly = true;
 			this.txVoucherID1.Size = new System.Drawing.Size(120, 22);
 			this.txVoucherID1.TabIndex = 209;

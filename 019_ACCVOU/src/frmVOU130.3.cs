@@ -2,7 +2,6 @@
 using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using ACCBase;
-using QBOSSIDAL;
 using iFreelancerWinTools;
 using System;
 using System.Data;

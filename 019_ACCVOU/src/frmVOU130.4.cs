@@ -104,7 +104,7 @@ namespace ACCVOU
             // The popup position and class are fixed at construction. The current text-box value
             // is passed afterwards through OriDataID so the dialog can start from the existing
             // entry.
-            frmSelectData frm = new frmSelectData(X, Y, sClassID);
+            ACCBase.popupForm.frmSelectData frm = new ACCBase.popupForm.frmSelectData(sClassID, false, 0, false) { StartPosition = FormStartPosition.Manual, Location = new System.Drawing.Point(X, Y) };
             {
                 var withBlock = frm;
                 withBlock. SetParentForm= ( this);
@@ -469,11 +469,11 @@ namespace ACCVOU
 
             // SetControlEnabled reads TableStyles[0], so each grid must already have at least one
             // table style defined at design time, or it throws on load.
-            SetGridUIFormat(ref DataGrid1);
-            SetControlEnabled(ref DataGrid1);
+            SetGridUIFormat(DataGrid1);
+            SetControlEnabled(DataGrid1);
             
-            SetGridUIFormat(ref DataGrid5);
-            SetControlEnabled(ref DataGrid5);
+            SetGridUIFormat(DataGrid5);
+            SetControlEnabled(DataGrid5);
             TwVoucherDate0.Value      = DateTime.Today.Date;
             TwVoucherDate1.Value      = DateTime.Today.Date;
             TwBegDate0.Value          = DateTime.Today.Date;
@@ -491,7 +491,7 @@ namespace ACCVOU
         /// style. A table style's colours override the grid's own colours for the rows it governs,
         /// so both levels are set.
         /// </summary>
-        protected void SetGridUIFormat(ref DataGrid grid)
+        protected void SetGridUIFormat(DataGrid grid)
         {
             var withBlock = grid;
             //alternating rows in color
@@ -531,7 +531,7 @@ namespace ACCVOU
         /// Makes the first table style read-only and then recolours the headers to reflect whether
         /// the grid is enabled.
         /// </summary>
-        protected void SetControlEnabled(ref DataGrid sender)
+        protected void SetControlEnabled(DataGrid sender)
         {
             DataGrid grid1 = sender;
             ((DataGridTableStyle)(grid1.TableStyles[0])).ReadOnly = true;
@@ -646,7 +646,7 @@ namespace ACCVOU
                     DataGrid5.ReadOnly=true;
                     // Rebinding can bring in new table styles, so the format is reapplied after
                     // DataSource and DataMember are set.
-                    SetGridUIFormat(ref DataGrid5);
+                    SetGridUIFormat(DataGrid5);
                     break;
 
                 case "5":
@@ -655,7 +655,7 @@ namespace ACCVOU
                     DataGrid1.DataSource = dsData;
                     DataGrid1.DataMember = "MasterAcc";
                     DataGrid1.ReadOnly=true;
-                    SetGridUIFormat(ref DataGrid1);
+                    SetGridUIFormat(DataGrid1);
                     break;
             }
         }
@@ -669,7 +669,7 @@ namespace ACCVOU
 
             DialogResult dlgResult;
 
-            frmVOU130Dlg frm = new frmVOU130Dlg();
+            frmVOU130Dlg frm = new frmVOU130Dlg(1);
             dlgResult = frm.ShowDialog();
         }
 
@@ -698,7 +698,7 @@ namespace ACCVOU
                         }
                     }
 
-                    SumAmount(ref DataGrid5);
+                    SumAmount(DataGrid5);
                     break;
 
                 case "bnAll1":
@@ -711,7 +711,7 @@ namespace ACCVOU
                         }
                     }
 
-                    SumAmount(ref DataGrid1);
+                    SumAmount(DataGrid1);
                     break;
             }
         }
@@ -738,7 +738,7 @@ namespace ACCVOU
                         }
                     }
 
-                    SumAmount(ref DataGrid5);
+                    SumAmount(DataGrid5);
                     break;
 
                 case "bnAllNo1":
@@ -751,7 +751,7 @@ namespace ACCVOU
                         }
                     }
 
-                    SumAmount(ref DataGrid1);
+                    SumAmount(DataGrid1);
                     break;
             }
         }
@@ -799,7 +799,9 @@ namespace ACCVOU
                         txVoucherID0.Text = vId;
                         // Clearing the grid after the voucher is created means the rows just used
                         // cannot be selected and submitted a second time from the current view.
-                        ClearDataGrid(ref DataGrid5);
+                        DataGrid grid5 = DataGrid5;
+                        ClearDataGrid(ref grid5);
+                        DataGrid5 = grid5;
                         break;
 
                     case "bnYes1":
@@ -814,7 +816,9 @@ namespace ACCVOU
                                 break;
                         }
                         txVoucherID1.Text = vId;
-                        ClearDataGrid(ref DataGrid1);
+                        DataGrid grid1 = DataGrid1;
+                        ClearDataGrid(ref grid1);
+                        DataGrid1 = grid1;
                         break;
                 }
             }

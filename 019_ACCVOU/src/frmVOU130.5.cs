@@ -1,4 +1,5 @@
 using System;
+using ACCVOU.PrintForm;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
@@ -7,8 +8,8 @@ using System.Xml.XPath;
 using ACCPub;
 using ACCDAL;
 using System.Data.SqlClient;
+using System.Data.SQLite;
 using System.Data;
-using QBOSSIDAL;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.CompilerServices;
 
@@ -33,11 +34,10 @@ namespace ACCVOU
             frm.BegDate = Conversions.ToString(TwVoucherDate0.Value);
             frm.EndDate = Conversions.ToString(TwVoucherDate0.Value);
             frm.Type = "3";
-            // ReportForm takes its owner by reference. The form is read back from owner
-            // afterwards, so it is the instance the constructor left behind that the report is
-            // shown over.
+            // ReportForm reads the dialog's selections when it loads, and the report is shown over
+            // the dialog.
             Form owner = frm;
-            ReportForm reportForm = new ReportForm(ref owner);
+            ReportForm reportForm = new ReportForm(owner);
             frm = (frmVOU100Dlg)owner;
             reportForm.ShowDialog(frm);
         }
@@ -56,7 +56,7 @@ namespace ACCVOU
             frm.EndDate = Conversions.ToString(TwVoucherDate1.Value);
             frm.Type = "3";
             Form owner = frm;
-            ReportForm reportForm = new ReportForm(ref owner);
+            ReportForm reportForm = new ReportForm(owner);
             frm = (frmVOU100Dlg)owner;
             reportForm.ShowDialog(frm);
         }
@@ -68,18 +68,17 @@ namespace ACCVOU
 
         /// <summary>
         /// Copies every Customer row read through objVOU130a.SBPString into the database behind
-        /// objDataObject.ConnectionString by calling sp_CustomerAddNew once per row. Rows are sent
+        /// objDataObject.ConnectionString with one INSERT per row. Rows are sent
         /// one at a time with no transaction, so rows sent before a failure stay written.
         /// </summary>
         private void butCust0_Click(object sender, EventArgs e)
         {
 
 
-            SqlCommand myCommand;
-            SqlConnection myConnection;
-            myConnection = new SqlConnection(objDataObject.ConnectionString);
-            myCommand = new SqlCommand("sp_CustomerAddNew", myConnection);
-            myCommand.CommandType = CommandType.StoredProcedure;
+            SQLiteCommand myCommand;
+            SQLiteConnection myConnection;
+            myConnection = new SQLiteConnection(objDataObject.ConnectionString);
+            myCommand = new SQLiteCommand("INSERT INTO Customer (CustomerID,CustomerAttribName,CustomerName,InvoiceNo,Owner,RocID,ContactMan1,ContactMan2,ContactPhone1,ContactPhone2,Fax,CustomerAddress,DeliveryAddress,InvoiceAddress,PayDays,Notes) VALUES (@CustomerID,@CustomerAttribName,@CustomerName,@InvoiceNo,@Owner,@RocID,@ContactMan1,@ContactMan2,@ContactPhone1,@ContactPhone2,@Fax,@CustomerAddress,@DeliveryAddress,@InvoiceAddress,@PayDays,@Notes)", myConnection);
             DataSet ds;
             DataView dv;
             SqlDataAdapter adapter = new SqlDataAdapter();
@@ -107,22 +106,22 @@ namespace ACCVOU
                     myCommand.Parameters.Clear();
                     // A DBNull column is sent as an empty string so that every parameter always
                     // carries a value; only PayDays falls back to 0 instead.
-                    myCommand.Parameters.Add("@CustomerID", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerID"]), "", dv[i]["CustomerID"]));
-                    myCommand.Parameters.Add("@CustomerAttribName", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerAttribName"]), "", dv[i]["CustomerAttribName"]));
-                    myCommand.Parameters.Add("@CustomerName", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerName"]), "", dv[i]["CustomerName"]));
-                    myCommand.Parameters.Add("@InvoiceNo", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceNo"]), "", dv[i]["InvoiceNo"]));
-                    myCommand.Parameters.Add("@Owner", Interaction.IIf(Information.IsDBNull(dv[i]["Owner"]), "", dv[i]["Owner"]));
-                    myCommand.Parameters.Add("@RocID", Interaction.IIf(Information.IsDBNull(dv[i]["RocID"]), "", dv[i]["RocID"]));
-                    myCommand.Parameters.Add("@ContactMan1", Interaction.IIf(Information.IsDBNull(dv[i]["ContactMan1"]), "", dv[i]["ContactMan1"]));
-                    myCommand.Parameters.Add("@ContactMan2", Interaction.IIf(Information.IsDBNull(dv[i]["ContactMan2"]), "", dv[i]["ContactMan2"]));
-                    myCommand.Parameters.Add("@ContactPhone1", Interaction.IIf(Information.IsDBNull(dv[i]["ContactPhone1"]), "", dv[i]["ContactPhone1"]));
-                    myCommand.Parameters.Add("@ContactPhone2", Interaction.IIf(Information.IsDBNull(dv[i]["ContactPhone2"]), "", dv[i]["ContactPhone2"]));
-                    myCommand.Parameters.Add("@Fax", Interaction.IIf(Information.IsDBNull(dv[i]["Fax"]), "", dv[i]["Fax"]));
-                    myCommand.Parameters.Add("@CustomerAddress", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerAddress"]), "", dv[i]["CustomerAddress"]));
-                    myCommand.Parameters.Add("@DeliveryAddress", Interaction.IIf(Information.IsDBNull(dv[i]["DeliveryAddress"]), "", dv[i]["DeliveryAddress"]));
-                    myCommand.Parameters.Add("@InvoiceAddress", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceAddress"]), "", dv[i]["InvoiceAddress"]));
-                    myCommand.Parameters.Add("@PayDays", Interaction.IIf(Information.IsDBNull(dv[i]["PayDays"]), 0, dv[i]["PayDays"]));
-                    myCommand.Parameters.Add("@Notes", Interaction.IIf(Information.IsDBNull(dv[i]["Notes"]), "", dv[i]["Notes"]));
+                    myCommand.Parameters.AddWithValue("@CustomerID", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerID"]), "", dv[i]["CustomerID"]));
+                    myCommand.Parameters.AddWithValue("@CustomerAttribName", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerAttribName"]), "", dv[i]["CustomerAttribName"]));
+                    myCommand.Parameters.AddWithValue("@CustomerName", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerName"]), "", dv[i]["CustomerName"]));
+                    myCommand.Parameters.AddWithValue("@InvoiceNo", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceNo"]), "", dv[i]["InvoiceNo"]));
+                    myCommand.Parameters.AddWithValue("@Owner", Interaction.IIf(Information.IsDBNull(dv[i]["Owner"]), "", dv[i]["Owner"]));
+                    myCommand.Parameters.AddWithValue("@RocID", Interaction.IIf(Information.IsDBNull(dv[i]["RocID"]), "", dv[i]["RocID"]));
+                    myCommand.Parameters.AddWithValue("@ContactMan1", Interaction.IIf(Information.IsDBNull(dv[i]["ContactMan1"]), "", dv[i]["ContactMan1"]));
+                    myCommand.Parameters.AddWithValue("@ContactMan2", Interaction.IIf(Information.IsDBNull(dv[i]["ContactMan2"]), "", dv[i]["ContactMan2"]));
+                    myCommand.Parameters.AddWithValue("@ContactPhone1", Interaction.IIf(Information.IsDBNull(dv[i]["ContactPhone1"]), "", dv[i]["ContactPhone1"]));
+                    myCommand.Parameters.AddWithValue("@ContactPhone2", Interaction.IIf(Information.IsDBNull(dv[i]["ContactPhone2"]), "", dv[i]["ContactPhone2"]));
+                    myCommand.Parameters.AddWithValue("@Fax", Interaction.IIf(Information.IsDBNull(dv[i]["Fax"]), "", dv[i]["Fax"]));
+                    myCommand.Parameters.AddWithValue("@CustomerAddress", Interaction.IIf(Information.IsDBNull(dv[i]["CustomerAddress"]), "", dv[i]["CustomerAddress"]));
+                    myCommand.Parameters.AddWithValue("@DeliveryAddress", Interaction.IIf(Information.IsDBNull(dv[i]["DeliveryAddress"]), "", dv[i]["DeliveryAddress"]));
+                    myCommand.Parameters.AddWithValue("@InvoiceAddress", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceAddress"]), "", dv[i]["InvoiceAddress"]));
+                    myCommand.Parameters.AddWithValue("@PayDays", Interaction.IIf(Information.IsDBNull(dv[i]["PayDays"]), 0, dv[i]["PayDays"]));
+                    myCommand.Parameters.AddWithValue("@Notes", Interaction.IIf(Information.IsDBNull(dv[i]["Notes"]), "", dv[i]["Notes"]));
 
 
                     myCommand.ExecuteNonQuery();
@@ -144,16 +143,15 @@ namespace ACCVOU
         }
 
         /// <summary>
-        /// Does the same copy as the customer import, for Supplier rows through sp_SupplierAddNew,
+        /// Does the same copy as the customer import, for Supplier rows,
         /// with the same clearing, per-row commit and closing rules.
         /// </summary>
         private void butSupp0_Click(object sender, EventArgs e)
         {
-            SqlCommand myCommand;
-            SqlConnection myConnection;
-            myConnection = new SqlConnection(objDataObject.ConnectionString);
-            myCommand = new SqlCommand("sp_SupplierAddNew", myConnection);
-            myCommand.CommandType = CommandType.StoredProcedure;
+            SQLiteCommand myCommand;
+            SQLiteConnection myConnection;
+            myConnection = new SQLiteConnection(objDataObject.ConnectionString);
+            myCommand = new SQLiteCommand("INSERT INTO Supplier (SupplierID,SupplierAttribName,SupplierName,InvoiceNo,Owner,RocID,ContactName1,ContactName2,Phone1,Phone2,Fax,CompanyAddress,DeliveryAddress,InvoiceAddress,PayDays,Notes) VALUES (@SupplierID,@SupplierAttribName,@SupplierName,@InvoiceNo,@Owner,@RocID,@ContactName1,@ContactName2,@Phone1,@Phone2,@Fax,@CompanyAddress,@DeliveryAddress,@InvoiceAddress,@PayDays,@Notes)", myConnection);
             DataSet ds;
             DataView dv;
              SqlDataAdapter adapter = new SqlDataAdapter();
@@ -174,24 +172,24 @@ namespace ACCVOU
                 for (int i = 0; i <= dv.Count - 1; i++)
                 {
                     myCommand.Parameters.Clear();
-                    myCommand.Parameters.Add("@SupplierID", Interaction.IIf(Information.IsDBNull(dv[i]["SupplierID"]), "", dv[i]["SupplierID"]));
-                    myCommand.Parameters.Add("@SupplierAttribName", Interaction.IIf(Information.IsDBNull(dv[i]["SupplierAttribName"]), "", dv[i]["SupplierAttribName"]));
-                    myCommand.Parameters.Add("@SupplierName", Interaction.IIf(Information.IsDBNull(dv[i]["SupplierName"]), "", dv[i]["SupplierName"]));
-                    myCommand.Parameters.Add("@InvoiceNo", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceNo"]), "", dv[i]["InvoiceNo"]));
-                    myCommand.Parameters.Add("@Owner", Interaction.IIf(Information.IsDBNull(dv[i]["Owner"]), "", dv[i]["Owner"]));
-                    myCommand.Parameters.Add("@RocID", Interaction.IIf(Information.IsDBNull(dv[i]["RocID"]), "", dv[i]["RocID"]));
-                    myCommand.Parameters.Add("@ContactName1", Interaction.IIf(Information.IsDBNull(dv[i]["ContactName1"]), "", dv[i]["ContactName1"]));
-                    myCommand.Parameters.Add("@ContactName2", Interaction.IIf(Information.IsDBNull(dv[i]["ContactName2"]), "", dv[i]["ContactName2"]));
-                    myCommand.Parameters.Add("@Phone1", Interaction.IIf(Information.IsDBNull(dv[i]["Phone1"]), "", dv[i]["Phone1"]));
-                    myCommand.Parameters.Add("@Phone2", Interaction.IIf(Information.IsDBNull(dv[i]["Phone2"]), "", dv[i]["Phone2"]));
-                    myCommand.Parameters.Add("@Fax", Interaction.IIf(Information.IsDBNull(dv[i]["Fax"]), "", dv[i]["Fax"]));
-                    myCommand.Parameters.Add("@CompanyAddress", Interaction.IIf(Information.IsDBNull(dv[i]["CompanyAddress"]), "", dv[i]["CompanyAddress"]));
-                    myCommand.Parameters.Add("@DeliveryAddress", Interaction.IIf(Information.IsDBNull(dv[i]["DeliveryAddress"]), "", dv[i]["DeliveryAddress"]));
-                    myCommand.Parameters.Add("@InvoiceAddress", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceAddress"]), "", dv[i]["InvoiceAddress"]));
+                    myCommand.Parameters.AddWithValue("@SupplierID", Interaction.IIf(Information.IsDBNull(dv[i]["SupplierID"]), "", dv[i]["SupplierID"]));
+                    myCommand.Parameters.AddWithValue("@SupplierAttribName", Interaction.IIf(Information.IsDBNull(dv[i]["SupplierAttribName"]), "", dv[i]["SupplierAttribName"]));
+                    myCommand.Parameters.AddWithValue("@SupplierName", Interaction.IIf(Information.IsDBNull(dv[i]["SupplierName"]), "", dv[i]["SupplierName"]));
+                    myCommand.Parameters.AddWithValue("@InvoiceNo", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceNo"]), "", dv[i]["InvoiceNo"]));
+                    myCommand.Parameters.AddWithValue("@Owner", Interaction.IIf(Information.IsDBNull(dv[i]["Owner"]), "", dv[i]["Owner"]));
+                    myCommand.Parameters.AddWithValue("@RocID", Interaction.IIf(Information.IsDBNull(dv[i]["RocID"]), "", dv[i]["RocID"]));
+                    myCommand.Parameters.AddWithValue("@ContactName1", Interaction.IIf(Information.IsDBNull(dv[i]["ContactName1"]), "", dv[i]["ContactName1"]));
+                    myCommand.Parameters.AddWithValue("@ContactName2", Interaction.IIf(Information.IsDBNull(dv[i]["ContactName2"]), "", dv[i]["ContactName2"]));
+                    myCommand.Parameters.AddWithValue("@Phone1", Interaction.IIf(Information.IsDBNull(dv[i]["Phone1"]), "", dv[i]["Phone1"]));
+                    myCommand.Parameters.AddWithValue("@Phone2", Interaction.IIf(Information.IsDBNull(dv[i]["Phone2"]), "", dv[i]["Phone2"]));
+                    myCommand.Parameters.AddWithValue("@Fax", Interaction.IIf(Information.IsDBNull(dv[i]["Fax"]), "", dv[i]["Fax"]));
+                    myCommand.Parameters.AddWithValue("@CompanyAddress", Interaction.IIf(Information.IsDBNull(dv[i]["CompanyAddress"]), "", dv[i]["CompanyAddress"]));
+                    myCommand.Parameters.AddWithValue("@DeliveryAddress", Interaction.IIf(Information.IsDBNull(dv[i]["DeliveryAddress"]), "", dv[i]["DeliveryAddress"]));
+                    myCommand.Parameters.AddWithValue("@InvoiceAddress", Interaction.IIf(Information.IsDBNull(dv[i]["InvoiceAddress"]), "", dv[i]["InvoiceAddress"]));
                     // Unlike the customer import, a DBNull PayDays is sent here as an empty string
                     // rather than 0.
-                    myCommand.Parameters.Add("@PayDays", Interaction.IIf(Information.IsDBNull(dv[i]["PayDays"]), "", dv[i]["PayDays"]));
-                    myCommand.Parameters.Add("@Notes", Interaction.IIf(Information.IsDBNull(dv[i]["Notes"]), "", dv[i]["Notes"]));
+                    myCommand.Parameters.AddWithValue("@PayDays", Interaction.IIf(Information.IsDBNull(dv[i]["PayDays"]), "", dv[i]["PayDays"]));
+                    myCommand.Parameters.AddWithValue("@Notes", Interaction.IIf(Information.IsDBNull(dv[i]["Notes"]), "", dv[i]["Notes"]));
 
 
                     myCommand.ExecuteNonQuery(); 

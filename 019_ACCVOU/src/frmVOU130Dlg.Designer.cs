@@ -261,7 +261,8 @@ namespace ACCVOU
             this.dtBegDate.Location = new System.Drawing.Point(86, 81);
             this.dtBegDate.Margin = new System.Windows.Forms.Padding(2);
             this.dtBegDate.Name = "dtBegDate";
-            this.dtBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TW;
+            this.dtBegDate.ValueChanged += new System.EventHandler(this.dtBegDate_ValueChanged);
+            this.dtBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.dtBegDate.ShowText = "114/01/10";
             this.dtBegDate.Size = new System.Drawing.Size(137, 29);
             this.dtBegDate.TabIndex = 3;
@@ -272,7 +273,8 @@ namespace ACCVOU
             this.dtEndDate.Location = new System.Drawing.Point(314, 81);
             this.dtEndDate.Margin = new System.Windows.Forms.Padding(2);
             this.dtEndDate.Name = "dtEndDate";
-            this.dtEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TW;
+            this.dtEndDate.ValueChanged += new System.EventHandler(this.dtEndDate_ValueChanged);
+            this.dtEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.dtEndDate.ShowText = "114/01/10";
             this.dtEndDate.Size = new System.Drawing.Size(137, 29);
             this.dtEndDate.TabIndex = 4;

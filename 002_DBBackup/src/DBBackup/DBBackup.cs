@@ -171,7 +171,7 @@ namespace DBBackup.DBBackup
 
             try
             {
-                tempFolder = string.Format("{0}\\jalroNex.net\\DorneVex ACC 4.0 EDU\\QA4EDtmp\\", System.Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments));
+                tempFolder = Path.Combine(ACCDAL.ProcessDAL.DataObject.SQLConfigPath, "QA4EDtmp") + Path.DirectorySeparatorChar;
                 if (!System.IO.Directory.Exists(tempFolder))
                 {
                     blnTempFolder = false;
@@ -328,7 +328,10 @@ namespace DBBackup.DBBackup
                     fdtmp = FileName;
                     File.Delete(FileName + ".RTemp");
                 }
-                return RestoreDatabaseToExistDB(fdtmp);
+                int ret = RestoreDatabaseToExistDB(fdtmp);
+                // 解密後的暫存檔不留在備份檔旁
+                if (EnablePassword) File.Delete(fdtmp);
+                return ret;
             }
             catch (Exception ex)
             {
@@ -337,10 +340,10 @@ namespace DBBackup.DBBackup
         }
         public int RestoreDatabaseToExistDB(string sourceFile)
         {
-            // 回復資料庫狀態,成功：0，檔案錯誤:1, 其他問題：-1
+            // 回復資料庫狀態,成功：1, 其他問題：拋出例外
             int returnStatus = 1;
             string targetFileName = objData.SQLitefilePath + ".HDB";
-            string tempFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments),"jalroNex.net", "DorneVex ACC 4.0 EDU", "QA4EDRestoretmp");
+            string tempFolder = Path.Combine(ACCDAL.ProcessDAL.DataObject.SQLConfigPath, "QA4EDRestoretmp");
             bool exists = System.IO.Directory.Exists(tempFolder);
             try
             {
@@ -365,7 +368,7 @@ namespace DBBackup.DBBackup
                 File.Copy(sourceFile, targetFileName, true);
                 File.Delete(backupTo);
 
-                returnStatus = 0;
+                returnStatus = 1;
 
             }
             catch (Exception ex)

@@ -448,7 +448,7 @@ namespace ACCBAS.AccIncomeForm
 
                 try
                 {
-                    if (objBAS120.CorrespondOldNewBalance(pDS, ref retDS))
+                    if (objBAS120.CorrespondOldNewBalance(pDS, out retDS))
                     {
                         // The success text depends on which of the two buttons was pressed.
                         switch (((Button)sender).Name)

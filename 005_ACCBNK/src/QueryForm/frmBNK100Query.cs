@@ -19,8 +19,8 @@ namespace ACCBNK.QueryForm
         private System.ComponentModel.IContainer components = null;
         private System.Windows.Forms.TextBox txEndID;
         private System.Windows.Forms.TextBox txBegID;
-        private jalroNexWinTools.TWDateTimePicker TwBegDate;
-        private jalroNexWinTools.TWDateTimePicker TwEndDate;
+        private iFreelancerWinTools.TWDateTimePicker TwBegDate;
+        private iFreelancerWinTools.TWDateTimePicker TwEndDate;
         internal System.Windows.Forms.Label label1;
         internal System.Windows.Forms.Label Label2;
         internal System.Windows.Forms.Label lbCurrCountry;
@@ -125,8 +125,8 @@ namespace ACCBNK.QueryForm
         {
             this.txEndID = new System.Windows.Forms.TextBox();
             this.txBegID = new System.Windows.Forms.TextBox();
-            this.TwBegDate = new jalroNexWinTools.TWDateTimePicker();
-            this.TwEndDate = new jalroNexWinTools.TWDateTimePicker();
+            this.TwBegDate = new iFreelancerWinTools.TWDateTimePicker();
+            this.TwEndDate = new iFreelancerWinTools.TWDateTimePicker();
             this.label1 = new System.Windows.Forms.Label();
             this.Label2 = new System.Windows.Forms.Label();
             this.lbCurrCountry = new System.Windows.Forms.Label();
@@ -190,7 +190,7 @@ namespace ACCBNK.QueryForm
             // 
             this.TwBegDate.Location = new System.Drawing.Point(97, 82);
             this.TwBegDate.Name = "TwBegDate";
-            this.TwBegDate.ShowMode = jalroNexWinTools.TWDateTimePicker.enumShowMode.Date;
+            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate.ShowText = "113/11/19";
             this.TwBegDate.Size = new System.Drawing.Size(159, 29);
             this.TwBegDate.TabIndex = 232;
@@ -199,7 +199,7 @@ namespace ACCBNK.QueryForm
             // 
             this.TwEndDate.Location = new System.Drawing.Point(294, 82);
             this.TwEndDate.Name = "TwEndDate";
-            this.TwEndDate.ShowMode = jalroNexWinTools.TWDateTimePicker.enumShowMode.Date;
+            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate.ShowText = "113/11/19";
             this.TwEndDate.Size = new System.Drawing.Size(159, 29);
             this.TwEndDate.TabIndex = 233;

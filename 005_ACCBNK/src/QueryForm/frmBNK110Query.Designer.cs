@@ -84,7 +84,7 @@ namespace ACCBNK.QueryForm
             // 
             this.TwBegDate.Location = new System.Drawing.Point(97, 82);
             this.TwBegDate.Name = "TwBegDate";
-            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Chinese;
+            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate.ShowText = "113/11/19";
             this.TwBegDate.Size = new System.Drawing.Size(159, 29);
             this.TwBegDate.TabIndex = 240;
@@ -93,7 +93,7 @@ namespace ACCBNK.QueryForm
             // 
             this.TwEndDate.Location = new System.Drawing.Point(294, 82);
             this.TwEndDate.Name = "TwEndDate";
-            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Chinese;
+            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate.ShowText = "113/11/19";
             this.TwEndDate.Size = new System.Drawing.Size(159, 29);
             this.TwEndDate.TabIndex = 241;

@@ -17,19 +17,17 @@ namespace ACCDAL.ProcessDAL
 
         #endregion Utility
 
+        /// <summary>
+        /// Takes a cashed bill's amount back out of its account's EndBalance when the bill is voided
+        /// or deleted (BIL100). Runs on the caller's command, connection and transaction.
+        /// </summary>
         public void AccBillingDetail_Void(SQLiteCommand cmd, DataRow di)
         {
             StringBuilder sb = new StringBuilder();
 
             try
             {
-                using (SQLiteConnection sqlConnection = new SQLiteConnection(ConnectionString))
                 {
-                    cmd.Connection = sqlConnection;
-                    sqlConnection.Open();
-
-                    SetSQLitePRAGMA(cmd);
-
                     if (di["AccountID"].ToString() != "")
                     {
                         if (di["Type"].ToString() == "I" || di["Type"].ToString() == "R")
@@ -57,7 +55,6 @@ namespace ACCDAL.ProcessDAL
 
                         cmd.ExecuteNonQuery();
                         cmd.Parameters.Clear();
-                        sqlConnection.Close();
                     }
                 }
             }
@@ -67,6 +64,10 @@ namespace ACCDAL.ProcessDAL
             }
         }
 
+        /// <summary>
+        /// When a cashed bill is edited (BIL100.RunUpdateData), moves the balance from the stored
+        /// amount and account to the row's. Runs on the caller's command, connection and transaction.
+        /// </summary>
         public void AccBillingDetail_Update(SQLiteCommand cmd, DataRow di, string oldAmount)
         {
             StringBuilder objStrBuilder = new StringBuilder();
@@ -88,13 +89,7 @@ namespace ACCDAL.ProcessDAL
                     cmd.Parameters.Clear();
                     objDataReader.Close();
 
-                    using (SQLiteConnection sqlConnection = new SQLiteConnection(ConnectionString))
                     {
-                        cmd.Connection = sqlConnection;
-                        sqlConnection.Open();
-
-                        SetSQLitePRAGMA(cmd);
-
                         #region Old Balance
 
                         if (di["Type"].ToString() == "I" || di["Type"].ToString() == "R")
@@ -155,7 +150,6 @@ namespace ACCDAL.ProcessDAL
 
                         #endregion New Balance
 
-                        sqlConnection.Close();
                     }
                 }
             }

@@ -112,7 +112,7 @@ namespace ACCVOU.PrintForm
 
                         break;
 
-                    case "ACCVOU.PrintForm.frmVOU130Dlg":
+                    case "ACCVOU.frmVOU130Dlg":
 
                         // Product types 3 and 6 use the VOU130ASS layout, and 1, 2, 4 and 5 use
                         // VOU130. Any other value leaves both the layout name and the data empty.
@@ -206,7 +206,7 @@ namespace ACCVOU.PrintForm
                     sb.Append(" AND Truntype = @Type ");
                 }
 
-                SqlDataAdapter objODA = new SqlDataAdapter(sb.ToString(), objDataObject.ConnectionString);
+                System.Data.SQLite.SQLiteDataAdapter objODA = new System.Data.SQLite.SQLiteDataAdapter(sb.ToString(), objDataObject.ConnectionString);
                 objODA.SelectCommand.Parameters.AddWithValue("@ProductType", (dialogForm as frmVOU130Dlg).printproductType);
                 objODA.SelectCommand.Parameters.AddWithValue("@Type", (dialogForm as frmVOU130Dlg).Type);
                 objODA.SelectCommand.Parameters.AddWithValue("@No", (dialogForm as frmVOU130Dlg).ID);

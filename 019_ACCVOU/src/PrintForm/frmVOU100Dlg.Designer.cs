@@ -168,7 +168,7 @@ namespace ACCVOU.PrintForm
             // 
             this.TwBegDate.Location = new System.Drawing.Point(92, 117);
             this.TwBegDate.Name = "TwBegDate";
-            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TW;
+            this.TwBegDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate.ShowText = "113/10/09";
             this.TwBegDate.Size = new System.Drawing.Size(137, 29);
             this.TwBegDate.TabIndex = 3;
@@ -177,7 +177,7 @@ namespace ACCVOU.PrintForm
             // 
             this.TwEndDate.Location = new System.Drawing.Point(261, 117);
             this.TwEndDate.Name = "TwEndDate";
-            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.TW;
+            this.TwEndDate.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate.ShowText = "113/10/09";
             this.TwEndDate.Size = new System.Drawing.Size(137, 29);
             this.TwEndDate.TabIndex = 4;

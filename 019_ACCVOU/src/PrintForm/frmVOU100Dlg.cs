@@ -118,6 +118,7 @@ namespace ACCVOU.PrintForm
             // later, follow the pickers. The field defaults only hold until OK is pressed.
             mstrBegDate = TwBegDate.Value.ToString();
             mstrEndDate = TwEndDate.Value.ToString();
+            Type = cboType.SelectedIndex.ToString();
 
             if (!string.IsNullOrEmpty(accstandardforreport))
             {
@@ -158,6 +159,7 @@ namespace ACCVOU.PrintForm
             SetTWDateTimePickerShowMode(TwEndDate);
 
             cboPrintType.SelectedIndex = Convert.ToInt32(ss);
+            cboType.SelectedIndex = 0;
 
             // Saving is allowed only once the stored layout has been restored.
             IsLoaded = true;

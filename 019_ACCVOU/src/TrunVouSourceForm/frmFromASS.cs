@@ -273,7 +273,7 @@ namespace ACCVOU.TrunVouSourceForm
 			objTrunVou.stype = cboType0.SelectedIndex + 1;
 			switch (objTrunVou.CurrType)
 			{
-			case ACCDAL.VOU.TrunVouFromASS.iType.Depr:
+			case ACCDAL.VOU.TrunVouFromASS.iType.depreciation:
 				d1.Visible = true;
 				d1.HeaderText = "資產批號";
 				d1.DataPropertyName = "BatchNo";
@@ -371,7 +371,7 @@ namespace ACCVOU.TrunVouSourceForm
 				objTrunVou.stype = cboType0.SelectedIndex + 1;
 				switch (objTrunVou.CurrType)
 				{
-				case ACCDAL.VOU.TrunVouFromASS.iType.Depr:
+				case ACCDAL.VOU.TrunVouFromASS.iType.depreciation:
 					SumDepreciation();
 					break;
 				case ACCDAL.VOU.TrunVouFromASS.iType.Invoice:
@@ -400,7 +400,7 @@ namespace ACCVOU.TrunVouSourceForm
 					objTrunVou.stype = cboType0.SelectedIndex + 1;
 					switch (objTrunVou.CurrType)
 					{
-					case ACCDAL.VOU.TrunVouFromASS.iType.Depr:
+					case ACCDAL.VOU.TrunVouFromASS.iType.depreciation:
 						SumDepreciation();
 						break;
 					case ACCDAL.VOU.TrunVouFromASS.iType.Invoice:
@@ -419,7 +419,7 @@ namespace ACCVOU.TrunVouSourceForm
 		{
 			switch (objTrunVou.CurrType)
 			{
-			case ACCDAL.VOU.TrunVouFromASS.iType.Depr:
+			case ACCDAL.VOU.TrunVouFromASS.iType.depreciation:
 				deprePanel.Visible = true;
 				Invoicepanel.Visible = false;
 				break;
@@ -624,7 +624,7 @@ namespace ACCVOU.TrunVouSourceForm
 				base.dgvSource.DataSource = null;
 				switch (objTrunVou.CurrType)
 				{
-				case ACCDAL.VOU.TrunVouFromASS.iType.Depr:
+				case ACCDAL.VOU.TrunVouFromASS.iType.depreciation:
 					// The dates are passed as DateTime.ToString text, which uses the current
 					// culture.
 					objTrunVou.DepreBegDate = TwBegDate0.Value.ToString();
@@ -1273,7 +1273,7 @@ namespace ACCVOU.TrunVouSourceForm
 				dataRow["ExcRate"] = "1";
 				switch (objTrunVou.CurrType)
 				{
-				case ACCDAL.VOU.TrunVouFromASS.iType.Depr:
+				case ACCDAL.VOU.TrunVouFromASS.iType.depreciation:
 					dataRow["Source"] = "轉自固定資產折舊-" + WinAppHelper.GetCurrentUserNo;
 					break;
 				case ACCDAL.VOU.TrunVouFromASS.iType.Invoice:
@@ -1283,7 +1283,7 @@ namespace ACCVOU.TrunVouSourceForm
 				dataTable.Rows.Add(dataRow);
 				switch (objTrunVou.CurrType)
 				{
-				case ACCDAL.VOU.TrunVouFromASS.iType.Depr:
+				case ACCDAL.VOU.TrunVouFromASS.iType.depreciation:
 					foreach (DataGridViewRow row3 in base.dgvSource.Rows)
 					{
 						if (Convert.ToBoolean(row3.Cells["dChk"].Value))
@@ -1789,7 +1789,7 @@ namespace ACCVOU.TrunVouSourceForm
 			this.txNotes0.TabIndex = 243;
 			this.TwVoucherDate0.Location = new System.Drawing.Point(101, 7);
 			this.TwVoucherDate0.Name = "TwVoucherDate0";
-			this.TwVoucherDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode._yyyyMMdd;
+			this.TwVoucherDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwVoucherDate0.ShowText = "2024/10/08";
 			this.TwVoucherDate0.Size = new System.Drawing.Size(145, 29);
 			this.TwVoucherDate0.TabIndex = 0;
@@ -2025,7 +2025,7 @@ namespace ACCVOU.TrunVouSourceForm
 			this.TwBegDate0.Font = new System.Drawing.Font("微軟正黑體", 12f);
 			this.TwBegDate0.Location = new System.Drawing.Point(99, 4);
 			this.TwBegDate0.Name = "TwBegDate0";
-			this.TwBegDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode._yyyyMMdd;
+			this.TwBegDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwBegDate0.ShowText = "2024/10/08";
 			this.TwBegDate0.Size = new System.Drawing.Size(146, 29);
 			this.TwBegDate0.TabIndex = 313;
@@ -2034,7 +2034,7 @@ namespace ACCVOU.TrunVouSourceForm
 			this.TwEndDate0.Font = new System.Drawing.Font("微軟正黑體", 12f);
 			this.TwEndDate0.Location = new System.Drawing.Point(283, 4);
 			this.TwEndDate0.Name = "TwEndDate0";
-			this.TwEndDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode._yyyyMMdd;
+			this.TwEndDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwEndDate0.ShowText = "2024/10/08";
 			this.TwEndDate0.Size = new System.Drawing.Size(150, 29);
 			this.TwEndDate0.TabIndex = 312;
@@ -2153,7 +2153,7 @@ namespace ACCVOU.TrunVouSourceForm
 			this.TwBegDate1.Font = new System.Drawing.Font("微軟正黑體", 12f);
 			this.TwBegDate1.Location = new System.Drawing.Point(98, 10);
 			this.TwBegDate1.Name = "TwBegDate1";
-			this.TwBegDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode._yyyyMMdd;
+			this.TwBegDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwBegDate1.ShowText = "2024/10/08";
 			this.TwBegDate1.Size = new System.Drawing.Size(150, 29);
 			this.TwBegDate1.TabIndex = 313;
@@ -2162,7 +2162,7 @@ namespace ACCVOU.TrunVouSourceForm
 			this.TwEndDate1.Font = new System.Drawing.Font("微軟正黑體", 12f);
 			this.TwEndDate1.Location = new System.Drawing.Point(283, 10);
 			this.TwEndDate1.Name = "TwEndDate1";
-			this.TwEndDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode._yyyyMMdd;
+			this.TwEndDate1.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
 			this.TwEndDate1.ShowText = "2024/10/08";
 			this.TwEndDate1.Size = new System.Drawing.Size(150, 29);
 			this.TwEndDate1.TabIndex = 312;

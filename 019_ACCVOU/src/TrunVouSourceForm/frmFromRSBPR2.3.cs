@@ -1,12 +1,7 @@
 using ACCDAL;
-using ACCDAL.FlowChart;
 using ACCDAL.VOU;
-using ACCDAL.Writer;
-using com.jalroNex.DataGridViewTools;
-using com.jalroNex.FormTools.Object;
 using com.jalroNex.IFComponents;
 using com.jalroNex.IFComponents.IFMessageBox;
-using com.jalroNex.IFComponents.TreeViewTool;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -65,7 +60,7 @@ namespace ACCVOU.TrunVouSourceForm
                         decimal c = Convert.ToDecimal(dr.Cells["dPrepC"].Value);
                         // Prep amounts and OverPrepB only receive values for the two transfer
                         // types. In every other type they stay as a new VouAmount holds them.
-                        if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.from進貨應付貨款轉入傳票)
+                        if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.AccountPayable)
                         {
                             // The flags here are the reverse of the sales branch below for all
                             // three prepayment amounts. PrepB is also the reverse of PrepA and
@@ -84,7 +79,7 @@ namespace ACCVOU.TrunVouSourceForm
                                 objVouAmount.OverPrepB.Add(cash + check + discount + remittance + el + b - (sbpAmount + rSBPAmount), true, id);
                             }
                         }
-                        else if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.from銷貨應收貨款轉入傳票)
+                        else if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.AccountReceivable)
                         {
                             objVouAmount.PrepA.Add(a, false, id);
                             objVouAmount.PrepB.Add(b, true, id);
@@ -101,7 +96,7 @@ namespace ACCVOU.TrunVouSourceForm
                         // positive, and only while no contra item is held.
                         if (objVouAmount.PrepA.Value > 0 && string.IsNullOrEmpty(prepAContraItem))
                         {
-                            if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.from進貨應付貨款轉入傳票)
+                            if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.AccountPayable)
                             {
                                 // The purchase side offers items 3 to 7 of itemList. The sales
                                 // side below offers the first five. Reordering itemList changes
@@ -117,7 +112,7 @@ namespace ACCVOU.TrunVouSourceForm
                                 }
                                 prepAContraItem = f.CboSelectedItem;
                             }
-                            else if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.from銷貨應收貨款轉入傳票)
+                            else if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.AccountReceivable)
                             {
                                 var f = new frmSetContraItemDlg(itemList.ToArray().Take(5).ToArray(), "新增預收款");
                                 if (f.ShowDialog() != DialogResult.OK)
@@ -134,7 +129,7 @@ namespace ACCVOU.TrunVouSourceForm
 
                         if (objVouAmount.OverPrepB.Value > 0 && string.IsNullOrEmpty(overPrepBContraItem))
                         {
-                            if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.from進貨應付貨款轉入傳票)
+                            if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.AccountPayable)
                             {
                                 var f = new frmSetContraItemDlg(itemList.ToArray().Skip(2).Take(5).ToArray(), "取用預付款");
                                 if (f.ShowDialog() != DialogResult.OK)
@@ -143,7 +138,7 @@ namespace ACCVOU.TrunVouSourceForm
                                 }
                                 overPrepBContraItem = f.CboSelectedItem;
                             }
-                            else if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.from銷貨應收貨款轉入傳票)
+                            else if (objTrunVou.CurrType == TrunVouFromRSBPR2.iType.AccountReceivable)
                             {
                                 var f = new frmSetContraItemDlg(itemList.ToArray().Take(5).ToArray(), "取用預收款");
                                 if (f.ShowDialog() != DialogResult.OK)
@@ -166,7 +161,7 @@ namespace ACCVOU.TrunVouSourceForm
                 ResetTrunPanel();
                 switch (objTrunVou.CurrType)
                 {
-                    case TrunVouFromRSBPR2.iType.from進貨進貨傳票:
+                    case TrunVouFromRSBPR2.iType.ExRepair:
                         // A panel is found by name, "trunVouItemPanel" plus the 1-based position
                         // of the item in itemList. An item missing from itemList gives
                         // "trunVouItemPanel0". pl is declared in this first section but is in
@@ -179,7 +174,7 @@ namespace ACCVOU.TrunVouSourceForm
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("應付費用") + 1).ToString());
                         SetVouItemValue(pl, false, objVouAmount.Amount);
                         break;
-                    case TrunVouFromRSBPR2.iType.from銷貨傳票:
+                    case TrunVouFromRSBPR2.iType.Repair:
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("應收收入") + 1).ToString());
                         SetVouItemValue(pl, true, objVouAmount.Amount);
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("維修收入") + 1).ToString());
@@ -191,7 +186,7 @@ namespace ACCVOU.TrunVouSourceForm
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("銷項稅額") + 1).ToString());
                         SetVouItemValue(pl, false, objVouAmount.Tax);
                         break;
-                    case TrunVouFromRSBPR2.iType.from進貨傳票:
+                    case TrunVouFromRSBPR2.iType.Purchase:
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("進貨") + 1).ToString());
                         SetVouItemValue(pl, true, objVouAmount.Total);
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("進項稅額") + 1).ToString());
@@ -199,7 +194,7 @@ namespace ACCVOU.TrunVouSourceForm
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("應付帳款") + 1).ToString());
                         SetVouItemValue(pl, false, objVouAmount.Amount);
                         break;
-                    case TrunVouFromRSBPR2.iType.from進貨退回傳票:
+                    case TrunVouFromRSBPR2.iType.PurchaseReturn:
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("應付帳款") + 1).ToString());
                         SetVouItemValue(pl, true, objVouAmount.Amount);
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("進貨退出") + 1).ToString());
@@ -207,7 +202,7 @@ namespace ACCVOU.TrunVouSourceForm
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("進項稅額") + 1).ToString());
                         SetVouItemValue(pl, false, objVouAmount.Tax);
                         break;
-                    case TrunVouFromRSBPR2.iType.from銷貨退回傳票:
+                    case TrunVouFromRSBPR2.iType.Delivery:
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("應收帳款") + 1).ToString());
                         SetVouItemValue(pl, true, objVouAmount.Amount);
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("銷貨收入") + 1).ToString());
@@ -215,7 +210,7 @@ namespace ACCVOU.TrunVouSourceForm
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("銷項稅額") + 1).ToString());
                         SetVouItemValue(pl, false, objVouAmount.Tax);
                         break;
-                    case TrunVouFromRSBPR2.iType.from銷貨退貨傳票:
+                    case TrunVouFromRSBPR2.iType.DeliveryReturn:
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("銷貨退回") + 1).ToString());
                         SetVouItemValue(pl, true, objVouAmount.Total);
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("銷項稅額") + 1).ToString());
@@ -223,7 +218,7 @@ namespace ACCVOU.TrunVouSourceForm
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("應收帳款") + 1).ToString());
                         SetVouItemValue(pl, false, objVouAmount.Amount);
                         break;
-                    case TrunVouFromRSBPR2.iType.from進貨應付貨款轉入傳票:
+                    case TrunVouFromRSBPR2.iType.AccountPayable:
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("應付帳款") + 1).ToString());
                         // Here the side follows the sign of each total. SBPAmount and RSBPAmount
                         // take the true side when zero or above. The payment totals take the true
@@ -266,7 +261,7 @@ namespace ACCVOU.TrunVouSourceForm
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("預付款") + 1).ToString());
                         AddVouItemValue(pl, true, objVouAmount.PrepC, false, true);
                         break;
-                    case TrunVouFromRSBPR2.iType.from銷貨應收貨款轉入傳票:
+                    case TrunVouFromRSBPR2.iType.AccountReceivable:
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("現金") + 1).ToString());
                         SetVouItemValue(pl, objVouAmount.Cash.Value >= 0, objVouAmount.Cash);
                         pl = this.plTrunItem.Controls.OfType<iFreelancerWinTools.TrunVouItemPanel>().FirstOrDefault(p => p.Name == "trunVouItemPanel" + (itemList.IndexOf("支票") + 1).ToString());

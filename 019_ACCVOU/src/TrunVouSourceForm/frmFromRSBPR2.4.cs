@@ -5,9 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using com.jalroNex.GridBase.BaseForm;
 using com.jalroNex.IFComponents.IFMessageBox;
-using jalroNexWinTools;
+using iFreelancerWinTools;
 
 using ACCDAL.VOU;
 using ACCDAL.ProcessDAL;
@@ -48,32 +47,6 @@ namespace ACCVOU.TrunVouSourceForm
             this.dgvSource.Columns["dRSBPAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
             this.dgvSource.Columns["daCheck"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
             this.dgvSource.Columns["dOverflowRevenue"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
-        }
-
-        /// <summary>
-        /// Columns must already be defined on the grid, since automatic column generation is turned
-        /// off here.
-        /// </summary>
-        public void SetGridViewUIFormatForView(ref InheritedDataGridView grid)
-        {
-            grid.AutoGenerateColumns = false;
-            grid.AutoSizeRowsMode = DataGridViewAutoSizeRowsMode.AllCells;
-            grid.AlternatingRowsDefaultCellStyle.BackColor = Color.FromArgb(227, 229, 236);
-            grid.BackgroundColor = Color.FromArgb(244, 245, 247);
-            grid.ColumnHeadersDefaultCellStyle.BackColor = Color.FromArgb(163, 183, 214);
-            grid.ColumnHeadersDefaultCellStyle.ForeColor = SystemColors.WindowText;
-            grid.ColumnHeadersDefaultCellStyle.SelectionBackColor = Color.FromArgb(163, 183, 214);
-            grid.ColumnHeadersDefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
-            grid.ColumnHeadersDefaultCellStyle.WrapMode = DataGridViewTriState.True;
-            grid.ColumnHeadersDefaultCellStyle.Padding = new Padding(2, 2, 0, 2);
-            grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            grid.DefaultCellStyle.BackColor = Color.FromArgb(244, 245, 247);
-            grid.DefaultCellStyle.ForeColor = SystemColors.ControlText;
-            grid.DefaultCellStyle.SelectionBackColor = Color.FromArgb(163, 183, 214);
-            grid.DefaultCellStyle.SelectionForeColor = SystemColors.HighlightText;
-            grid.DefaultCellStyle.Padding = new Padding(2, 2, 0, 2);
-            grid.DefaultCellStyle.WrapMode = DataGridViewTriState.False;
-            grid.GridColor = Color.FromArgb(181, 189, 201);
         }
 
         //一般輸入時的validating
@@ -168,10 +141,10 @@ namespace ACCVOU.TrunVouSourceForm
                             // without a lookup.
                             switch (objTrunVou.CurrType)
                             {
-                                case TrunVouFromRSBPR2.iType.SupA:
-                                case TrunVouFromRSBPR2.iType.SupB:
-                                case TrunVouFromRSBPR2.iType.SupB_Repair:
-                                case TrunVouFromRSBPR2.iType.SupA_Repair:
+                                case TrunVouFromRSBPR2.iType.ExRepair:
+                                case TrunVouFromRSBPR2.iType.Purchase:
+                                case TrunVouFromRSBPR2.iType.PurchaseReturn:
+                                case TrunVouFromRSBPR2.iType.AccountPayable:
                                     strName = GetCurrName(strID, "SupplierAttribName", "SupplierID", "廠商");
                                     if (string.IsNullOrEmpty(strName))
                                     {
@@ -185,10 +158,10 @@ namespace ACCVOU.TrunVouSourceForm
                                     }
                                     lbID0.Text = strName;
                                     break;
-                                case TrunVouFromRSBPR2.iType.CusA:
-                                case TrunVouFromRSBPR2.iType.CusB:
-                                case TrunVouFromRSBPR2.iType.CusA_Repair:
-                                case TrunVouFromRSBPR2.iType.CusB_Repair:
+                                case TrunVouFromRSBPR2.iType.Repair:
+                                case TrunVouFromRSBPR2.iType.Delivery:
+                                case TrunVouFromRSBPR2.iType.AccountReceivable:
+                                case TrunVouFromRSBPR2.iType.DeliveryReturn:
                                     strName = GetCurrName(strID, "CustomerAttribName", "CustomerID", "客戶");
                                     if (string.IsNullOrEmpty(strName))
                                     {
@@ -311,8 +284,8 @@ namespace ACCVOU.TrunVouSourceForm
 
                 switch (objTrunVou.CurrType)
                 {
-                    case TrunVouFromRSBPR2.iType.SupB:
-                    case TrunVouFromRSBPR2.iType.SupB_Repair:
+                    case TrunVouFromRSBPR2.iType.Purchase:
+                    case TrunVouFromRSBPR2.iType.PurchaseReturn:
                         DataSet suppliers = objGetData.GetSupplierItemValue(strID0);
                         foundAP = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(
                             pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("應付帳款") + 1).ToString());
@@ -338,8 +311,8 @@ namespace ACCVOU.TrunVouSourceForm
                             foundAP.ItemNameLabel.Text = "";
                         }
                         break;
-                    case TrunVouFromRSBPR2.iType.CusB:
-                    case TrunVouFromRSBPR2.iType.CusB_Repair:
+                    case TrunVouFromRSBPR2.iType.Delivery:
+                    case TrunVouFromRSBPR2.iType.DeliveryReturn:
                         DataSet customers = objGetData.GetCustomerItemValue(strID0);
                         foundAP = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(
                             pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("應收帳款") + 1).ToString());
@@ -363,7 +336,7 @@ namespace ACCVOU.TrunVouSourceForm
                     // The repair supplier type fills three lines from one settings row: payable
                     // from the AR columns, note payable from the BL columns and prepayment from
                     // the PR columns.
-                    case TrunVouFromRSBPR2.iType.SupA_Repair:
+                    case TrunVouFromRSBPR2.iType.AccountPayable:
                         DataSet suppliers1 = objGetData.GetSupplierItemValue(strID0);
                         if (suppliers1 != null && suppliers1.Tables[0].Rows.Count > 0)
                         {
@@ -425,7 +398,7 @@ namespace ACCVOU.TrunVouSourceForm
                         break;
                     // The repair customer type fills receivable, note receivable and advance
                     // receipt from the AR, BL and PR columns of the same row.
-                    case TrunVouFromRSBPR2.iType.CusA_Repair:
+                    case TrunVouFromRSBPR2.iType.AccountReceivable:
                         DataSet customers1 = objGetData.GetCustomerItemValue(strID0);
                         if (customers1 != null && customers1.Tables[0].Rows.Count > 0)
                         {
@@ -485,9 +458,9 @@ namespace ACCVOU.TrunVouSourceForm
                         }
                         break;                    
                     // These two types leave all account lines as they are.
-                    case TrunVouFromRSBPR2.iType.CusA:
+                    case TrunVouFromRSBPR2.iType.Repair:
                         break;
-                    case TrunVouFromRSBPR2.iType.SupA:
+                    case TrunVouFromRSBPR2.iType.ExRepair:
                         break;
 
                 }

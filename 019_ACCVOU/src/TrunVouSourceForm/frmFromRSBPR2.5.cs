@@ -171,7 +171,7 @@ namespace ACCVOU.TrunVouSourceForm
                 strDate = TwVoucherDate0.Value.ToString();
                 try
                 {
-                    strVoucherID = VOU100.GetProfile().AddID(strDate);
+                    strVoucherID = ACCPub.VOU.VOU100.GetProfile().AddID(strDate);
                     if (string.IsNullOrEmpty(strVoucherID))
                     {
                         // This is rethrown by the catch below with a prefix, and the outer catch
@@ -205,28 +205,28 @@ namespace ACCVOU.TrunVouSourceForm
                 // There is no default case. A type not listed leaves Source unset.
                 switch (objTrunVou.CurrType)
                 {
-                    case TrunVouFromRSBPR2.iType.E:
+                    case TrunVouFromRSBPR2.iType.ExRepair:
                         drtAV0["Source"] = "轉自廠外維修單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromRSBPR2.iType.D:
+                    case TrunVouFromRSBPR2.iType.Repair:
                         drtAV0["Source"] = "轉自報修單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromRSBPR2.iType.A:
+                    case TrunVouFromRSBPR2.iType.Purchase:
                         drtAV0["Source"] = "轉自進貨單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromRSBPR2.iType.B:
+                    case TrunVouFromRSBPR2.iType.PurchaseReturn:
                         drtAV0["Source"] = "轉自進貨退出單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromRSBPR2.iType.C:
+                    case TrunVouFromRSBPR2.iType.Delivery:
                         drtAV0["Source"] = "轉自銷貨單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromRSBPR2.iType.F:
+                    case TrunVouFromRSBPR2.iType.DeliveryReturn:
                         drtAV0["Source"] = "轉自銷貨退回單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromRSBPR2.iType.G:
+                    case TrunVouFromRSBPR2.iType.AccountPayable:
                         drtAV0["Source"] = "轉自應付沖帳單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromRSBPR2.iType.H:
+                    case TrunVouFromRSBPR2.iType.AccountReceivable:
                         drtAV0["Source"] = "轉自應收沖帳單-" + lbID0.Text.Trim();
                         break;
                 }

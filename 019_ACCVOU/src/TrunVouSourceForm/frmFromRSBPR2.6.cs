@@ -1,35 +1,14 @@
 using System.Data.SqlClient;
 using System.Windows.Forms;
 
-using Infragistics.Win.UltraWinGrid;
 using DecimalText;
-using DorneVexDataGridView;
-using IFMessageBoxModule;
-using IFFPSQLModule.ADOUtil;
-using Infragistics.Win.UltraWinCombo;
 
-using MiscFunc;
 using RHTools;
-using KeyAttr;
-using ACCBase.BaseClass;
-using ACCProject;
-using ACCDAL.Commit;
-using ACCPub.Billing;
-using ACCPub.Information;
-using ACCPub.SPSetup.UIClass;
 using ACCBase;
 using ACCDAL;
-using ACCDAL.DataSource.Process;
-using static ACCProject.ProjectController.ProjectData.FormVisit;
 using Infragistics.Win;
-using ACCVOU.PublicClass;
 using ACCPub;
-using ACCPub.PaidForm.Entity.StatePayment;
-using ACCPub.Client;
-using ACCPub.CheckOut;
 using System.Transactions;
-using ACCDAL.DataSource.Saving;
-using ACCPub.PaidForm.Entity.Public;
 
 namespace ACCVOU.TrunVouSourceForm
 {

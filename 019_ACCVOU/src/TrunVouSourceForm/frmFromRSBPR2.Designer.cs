@@ -15,7 +15,6 @@ namespace ACCVOU.TrunVouSourceForm
         internal System.Windows.Forms.TextBox txBegID0;
         internal System.Windows.Forms.TextBox txID0;
         private System.Windows.Forms.ComboBox cboID0;
-        private System.Windows.Forms.ComboBox cboType0;
         private System.Windows.Forms.Label label4;
         private System.Windows.Forms.Label lblDate;
         private System.Windows.Forms.Label label3;
@@ -78,7 +77,6 @@ namespace ACCVOU.TrunVouSourceForm
             this.txBegID0 = new System.Windows.Forms.TextBox();
             this.txID0 = new System.Windows.Forms.TextBox();
             this.cboID0 = new System.Windows.Forms.ComboBox();
-            this.cboType0 = new System.Windows.Forms.ComboBox();
             this.label4 = new System.Windows.Forms.Label();
             this.lblDate = new System.Windows.Forms.Label();
             this.label3 = new System.Windows.Forms.Label();
@@ -504,7 +502,7 @@ namespace ACCVOU.TrunVouSourceForm
             this.TwVoucherDate0.Font = new System.Drawing.Font("微軟正黑體", 12F);
             this.TwVoucherDate0.Location = new System.Drawing.Point(101, 25);
             this.TwVoucherDate0.Name = "TwVoucherDate0";
-            this.TwVoucherDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.C;
+            this.TwVoucherDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwVoucherDate0.ShowText = "113/10/08";
             this.TwVoucherDate0.Size = new System.Drawing.Size(145, 29);
             this.TwVoucherDate0.TabIndex = 1;
@@ -1606,7 +1604,7 @@ namespace ACCVOU.TrunVouSourceForm
             this.TwBegDate0.Font = new System.Drawing.Font("微軟正黑體", 12F);
             this.TwBegDate0.Location = new System.Drawing.Point(107, 91);
             this.TwBegDate0.Name = "TwBegDate0";
-            this.TwBegDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.C;
+            this.TwBegDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwBegDate0.ShowText = "113/10/08";
             this.TwBegDate0.Size = new System.Drawing.Size(145, 29);
             this.TwBegDate0.TabIndex = 253;
@@ -1617,7 +1615,7 @@ namespace ACCVOU.TrunVouSourceForm
             this.TwEndDate0.Font = new System.Drawing.Font("微軟正黑體", 12F);
             this.TwEndDate0.Location = new System.Drawing.Point(288, 91);
             this.TwEndDate0.Name = "TwEndDate0";
-            this.TwEndDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.C;
+            this.TwEndDate0.ShowMode = iFreelancerWinTools.TWDateTimePicker.enumShowMode.Date;
             this.TwEndDate0.ShowText = "113/10/08";
             this.TwEndDate0.Size = new System.Drawing.Size(145, 29);
             this.TwEndDate0.TabIndex = 252;

@@ -21,20 +21,6 @@ namespace ACCVOU.TrunVouSourceForm
 
         private int countChk = 0;
 
-        private System.ComponentModel.IContainer components;
-        private System.Windows.Forms.Label label7;
-        private System.Windows.Forms.Label label6;
-        private System.Windows.Forms.Label lbID0;
-        internal iFreelancerWinTools.TWDateTimePicker TwBegDate0;
-        internal iFreelancerWinTools.TWDateTimePicker TwEndDate0;
-        private System.Windows.Forms.TextBox txEndID0;
-        private System.Windows.Forms.TextBox txBegID0;
-        private System.Windows.Forms.TextBox txID0;
-        private System.Windows.Forms.ComboBox cboID0;
-        private System.Windows.Forms.Label label4;
-        private System.Windows.Forms.Label lblDate;
-        private System.Windows.Forms.Label label3;
-        private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Panel panel12;
         private System.Windows.Forms.Panel plVouInfo;
         internal iFreelancerWinTools.TWDateTimePicker TwVoucherDate0;
@@ -138,27 +124,6 @@ namespace ACCVOU.TrunVouSourceForm
         private System.Windows.Forms.ComboBox cboDepIDH;
         internal DecimalText.DecimalText txDAmountH;
         private System.Windows.Forms.ComboBox cboItemIDH;
-        private System.Windows.Forms.DataGridViewCheckBoxColumn dChk;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dDate;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dID;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dSumRepair;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dSumReturnFee;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dTotal;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dTax;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dCash;
-        private System.Windows.Forms.DataGridViewTextBoxColumn daCheck;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dDiscount;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dRemittance;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dElse;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dPrepA;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dPrepB;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dPrepC;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dOverflowRevenue;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dAmount;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dSBPAmount;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dRSBPAmount;
-        private System.Windows.Forms.DataGridViewTextBoxColumn dPreType;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.GroupBox groupBox3;
         private System.Windows.Forms.TextBox txNote1;
         private System.Windows.Forms.CheckBox checkNoteBox;
@@ -244,7 +209,7 @@ namespace ACCVOU.TrunVouSourceForm
             // visibility and headers from the previous selection.
             switch (this.objTrunVou.CurrType)
             {
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.報修:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Repair:
                     this.dSumRepair.Visible = true;
                     this.dSumReturnFee.Visible = true;
                     this.dTotal.HeaderText = "零件金額";
@@ -263,7 +228,7 @@ namespace ACCVOU.TrunVouSourceForm
                     this.dRSBPAmount.Visible = false;
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.廠外維修:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.ExRepair:
                     this.dSumRepair.Visible = false;
                     this.dSumReturnFee.Visible = false;
                     this.dTotal.Visible = true;
@@ -281,10 +246,10 @@ namespace ACCVOU.TrunVouSourceForm
                     this.dRSBPAmount.Visible = false;
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.進貨:
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.進貨退出:
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.銷貨:
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.銷貨退回:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Purchase:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.PurchaseReturn:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Delivery:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.DeliveryReturn:
                     this.dSumRepair.Visible = false;
                     this.dSumReturnFee.Visible = false;
                     this.dTotal.Visible = true;
@@ -302,7 +267,7 @@ namespace ACCVOU.TrunVouSourceForm
                     this.dRSBPAmount.Visible = false;
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.應付:  
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.AccountPayable:  
                     this.dSumRepair.Visible = false;
                     this.dSumReturnFee.Visible = false;
                     this.dTotal.Visible = false;
@@ -325,7 +290,7 @@ namespace ACCVOU.TrunVouSourceForm
                     this.dRSBPAmount.HeaderText = "廠外維修";
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.應收:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.AccountReceivable:
                     this.dSumRepair.Visible = false;
                     this.dSumReturnFee.Visible = false;
                     this.dTotal.Visible = false;
@@ -393,37 +358,37 @@ namespace ACCVOU.TrunVouSourceForm
 
             switch (this.objTrunVou.CurrType)
             {
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.廠外維修:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.ExRepair:
                     this.label3.Text = "廠商名稱";
                     this.itemList = new List<string> { "維修費", "進項稅額", "應付費用" };
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.報修:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Repair:
                     this.label3.Text = "客戶名稱";
                     this.itemList = new List<string> { "應收收入", "維修收入", "檢測收入", "零件收入", "銷項稅額" };
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.進貨:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Purchase:
                     this.label3.Text = "廠商名稱";
                     this.itemList = new List<string> { "進貨", "進項稅額", "應付帳款" };
                     break;
                 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.進貨退出:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.PurchaseReturn:
                     this.label3.Text = "廠商名稱";
                     this.itemList = new List<string> { "應付帳款", "進貨退出", "進項稅額" };
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.銷貨:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Delivery:
                     this.label3.Text = "客戶名稱";
                     this.itemList = new List<string> { "應收帳款", "銷貨收入", "銷項稅額" };
                     break;
                 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.銷貨退回:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.DeliveryReturn:
                     this.label3.Text = "客戶名稱";
                     this.itemList = new List<string> { "銷貨退回", "銷項稅額", "應收帳款" };
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.應付:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.AccountPayable:
                     this.label3.Text = "廠商名稱";
                     // Eight entries use all eight panels; this list and the 應收 list are the
                     // longest.
@@ -431,7 +396,7 @@ namespace ACCVOU.TrunVouSourceForm
 
                     break;
 
-                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.應收:
+                case ACCDAL.VOU.TrunVouFromRSBPR2.iType.AccountReceivable:
                     this.label3.Text = "客戶名稱";
                     this.itemList = new List<string> { "現金", "支票", "銷貨折讓", "銷貨費用", "其它", "預收款", "應收帳款", "應收收入" };
                     break;
@@ -482,17 +447,17 @@ namespace ACCVOU.TrunVouSourceForm
                 case "cboID0":
                     switch (this.objTrunVou.CurrType)
                     {
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.廠外維修:
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.進貨:
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.進貨退出:
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.應付:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.ExRepair:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Purchase:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.PurchaseReturn:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.AccountPayable:
                             dataKind = "SupplierName";
                             break;
 
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.報修:
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.銷貨:
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.銷貨退回:
-                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.應收:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Repair:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.Delivery:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.DeliveryReturn:
+                        case ACCDAL.VOU.TrunVouFromRSBPR2.iType.AccountReceivable:
                             dataKind = "CustomerName";
                             break;
                     }

@@ -2,14 +2,11 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 using com.jalroNex.IFComponents.IFMessageBox;
-using com.jalroNex.IFComponents.Wintools;
 using iFreelancerWinTools;
 
 using ACCDAL.VOU;
 using ACCDAL;
-using com.jalroNex.Extensions;
 using ACCPub;
-using com.jiuqi.dms.DecimalText;
 
 namespace ACCVOU.TrunVouSourceForm
 {
@@ -58,16 +55,16 @@ namespace ACCVOU.TrunVouSourceForm
 
                         switch (objTrunVou.CurrType)
                         {
-                            case TrunVouFromSBPR4.iType.進貨退出:
-                            case TrunVouFromSBPR4.iType.銷貨退回:
+                            case TrunVouFromSBPR4.iType.PurchaseReturn:
+                            case TrunVouFromSBPR4.iType.DeliveryReturn:
                                 isNegative = true;
                                 break;
-                            case TrunVouFromSBPR4.iType.銷貨:
-                            case TrunVouFromSBPR4.iType.進貨:
+                            case TrunVouFromSBPR4.iType.Delivery:
+                            case TrunVouFromSBPR4.iType.Purchase:
                                 isNegative = false;
                                 break;
-                            case TrunVouFromSBPR4.iType.付款:
-                            case TrunVouFromSBPR4.iType.收款:
+                            case TrunVouFromSBPR4.iType.AccountPayable:
+                            case TrunVouFromSBPR4.iType.AccountReceivable:
                                 // For payments and receipts, the sign depends on each row's
                                 // dPrepType. A value of "2" negates cash, check, discount,
                                 // remittance, else and overflow revenue for that row only. Other
@@ -108,7 +105,7 @@ namespace ACCVOU.TrunVouSourceForm
                         decimal pa = Convert.ToDecimal(row.Cells["dPrepA"].Value);
                         decimal pb = Convert.ToDecimal(row.Cells["dPrepB"].Value);
 
-                        if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.付款)
+                        if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.AccountPayable)
                         {
                             // Payment and receipt pass opposite flags for PrepA and PrepB.
                             sumVouAmount.PrepA.Add(pa, true, key);
@@ -130,7 +127,7 @@ namespace ACCVOU.TrunVouSourceForm
                                 }
                             }
                         }
-                        else if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.收款)
+                        else if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.AccountReceivable)
                         {
                             sumVouAmount.PrepA.Add(pa, false, key);
                             sumVouAmount.PrepB.Add(pb, true, key);
@@ -154,7 +151,7 @@ namespace ACCVOU.TrunVouSourceForm
                         // prepAContraItem stays set.
                         if (sumVouAmount.PrepA.Value > 0 && string.IsNullOrEmpty(prepAContraItem))
                         {
-                            if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.付款)
+                            if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.AccountPayable)
                             {
                                 // For payments, the choice is limited to itemList entries 3 to 7
                                 // (Skip 2, Take 5). For receipts, it is the first five. This
@@ -169,7 +166,7 @@ namespace ACCVOU.TrunVouSourceForm
                                 }
                                 prepAContraItem = frm.CboSelectedItem;
                             }
-                            else if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.收款)
+                            else if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.AccountReceivable)
                             {
                                 frmSetContraItemDlg frm = new frmSetContraItemDlg(itemList.ToArray().Take(5).ToArray(), "新增預收款");
 
@@ -187,7 +184,7 @@ namespace ACCVOU.TrunVouSourceForm
 
                         if (sumVouAmount.OverPrepB.Value > 0 && string.IsNullOrEmpty(overPrepBContraItem))
                         {
-                            if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.付款)
+                            if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.AccountPayable)
                             {
                                 frmSetContraItemDlg frm = new frmSetContraItemDlg(itemList.ToArray().Skip(2).Take(5).ToArray(), "取用預付款");
                                 if (frm.ShowDialog() != DialogResult.OK)
@@ -197,7 +194,7 @@ namespace ACCVOU.TrunVouSourceForm
 
                                 overPrepBContraItem = frm.CboSelectedItem;
                             }
-                            else if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.收款)
+                            else if (objTrunVou.CurrType == TrunVouFromSBPR4.iType.AccountReceivable)
                             {
                                 frmSetContraItemDlg frm = new frmSetContraItemDlg(itemList.ToArray().Take(5).ToArray(), "取用預收款");
 
@@ -225,7 +222,7 @@ namespace ACCVOU.TrunVouSourceForm
                 #region 底下贷方不進下方Setitem, 進上方Add value
                 switch (objTrunVou.CurrType)
                 {
-                    case TrunVouFromSBPR4.iType.進貨:
+                    case TrunVouFromSBPR4.iType.Purchase:
                         {
                             // Panels are named by 1-based position in itemList. If "進貨" is at
                             // index 0, the panel is trunVouItemPanel1. A name missing from
@@ -240,7 +237,7 @@ namespace ACCVOU.TrunVouSourceForm
                             SetVouItemValue(vouItem, false, sumVouAmount.Amount);
                         }
                         break;
-                    case TrunVouFromSBPR4.iType.進貨退出:
+                    case TrunVouFromSBPR4.iType.PurchaseReturn:
                         {
                             var vouItem = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("應付帳款") + 1));
                             SetVouItemValue(vouItem, true, sumVouAmount.Amount);
@@ -251,7 +248,7 @@ namespace ACCVOU.TrunVouSourceForm
                             SetVouItemValue(vouItem, false, sumVouAmount.Tax);
                         }
                         break;
-                    case TrunVouFromSBPR4.iType.銷貨:
+                    case TrunVouFromSBPR4.iType.Delivery:
                         {
                             var vouItem = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("應收帳款") + 1));
                             SetVouItemValue(vouItem, true, sumVouAmount.Amount);
@@ -262,7 +259,7 @@ namespace ACCVOU.TrunVouSourceForm
                             SetVouItemValue(vouItem, false, sumVouAmount.Tax);
                             break;
                         }
-                    case TrunVouFromSBPR4.iType.銷貨退回:
+                    case TrunVouFromSBPR4.iType.DeliveryReturn:
                         {
                             var vouItem = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("銷貨退回") + 1));
                             SetVouItemValue(vouItem, true, sumVouAmount.Total);
@@ -273,7 +270,7 @@ namespace ACCVOU.TrunVouSourceForm
                             SetVouItemValue(vouItem, false, sumVouAmount.Amount);
                         }
                         break;
-                    case TrunVouFromSBPR4.iType.付款:
+                    case TrunVouFromSBPR4.iType.AccountPayable:
                         {
                             var vouItem = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("應付帳款") + 1));
                             // In payments, the side of each line follows the sign of its total.
@@ -336,7 +333,7 @@ namespace ACCVOU.TrunVouSourceForm
                             }
                         }
                         break;
-                    case TrunVouFromSBPR4.iType.收款:
+                    case TrunVouFromSBPR4.iType.AccountReceivable:
                         {
                             var vouItem = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("應收帳款") + 1));
                             // In receipts, the sign tests are the mirror of payments: accounts

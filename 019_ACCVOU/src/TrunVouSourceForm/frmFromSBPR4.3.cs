@@ -1,5 +1,5 @@
 using com.jalroNex.IFComponents.IFMessageBox;
-using jalroNexWinTools;
+using iFreelancerWinTools;
 using System;
 using System.Data;
 using System.Linq;
@@ -200,22 +200,22 @@ namespace ACCVOU.TrunVouSourceForm
                 // A CurrType outside A to F leaves Source unset.
                 switch (objTrunVou.CurrType)
                 {
-                    case TrunVouFromSBPR4.iType.A:
+                    case TrunVouFromSBPR4.iType.Purchase:
                         drAccVoucher["Source"] = "轉自進貨單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromSBPR4.iType.B:
+                    case TrunVouFromSBPR4.iType.PurchaseReturn:
                         drAccVoucher["Source"] = "轉自進貨退出單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromSBPR4.iType.C:
+                    case TrunVouFromSBPR4.iType.Delivery:
                         drAccVoucher["Source"] = "轉自銷貨單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromSBPR4.iType.D:
+                    case TrunVouFromSBPR4.iType.DeliveryReturn:
                         drAccVoucher["Source"] = "轉自銷貨退回單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromSBPR4.iType.E:
+                    case TrunVouFromSBPR4.iType.AccountPayable:
                         drAccVoucher["Source"] = "轉自應付沖帳單-" + lbID0.Text.Trim();
                         break;
-                    case TrunVouFromSBPR4.iType.F:
+                    case TrunVouFromSBPR4.iType.AccountReceivable:
                         drAccVoucher["Source"] = "轉自應收沖帳單-" + lbID0.Text.Trim();
                         break;
                 }

@@ -1,12 +1,6 @@
-using ACC.Report;
 using ACCBLL;
 using ACCDAL;
 using ACCPub;
-using ACCVOU.AtyDAL;
-using ACCVOU.Class;
-using IFreelancerWinTools;
-using IFRadioButton_For_FX48;
-using DorneVexDataGridView_For_FX48;
 using System.Windows.Forms;
 using Infragistics.Win.UltraWinEditors;
 

@@ -65,8 +65,8 @@ namespace ACCVOU.TrunVouSourceForm
                 TrunVouItemPanel tPanel;
                 switch (objTrunVou.CurrType)
                 {
-                    case iType.廠商付款單:
-                    case iType.廠商退款單:
+                    case iType.Purchase:
+                    case iType.PurchaseReturn:
                         var supplierRow = objGetData.GetSupplierItemValue(val);
                         // Panels are found by name: "trunVouItemPanel" plus the label's position
                         // in itemList plus one. For example, a label at index 2 maps to
@@ -100,8 +100,8 @@ namespace ACCVOU.TrunVouSourceForm
                         }
                         break;
 
-                    case iType.客戶收款單:
-                    case iType.客戶退款單:
+                    case iType.Delivery:
+                    case iType.DeliveryReturn:
                         DataSet customerRow = objGetData.GetCustomerItemValue(val);
                         tPanel = plTrunItem.Controls.OfType<TrunVouItemPanel>().
                             FirstOrDefault(pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("應收帳款") + 1).ToString());
@@ -127,7 +127,7 @@ namespace ACCVOU.TrunVouSourceForm
                     // Bank remittances use the supplier lookup and fill three panels: 應付帳款 from
                     // the AR columns, 支票 from the BL columns and 預付款 from the PR columns. With no
                     // supplier row, all three are cleared.
-                    case iType.銀行匯款單:
+                    case iType.AccountPayable:
                         DataSet bReRow = objGetData.GetSupplierItemValue(val);
                         if (bReRow != null && bReRow.Tables[0].Rows.Count > 0)
                         {
@@ -190,7 +190,7 @@ namespace ACCVOU.TrunVouSourceForm
                         break;
                     // Foreign-currency remittances use the customer lookup. They mirror the bank
                     // case, except the PR columns go to 預收款 instead of 預付款.
-                    case iType.外幣匯款單:
+                    case iType.AccountReceivable:
                         DataSet fReRow = objGetData.GetCustomerItemValue(val);
                         if (fReRow != null && fReRow.Tables[0].Rows.Count > 0)
                         {

@@ -8,7 +8,6 @@ using ACCDAL.ProcessDAL;
 using ACCBase;
 using iFreelancerWinTools;
 using com.jalroNex.IFComponents.IFMessageBox;
-using communAPCollecting;
 using System.Drawing;
 using ACCDAL.VOU;
 
@@ -218,10 +217,10 @@ namespace ACCVOU.TrunVouSourceForm
                 dTotal.HeaderText = "金額";
                 switch (objTrunVou.CurrType)
                 {
-                    case TrunVouFromSBPR4.iType.GetBuyShipData:
-                    case TrunVouFromSBPR4.iType.GetBuyReturnData:
-                    case TrunVouFromSBPR4.iType.GetSellShipData:
-                    case TrunVouFromSBPR4.iType.GetSellReturnData:
+                    case TrunVouFromSBPR4.iType.Purchase:
+                    case TrunVouFromSBPR4.iType.PurchaseReturn:
+                    case TrunVouFromSBPR4.iType.Delivery:
+                    case TrunVouFromSBPR4.iType.DeliveryReturn:
                         dTotal.Visible = true;
                         dTax.Visible = true;
                         dAmount.Visible = true;
@@ -236,7 +235,7 @@ namespace ACCVOU.TrunVouSourceForm
                         dSBPAmount.Visible = false;
                         dReturns.Visible = false;
                         break;
-                    case TrunVouFromSBPR4.iType.GetPayData:
+                    case TrunVouFromSBPR4.iType.AccountPayable:
                         // Payable and receivable bills show the payment breakdown instead of
                         // amount, tax and total. The shared columns are relabelled per side below.
                         dTotal.Visible = false;
@@ -258,7 +257,7 @@ namespace ACCVOU.TrunVouSourceForm
                         dOverflowRevenue.Visible = true;
                         dOverflowRevenue.HeaderText = "溢付/未退金額";
                         break;
-                    case TrunVouFromSBPR4.iType.GetRevenueData:
+                    case TrunVouFromSBPR4.iType.AccountReceivable:
                         dTotal.Visible = false;
                         dTax.Visible = false;
                         dAmount.Visible = false;
@@ -341,27 +340,27 @@ namespace ACCVOU.TrunVouSourceForm
             itemList = new List<string>();
             switch (objTrunVou.CurrType)
             {
-                case TrunVouFromSBPR4.iType.GetBuyShipData:
+                case TrunVouFromSBPR4.iType.Purchase:
                     label3.Text = "廠商代碼";
                     itemList = new List<string>() { "進貨", "進項稅額", "應付帳款" };
                     break;
-                case TrunVouFromSBPR4.iType.GetBuyReturnData:
+                case TrunVouFromSBPR4.iType.PurchaseReturn:
                     label3.Text = "廠商代碼";
                     itemList = new List<string>() { "應付帳款", "進貨退出", "進項稅額" };
                     break;
-                case TrunVouFromSBPR4.iType.GetSellShipData:
+                case TrunVouFromSBPR4.iType.Delivery:
                     label3.Text = "客戶代碼";
                     itemList = new List<string>() { "應收帳款", "銷貨收入", "銷項稅額" };
                     break;
-                case TrunVouFromSBPR4.iType.GetSellReturnData:
+                case TrunVouFromSBPR4.iType.DeliveryReturn:
                     label3.Text = "客戶代碼";
                     itemList = new List<string>() { "銷貨退回", "銷項稅額", "應收帳款" };
                     break;
-                case TrunVouFromSBPR4.iType.GetPayData:
+                case TrunVouFromSBPR4.iType.AccountPayable:
                     label3.Text = "廠商代碼";
                     itemList = new List<string>() { "應付帳款", "現金", "支票", "進貨折讓", "進貨費用", "其它", "預付款" };
                     break;
-                case TrunVouFromSBPR4.iType.GetRevenueData:
+                case TrunVouFromSBPR4.iType.AccountReceivable:
                     label3.Text = "客戶代碼";
                     itemList = new List<string>() { "現金", "支票", "銷貨折讓", "銷貨費用", "其它", "預收款", "應收帳款" };
                     break;
@@ -403,14 +402,14 @@ namespace ACCVOU.TrunVouSourceForm
                 case "cboID0":
                     switch (objTrunVou.CurrType)
                     {
-                        case TrunVouFromSBPR4.iType.GetBuyShipData:
-                        case TrunVouFromSBPR4.iType.GetBuyReturnData:
-                        case TrunVouFromSBPR4.iType.GetPayData:
+                        case TrunVouFromSBPR4.iType.Purchase:
+                        case TrunVouFromSBPR4.iType.PurchaseReturn:
+                        case TrunVouFromSBPR4.iType.AccountPayable:
                             keyName = "SupplierID";
                             break;
-                        case TrunVouFromSBPR4.iType.GetSellShipData:
-                        case TrunVouFromSBPR4.iType.GetSellReturnData:
-                        case TrunVouFromSBPR4.iType.GetRevenueData:
+                        case TrunVouFromSBPR4.iType.Delivery:
+                        case TrunVouFromSBPR4.iType.DeliveryReturn:
+                        case TrunVouFromSBPR4.iType.AccountReceivable:
                             keyName = "CustomerID";
                             break;
                     }

@@ -31,9 +31,9 @@ namespace ACCVOU.TrunVouSourceForm
                         case "txID0":
                             switch (objTrunVou.CurrType)
                             {
-                                case iType.廠商付款單:
-                                case iType.廠商退款單:
-                                case iType.銀行匯款單:
+                                case iType.Purchase:
+                                case iType.PurchaseReturn:
+                                case iType.AccountPayable:
                                     getName = GetCurrName(val, "SupplierAttribName", "SupplierID", "廠商");
                                     if (string.IsNullOrEmpty(getName))
                                     {
@@ -47,9 +47,9 @@ namespace ACCVOU.TrunVouSourceForm
                                         lbID0.Text = getName;
                                     }
                                     break;
-                                case iType.客戶收款單:
-                                case iType.客戶退款單:
-                                case iType.外幣匯款單:
+                                case iType.Delivery:
+                                case iType.DeliveryReturn:
+                                case iType.AccountReceivable:
                                     getName = GetCurrName(val, "CustomerAttribName", "CustomerID", "客戶");
                                     if (string.IsNullOrEmpty(getName))
                                     {

@@ -269,7 +269,7 @@ namespace ACCVOU.Voucherelf
                         // Each of the six combo boxes opens its own account picker. Closing the
                         // picker without OK, or returning an empty DataID, leaves the account
                         // field and the name label unchanged.
-                        frmSelect frmc = new frmSelect("ItemID", false, 0, false);
+                        ACCBase.popupForm.frmSelectData frmc = new ACCBase.popupForm.frmSelectData("ItemID", false, 0, false);
                         frmc.SetParentForm = this;
                         if (frmc.ShowDialog() == DialogResult.OK)
                         {
@@ -300,7 +300,7 @@ namespace ACCVOU.Voucherelf
 
 
                     case "cboTransfer":
-                        frmSelect frmt = new frmSelect("ItemID", false, 0, false);
+                        ACCBase.popupForm.frmSelectData frmt = new ACCBase.popupForm.frmSelectData("ItemID", false, 0, false);
                         frmt.SetParentForm = this;
                         if (frmt.ShowDialog() == DialogResult.OK)
                         {
@@ -328,7 +328,7 @@ namespace ACCVOU.Voucherelf
 
 
                     case "cboNotrecivable":
-                        frmSelect frmn = new frmSelect("ItemID", false, 0, false);
+                        ACCBase.popupForm.frmSelectData frmn = new ACCBase.popupForm.frmSelectData("ItemID", false, 0, false);
                         frmn.SetParentForm = this;
                         if (frmn.ShowDialog() == DialogResult.OK)
                         {
@@ -356,7 +356,7 @@ namespace ACCVOU.Voucherelf
 
 
                     case "cboCheque":
-                        frmSelect frmq = new frmSelect("ItemID", false, 0, false);
+                        ACCBase.popupForm.frmSelectData frmq = new ACCBase.popupForm.frmSelectData("ItemID", false, 0, false);
                         frmq.SetParentForm = this;
                         if (frmq.ShowDialog() == DialogResult.OK)
                         {
@@ -384,7 +384,7 @@ namespace ACCVOU.Voucherelf
 
 
                     case "cboPrepayment":
-                        frmSelect frmp = new frmSelect("ItemID", false, 0, false);
+                        ACCBase.popupForm.frmSelectData frmp = new ACCBase.popupForm.frmSelectData("ItemID", false, 0, false);
                         frmp.SetParentForm = this;
                         if (frmp.ShowDialog() == DialogResult.OK)
                         {
@@ -412,7 +412,7 @@ namespace ACCVOU.Voucherelf
 
 
                     case "cboOther":
-                        frmSelect frmo = new frmSelect("ItemID", false, 0, false);
+                        ACCBase.popupForm.frmSelectData frmo = new ACCBase.popupForm.frmSelectData("ItemID", false, 0, false);
                         frmo.SetParentForm = this;
                         if (frmo.ShowDialog() == DialogResult.OK)
                         {

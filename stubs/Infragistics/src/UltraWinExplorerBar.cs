@@ -270,7 +270,7 @@ namespace Infragistics.Win.UltraWinExplorerBar
                 button.Name = item.Key;
                 button.Text = item.Text;
                 button.Width = Math.Max(Width - 8, 60);
-                button.Height = 30;
+                button.Height = 32;
                 button.FlatStyle = FlatStyle.Flat;
                 button.FlatAppearance.BorderSize = 0;
                 button.TextAlign = ContentAlignment.MiddleLeft;

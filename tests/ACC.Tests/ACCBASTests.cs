@@ -1,0 +1,294 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using ACCBAS;
+using ACCDAL.ProcessDAL;
+using Xunit;
+using DataObject = ACCDAL.ProcessDAL.DataObject;
+using Timer = System.Windows.Forms.Timer;
+
+namespace ACC.Tests
+{
+    /// <summary>
+    /// 004 ACCBAS's maintenance screens as the menu opens them, on the fresh database of
+    /// ACCDALTests' set-up. Modal steps are played by a timer: dialogs are filled and their buttons
+    /// clicked, message boxes answered. A box left by a field (Validating) is raised by calling the
+    /// screen's own handler, as leaving the field would.
+    /// </summary>
+    [Collection("ACC database")]
+    public class ACCBASTests : IDisposable
+    {
+        private readonly ACCDALTests _database = new ACCDALTests();
+
+        public ACCBASTests()
+        {
+            new WinAppHelper().SetPrincipal("admin");
+            // As the program's first save leaves the database (DALBase.SetSQLitePRAGMA).
+            Query("PRAGMA journal_mode = 'wal'");
+        }
+
+        public void Dispose()
+        {
+            _database.Dispose();
+        }
+
+        private static DataTable Query(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
+            using (SQLiteDataAdapter da = new SQLiteDataAdapter(sql, conn))
+            {
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return parent.Controls.Find(name, true).OfType<T>().First();
+        }
+
+        private static string Texts(Control parent)
+        {
+            return string.Concat(parent.Controls.Cast<Control>().Select(c => (c is Label ? c.Text : "") + Texts(c)));
+        }
+
+        private static List<Button> Buttons(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => (c is Button ? new List<Button> { (Button)c } : new List<Button>()).Concat(Buttons(c))).ToList();
+        }
+
+        /// <summary>
+        /// Runs act while a timer plays the user: a modal screen goes to step, a message box is
+        /// answered with its default button, except "go on adding?", answered 否. Returns the
+        /// messages shown.
+        /// </summary>
+        private static List<string> Drive(Action act, Action<Form> step = null)
+        {
+            List<string> messages = new List<string>();
+            bool busy = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (busy || top == null || !top.IsHandleCreated)
+                    return;
+                busy = true;
+                top.BeginInvoke(new Action(() =>
+                {
+                    busy = false;
+                    if (top.GetType() != typeof(Form))
+                    {
+                        step(top);
+                        return;
+                    }
+                    string text = Texts(top);
+                    messages.Add(text);
+                    (text.Contains("是否繼續新增") ? Buttons(top).Single(b => b.Text.StartsWith("否")) : (Button)top.AcceptButton).PerformClick();
+                }));
+            };
+            timer.Start();
+            try { act(); } finally { timer.Dispose(); }
+            return messages;
+        }
+
+        private static List<string> Tool(Form form, string key, Action<Form> step = null)
+        {
+            ToolStrip toolbar = (ToolStrip)form.Controls["_frmBase_Toolbars_Dock_Area_Top"].Controls[0];
+            return Drive(() => toolbar.Items[key].PerformClick(), step);
+        }
+
+        /// <summary>Types text into a box of the screen and leaves it (the screen's Validating handler).</summary>
+        private static List<string> Type(Form form, string box, string text, string handler)
+        {
+            TextBox textBox = Find<TextBox>(form, box);
+            textBox.Text = text;
+            foreach (Binding binding in textBox.DataBindings)
+                binding.WriteValue();
+            MethodInfo validating = form.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic);
+            return Drive(() => validating.Invoke(form, new object[] { textBox, new CancelEventArgs() }));
+        }
+
+        private static T Open<T>() where T : Form, new()
+        {
+            T form = new T();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        [Fact]
+        public void Account_AddedUnderAFourthClass_ShowsInTheTree_AndASystemAccountIsNotDeleted()
+        {
+            frmBAS120 form = Open<frmBAS120>();
+            Tool(form, "AddNew");
+            Type(form, "txFourthClassID", "1111", "txFourthClassID_Validating");
+            Type(form, "txItemID", "111101", "txItemID_Validating");
+            Find<TextBox>(form, "txItemChineseName").Text = "零用金";
+
+            Assert.Equal(new[] { "資料新增完成!", "是否繼續新增資料？" }, Tool(form, "Save"));
+            Assert.Equal(new object[] { "1111", "零用金", true }, Query("SELECT FourthClassID, ItemChineseName, AccTorF FROM AccItemGAAP WHERE ItemID = '111101'").Rows[0].ItemArray);
+            TreeNode node = Find<TreeView>(form, "ucTree").Nodes.Find("1.11.111.1111.111101", true).Single();
+            Assert.Equal("1111 現金", node.Parent.Text);
+            Assert.True(node.IsSelected);
+
+            // 1111 現金 is the first account: 刪除 asks, then refuses it as a system account.
+            Tool(form, "MoveFirst");
+            Assert.Equal(new[] { "確認刪除本筆記錄嗎?", "系統科目，不允許刪除" }, Tool(form, "Delete"));
+            Assert.Equal(1, Query("SELECT * FROM AccItemGAAP WHERE ItemID = '1111'").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
+        public void OpeningTrialBalance_FlagsUnequalDebitsAndCredits()
+        {
+            Query("INSERT INTO AccItemDetailGAAP (ItemID, DepNo, DBalance, CBalance) VALUES ('1111', '001', 1000, 0), ('3351', '001', 0, 900)");
+            frmBAS120 form = Open<frmBAS120>();
+            Find<TabControl>(form, "tabControl1").SelectedIndex = 1;
+            Button trial = Find<Button>(form, "butBal");
+
+            Assert.Equal(new[] { "開帳借貸不平衡，請先確認開帳科目是否借貸平衡。" }, Drive(() => trial.PerformClick()));
+            Assert.Equal("100", Find<TextBox>(form, "lblBalance").Text);
+            Assert.False(Find<Button>(form, "btnCreatStartAccount").Enabled);
+
+            Query("UPDATE AccItemDetailGAAP SET CBalance = 1000 WHERE ItemID = '3351'");
+            Assert.Empty(Drive(() => trial.PerformClick()));
+            Assert.Equal("0", Find<TextBox>(form, "lblBalance").Text);
+            form.Close();
+        }
+
+        [Fact]
+        public void Customer_AWrongBusinessNumberIsFlagged_AndACorrectOneIsKept()
+        {
+            ACCBAS.frmBAS140 form = Open<ACCBAS.frmBAS140>();
+            Tool(form, "AddNew");
+            Find<TextBox>(form, "txCustomerAttribName").Text = "台積";
+            Find<TextBox>(form, "txCustomerName").Text = "台灣積體電路";
+            foreach (string item in new[] { "txARItemID", "txBLItemID", "txPRItemID" })
+                Find<TextBox>(form, item).Text = "1111";
+
+            Assert.Equal(new[] { "統一編號邏輯檢查錯誤！請確定該統編是否正確，若正確，請勿理會本訊息！" }, Type(form, "txInvoiceNo", "22099132", "txInvoiceNo_Validating"));
+            Assert.Equal(new[] { "身份證字號邏輯檢查錯誤！請確定該身份證字號是否正確，若正確，請勿理會本訊息！" }, Type(form, "txRocID", "A123456788", "txInvoiceNo_Validating"));
+            Assert.Empty(Type(form, "txInvoiceNo", "22099131", "txInvoiceNo_Validating"));
+            Assert.Empty(Type(form, "txRocID", "A123456789", "txInvoiceNo_Validating"));
+            Tool(form, "Save");
+            Assert.Equal(new object[] { "22099131", "A123456789" }, Query("SELECT InvoiceNo, RocID FROM Customer WHERE CustomerAttribName = '台積'").Rows[0].ItemArray);
+
+            // The same number on a new customer offers to copy the one on file.
+            Tool(form, "AddNew");
+            Assert.Equal(new[] { "在客戶檔裡已有相同的統一編號！請檢查是否正確若正確，請問是否要將客戶資料填入？" }, Type(form, "txInvoiceNo", "22099131", "txInvoiceNo_Validating").Select(m => m.Replace(Environment.NewLine, "")));
+            Assert.Equal("台灣積體電路", Find<TextBox>(form, "txCustomerName").Text);
+            Tool(form, "Cancel");
+            form.Close();
+        }
+
+        [Theory]
+        [InlineData("22099131", true)]   // digit sums 30
+        [InlineData("22099136", true)]   // 35: divisible by 5 (the rule since 2023)
+        [InlineData("12345675", true)]   // 39, seventh digit 7: its 28 may count as 1, giving 40
+        [InlineData("22099132", false)]
+        [InlineData("12345678", false)]
+        [InlineData("2209913", false)]
+        [InlineData("2209913A", false)]
+        public void BusinessNumberCheck_FollowsTheCheckDigitRule(string number, bool valid)
+        {
+            Assert.Equal(valid, new iFreelancerCheck.checkUnifyNo().UnifyNoCheck(number));
+        }
+
+        [Theory]
+        [InlineData("A123456789", true)]
+        [InlineData("a123456789", true)]
+        [InlineData("F131104093", true)]   // F counts as 15
+        [InlineData("A123456788", false)]
+        [InlineData("A323456789", false)]  // the second digit is 1 or 2
+        [InlineData("1123456789", false)]
+        public void IdentityNumberCheck_FollowsTheCheckDigitRule(string number, bool valid)
+        {
+            Assert.Equal(valid, new iFreelancerCheck.checkIdentifyNo().IdentifyCheck(number));
+        }
+
+        [Fact]
+        public void Template_SavesItsLines()
+        {
+            Query("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, AccTorF, CusDC) VALUES ('111102', '零用金', '1111', 1, 0)");
+            ACCBAS.frmBAS130 form = Open<ACCBAS.frmBAS130>();
+            Tool(form, "AddNew");
+            Find<TextBox>(form, "txRecordName").Text = "提現";
+            // 新增 opens the item picker; two accounts are picked.
+            Drive(() => Find<Button>(form, "btnadd").PerformClick(), picker =>
+            {
+                DataGridView items = Find<DataGridView>(picker, "DataGrid1");
+                items.ClearSelection();
+                foreach (DataGridViewRow row in items.Rows.Cast<DataGridViewRow>().Where(r => new[] { "1111", "111102" }.Contains(r.Cells[0].Value)))
+                    row.Selected = true;
+                Find<Button>(picker, "butOK").PerformClick();
+            });
+            DataTable lines = ((DataSet)Find<DataGridView>(form, "DataGrid1").DataSource).Tables["BAS130Detail"];
+            Assert.Equal(2, lines.Rows.Count);
+            lines.Select("ItemID = '1111'")[0]["DAmount"] = 500m;
+            lines.Select("ItemID = '111102'")[0]["CAmount"] = 500m;
+
+            Assert.Equal(new[] { "資料新增完成!", "是否繼續新增資料？" }, Tool(form, "Save"));
+            Assert.Equal(new[] { "1111 500 0", "111102 0 500" }, Query("SELECT ItemID, DAmount, CAmount FROM AccRecordDetail WHERE RecordID = (SELECT RecordID FROM AccRecord WHERE RecordName = '提現') ORDER BY ItemID")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0")));
+            form.Close();
+        }
+
+        [Fact]
+        public void BankAccount_AddedFoundAndPrinted()
+        {
+            Query("INSERT INTO Bank (BankID, BankAttribName) VALUES ('B01', '台灣銀行')");
+            frmBAS170 form = Open<frmBAS170>();
+            Tool(form, "AddNew");
+            Find<TextBox>(form, "txBankID").Text = "B01";
+            Find<TextBox>(form, "txAccountNo").Text = "123-456";
+            Find<TextBox>(form, "txItemID").Text = "1111";
+            Assert.Equal(new[] { "資料新增完成!", "是否繼續新增資料？" }, Tool(form, "Save"));
+            string id = Find<TextBox>(form, "txAccountID").Text;
+            Assert.Equal("123-456", Query("SELECT AccountNo FROM BankAccount WHERE AccountID = '" + id + "'").Rows[0][0]);
+
+            // 搜尋 takes the range on its 確定; 列印 shows the accounts of its range in the viewer.
+            Tool(form, "Search", query =>
+            {
+                Find<TextBox>(query, "txBegID").Text = id;
+                Find<TextBox>(query, "txEndID").Text = id;
+                Find<Button>(query, "butOK").PerformClick();
+            });
+            Assert.Equal(1, Find<TextBox>(form, "txAccountID").BindingContext[((Binding)Find<TextBox>(form, "txAccountID").DataBindings[0]).DataSource, "BAS170"].Count);
+            DataTable printed = null;
+            Tool(form, "Print", dialog =>
+            {
+                if (dialog is ACCBAS.PrintForm.frmBAS170Dlg)
+                {
+                    Find<TextBox>(dialog, "txBegAccountID").Text = id;
+                    Find<Button>(dialog, "butOK").PerformClick();
+                    return;
+                }
+                printed = dialog.Controls.Find("SRV", true).OfType<Stimulsoft.Report.Viewer.StiViewerControl>().Single().Report.RegisteredData[0].Tables["BAS170"];
+                dialog.Close();
+                Application.OpenForms.OfType<ACCBAS.PrintForm.frmBAS170Dlg>().Single().Close();
+            });
+            Assert.Equal(new[] { id }, printed.Rows.Cast<DataRow>().Select(r => r["AccountID"].ToString()));
+            form.Close();
+        }
+
+        [Fact]
+        public void BankAccount_InUseIsNotDeleted_AndOneNotInUseIs()
+        {
+            Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID, StartBalance, EndBalance) VALUES ('A01', '123-456', '1111', 0, 0), ('A02', '789', '1111', 0, 0)");
+            Query("INSERT INTO BankFundGAAP (Type, FundID, FundDate, AccountID, Amount, IsVoid) VALUES ('I', 'I1130315001', '2024-03-15', 'A01', 500, 0)");
+            frmBAS170 form = Open<frmBAS170>();
+
+            Assert.Equal(new[] { "確認刪除本筆記錄嗎?", "要刪除帳戶前，應先刪除相關的存提款資料。" }, Tool(form, "Delete"));
+            Tool(form, "MoveNext");
+            Assert.Equal(new[] { "確認刪除本筆記錄嗎?" }, Tool(form, "Delete"));
+            Assert.Equal(new[] { "A01" }, Query("SELECT AccountID FROM BankAccount").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            form.Close();
+        }
+    }
+}

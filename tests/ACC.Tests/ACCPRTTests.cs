@@ -1,0 +1,245 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Data.SQLite;
+using System.Linq;
+using System.Windows.Forms;
+using ACCBase;
+using ACCDAL;
+using ACCPRT;
+using ACCPub.VOU;
+using iFreelancerWinTools;
+using Stimulsoft.Report;
+using Xunit;
+using DataObject = ACCDAL.ProcessDAL.DataObject;
+using Timer = System.Windows.Forms.Timer;
+
+namespace ACC.Tests
+{
+    /// <summary>
+    /// 009 ACCPRT's report screens on the fresh database of ACCDALTests' set-up, with revenue and
+    /// expense accounts a user would have entered and four vouchers saved through ACCPub's VOU100:
+    /// three in March 2024 (capital 1000, a sale of 800, wages of 300) and a sale of 50 in May.
+    /// Queries fill the screens' grids; printing opens ReportForm, whose report is read from the
+    /// viewer stand-in.
+    /// </summary>
+    [Collection("ACC database")]
+    public class ACCPRTTests : IDisposable
+    {
+        private readonly ACCDALTests _database = new ACCDALTests();
+        private readonly List<string> _vouchers = new List<string>();
+
+        public ACCPRTTests()
+        {
+            new ACCDAL.ProcessDAL.WinAppHelper().SetPrincipal("admin");
+            Utility utility = new Utility();
+            utility.CreateUpdateParValue("accStart", "2024");
+            utility.CreateUpdateParValue("accMon", "1");
+            utility.CreateUpdateParValue("accCloseDateGAAP", "2023/12/31");
+            Execute("INSERT INTO AccFirstClassGAAP (FirstClassID, FirstClassChineseName) VALUES ('4', '營業收入'), ('6', '營業費用')");
+            Execute("INSERT INTO AccSecondClassGAAP (SecondClassID, SecondClassChineseName, Notes, FirstClassID) VALUES ('41', '銷貨收入', '', '4'), ('61', '推銷費用', '', '6')");
+            Execute("INSERT INTO AccThirdClassGAAP (ThirdClassID, ThirdClassChineseName, Notes, SecondClassID) VALUES ('411', '銷貨收入', '', '41'), ('611', '推銷費用', '', '61')");
+            Execute("INSERT INTO AccFourthClassGAAP (FourthClassID, FourthClassChineseName, Notes, ThirdClassID, SysDC) VALUES ('4111', '銷貨收入', '', '411', 1), ('6111', '薪資支出', '', '611', 0)");
+            Execute("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, Notes, AccTorF, IsClose, CusDC, DBalance, CBalance) VALUES ('4111', '銷貨收入', '4111', '', 0, 0, 1, 0, 0), ('6111', '薪資支出', '6111', '', 0, 0, 0, 0, 0)");
+            AddVoucher("2024/03/15", "1111", "3351", 1000);
+            AddVoucher("2024/03/20", "1111", "4111", 800);
+            AddVoucher("2024/03/25", "6111", "1111", 300);
+            AddVoucher("2024/05/10", "1111", "4111", 50);
+        }
+
+        public void Dispose()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                form.Dispose();
+            _database.Dispose();
+        }
+
+        private static DataTable Query(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
+            using (SQLiteDataAdapter da = new SQLiteDataAdapter(sql, conn))
+            {
+                DataTable dt = new DataTable();
+                da.Fill(dt);
+                return dt;
+            }
+        }
+
+        private static void Execute(string sql)
+        {
+            Query(sql);
+        }
+
+        /// <summary>A transfer voucher (type 3) debiting one account and crediting another.</summary>
+        private void AddVoucher(string date, string debit, string credit, decimal amount)
+        {
+            VOU100 vou = VOU100.GetProfile();
+            string id = vou.AddID(date);
+            DataSet ds = new DataSet();
+            DataTable master = ds.Tables.Add("VOU100Master");
+            foreach (string c in new[] { "VoucherID", "VoucherDate", "VoucherType", "Status", "SysUser", "SysDate", "Amount", "Notes", "Source", "VouCount", "CurrName", "ExcRate" })
+                master.Columns.Add(c);
+            master.Rows.Add(id, date, "3", "1", "admin", date, amount, "", "", 2, "NTD", 1);
+            DataTable detail = ds.Tables.Add("VOU100Detail");
+            foreach (string c in new[] { "VoucherID", "SEQ", "ItemID", "DepNo", "Notes", "DAmount", "CAmount", "CurrDAmount", "CurrCAmount" })
+                detail.Columns.Add(c);
+            detail.Rows.Add(id, 1, debit, "001", "", amount, 0, amount, 0);
+            detail.Rows.Add(id, 2, credit, "001", "", 0, amount, 0, amount);
+            Assert.True(vou.RunAddData(ds), vou.GetMessage(true));
+            _vouchers.Add(id);
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).First();
+        }
+
+        private static T Open<T>() where T : Form, new()
+        {
+            T form = new T();
+            form.Show();
+            Application.DoEvents();
+            return form;
+        }
+
+        /// <summary>
+        /// Clicks a button while a timer plays the user: a message box is answered with its default
+        /// button and its text kept; any other modal screen goes to step, which closes it.
+        /// </summary>
+        private static List<string> Click(Control form, string button, Action<Form> step = null)
+        {
+            List<string> messages = new List<string>();
+            bool busy = false;
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                Form top = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.Visible && f.Modal);
+                if (busy || top == null || !top.IsHandleCreated)
+                    return;
+                busy = true;
+                top.BeginInvoke(new Action(() =>
+                {
+                    busy = false;
+                    if (top.GetType() == typeof(Form))
+                    {
+                        messages.Add(string.Concat(top.Controls.Cast<Control>().Select(c => c.Text)));
+                        ((Button)top.AcceptButton).PerformClick();
+                    }
+                    else
+                        step(top);
+                }));
+            };
+            timer.Start();
+            try { Find<Button>(form, button).PerformClick(); } finally { timer.Dispose(); }
+            return messages;
+        }
+
+        /// <summary>Prints from the screen and returns the report ReportForm handed to the viewer.</summary>
+        private static StiReport Print(Form form)
+        {
+            StiReport report = null;
+            Assert.Empty(Click(form, "butPrint", top =>
+            {
+                report = ((ReportForm)top).SRV.Report;
+                top.Close();
+            }));
+            Assert.NotNull(report);
+            return report;
+        }
+
+        private static string[] Rows(DataTable table, params string[] columns)
+        {
+            return table.Rows.Cast<DataRow>().Select(r => string.Join(" ", columns.Select(c => r[c] is decimal || r[c] is double || r[c] is long ? Convert.ToDecimal(r[c]).ToString("0") : r[c].ToString()))).ToArray();
+        }
+
+        private static DataTable Grid(Form form)
+        {
+            DataGridView grid = Find<DataGridView>(form, "DataGrid1");
+            return ((DataSet)grid.DataSource).Tables[grid.DataMember];
+        }
+
+        [Fact]
+        public void Journal_ListsTheVouchersOfTheRange_AndPrintsThemWithItsVariables()
+        {
+            frmPRT100 form = Open<frmPRT100>();
+            Find<TWDateTimePicker>(form, "TwBegDate").Value = new DateTime(2024, 3, 1);
+            Find<TWDateTimePicker>(form, "TwEndDate").Value = new DateTime(2024, 3, 31);
+            Assert.Empty(Click(form, "butQuery"));
+            string[] listed = Grid(form).Rows.Cast<DataRow>().Select(r => r["VoucherID"].ToString()).Distinct().ToArray();
+            Assert.Equal(_vouchers.Take(3), listed);
+
+            StiReport report = Print(form);
+            Assert.EndsWith("PRT100.mrt", report.ReportFile);
+            Assert.True(report.IsRendered);
+            Assert.Equal("2024/03/01", report.Dictionary.Variables["BegDate"].Value);
+            Assert.Equal("GAAP", report.Dictionary.Variables["Accstandardforreport"].Value);
+            // IsShowSortForm is seeded "1".
+            Assert.Equal("true", report.Dictionary.Variables["ShowSortForm"].Value);
+            Assert.Equal(listed, report.RegisteredData.Single().Tables["ACCJournalPrint"].Rows.Cast<DataRow>().Select(r => r["VoucherID"].ToString()).Distinct());
+        }
+
+        [Fact]
+        public void IncomeStatement_ShowsTheMonthsRevenueAndExpense_OneOrTwoPeriods()
+        {
+            frmPRT150 form = Open<frmPRT150>();
+            Find<TWDateTimePicker>(form, "TwBegDate").Value = new DateTime(2024, 3, 1);
+            Find<TWDateTimePicker>(form, "TwEndDate").Value = new DateTime(2024, 3, 31);
+            Assert.Empty(Click(form, "butQuery"));
+            Assert.Equal(new[] { "4111 800", "6111 -300" }, Rows(Grid(form), "ItemID", "CurAMT1"));
+            StiReport report = Print(form);
+            Assert.EndsWith("PRT150.mrt", report.ReportFile);
+            Assert.Equal(new[] { "4111 800", "6111 -300" }, Rows(report.RegisteredData.Single().Tables[0], "ItemID", "CurAMT1"));
+
+            // Two periods: picking May for the second snaps the first to April.
+            Find<RadioButton>(form, "rdoperiod2").Checked = true;
+            Find<TWDateTimePicker>(form, "TwBegDate2").Value = new DateTime(2024, 5, 10);
+            Assert.Empty(Click(form, "butQuery"));
+            Assert.Equal(new[] { "4111 0 50" }, Rows(Grid(form), "ItemID", "CurAMT1", "CurAMT2"));
+            report = Print(form);
+            Assert.EndsWith("PRT150_TwoPeriod.mrt", report.ReportFile);
+            Assert.Equal("2024/05/01", report.Dictionary.Variables["BegDate2"].Value);
+        }
+
+        [Fact]
+        public void BalanceSheet_ShowsTheBalancesAtTheMonthsEnd_AndPrintsAssetsApartFromTheRest()
+        {
+            frmPRT160 form = Open<frmPRT160>();
+            form.nYear.Value = 2024;
+            form.nMon.Value = 3;
+            Assert.Empty(Click(form, "butQuery"));
+            Dictionary<string, decimal> shown = Grid(form).Rows.Cast<DataRow>().ToDictionary(r => r["Itemid"].ToString(), r => Convert.ToDecimal(r["CurAMT1"]));
+            Assert.Equal(1500m, shown["1111"]);
+            Assert.Equal(1000m, shown["3351"]);
+
+            StiReport report = Print(form);
+            Assert.EndsWith("PRT160.mrt", report.ReportFile);
+            Assert.Equal("3", report.Dictionary.Variables["Mon"].Value);
+            DataSet printed = report.RegisteredData.Single();
+            Assert.Equal(new[] { "1111 1500" }, Rows(printed.Tables["PRT161"], "Itemid", "CurAMT"));
+            Assert.Contains("3351 1000", Rows(printed.Tables["PRT162"], "Itemid", "CurAMT"));
+        }
+
+        [Fact]
+        public void CashFlowItems_AddedFromTheLookupAndDeleted_AreSavedAndReloaded()
+        {
+            frmPRT200Dlg form = Open<frmPRT200Dlg>();
+            Assert.Empty(Click(form, "btnAdd", lookup =>
+            {
+                DataGridView list = Find<DataGridView>(lookup, "DataGrid1");
+                foreach (DataGridViewRow row in list.Rows)
+                    row.Selected = row.Cells[0].Value.ToString() == "4111" || row.Cells[0].Value.ToString() == "6111";
+                ((Button)lookup.AcceptButton).PerformClick();
+            }));
+            DataGridView items = Find<DataGridView>(form, "DataGrid2");
+            Assert.Equal(2, items.Rows.Count);
+            items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "6111").Cells[0];
+            Assert.Empty(Click(form, "btnDelete"));
+            Assert.Equal(new[] { "儲存成功!!" }, Click(form, "butSave"));
+            Assert.False(form.Visible);
+
+            Assert.Equal(new[] { "4111 11 GAAP" }, Rows(Query("SELECT ItemID, IType, Standard FROM AccCashItem"), "ItemID", "IType", "Standard"));
+            form = Open<frmPRT200Dlg>();
+            Assert.Equal(new[] { "4111" }, Find<DataGridView>(form, "DataGrid2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+        }
+    }
+}
