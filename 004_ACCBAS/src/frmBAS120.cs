@@ -545,7 +545,9 @@ namespace ACCBAS
         private void butAddAccItem_Click(object sender, EventArgs e)
         {
             Form frmAddAccItem = new frmAddAccItem();
-            frmAddAccItem.ShowDialog();
+            // The tree and the list show the accounts just added.
+            if (frmAddAccItem.ShowDialog() == DialogResult.OK)
+                RunLoadData();
         }
         /// <summary>
         /// Reloads the per-account opening totals and warns when debits and credits differ.

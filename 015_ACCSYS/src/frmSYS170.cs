@@ -21,7 +21,8 @@ namespace ACCSYS
 		{
 			this.SetPopFormBanner(PictureBox4);
 			this.txCompanyName.Text = DataObject.CompanyName;
-			this.myRegisterCode = DataObject.RegInfo.RegisterCode;
+			// The login's licence carries no code until one is activated.
+			this.myRegisterCode = DataObject.RegInfo.RegisterCode ?? "";
 			// Stored codes under 7 characters are not shown.
 			if (this.myRegisterCode.Length >= 7)
 			{
@@ -39,10 +40,12 @@ namespace ACCSYS
 		private void frmSYS170_Invalidated(object sender, InvalidateEventArgs e)
 		{
 			string text = new DataObject().ServerName();
-			// Runs on every invalidation, not just once. The server name is the SQLite file: this
-			// is the host only where that file is on this machine, not reached through a share.
+			// Runs on every invalidation until it refuses: closing invalidates the form again. The
+			// server name is the SQLite file: this is the host only where that file is on this
+			// machine, not reached through a share.
 			if (!System.IO.File.Exists(text) || new Uri(System.IO.Path.GetFullPath(text)).IsUnc)
 			{
+				this.Invalidated -= this.frmSYS170_Invalidated;
 				IFMessage.Show("產品啟動，必須在主機才能執行，請至主機執行產品啟動！！", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
 				this.Close();
 			}

@@ -243,6 +243,7 @@ namespace ACC.Tests
         public void BankAccount_AddedFoundAndPrinted()
         {
             Query("INSERT INTO Bank (BankID, BankAttribName) VALUES ('B01', '台灣銀行')");
+            Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID) VALUES ('Z99', '999', '1111')");
             frmBAS170 form = Open<frmBAS170>();
             Tool(form, "AddNew");
             Find<TextBox>(form, "txBankID").Text = "B01";
@@ -259,7 +260,8 @@ namespace ACC.Tests
                 Find<TextBox>(query, "txEndID").Text = id;
                 Find<Button>(query, "butOK").PerformClick();
             });
-            Assert.Equal(1, Find<TextBox>(form, "txAccountID").BindingContext[((Binding)Find<TextBox>(form, "txAccountID").DataBindings[0]).DataSource, "BAS170"].Count);
+            Binding listed = Find<TextBox>(form, "txAccountID").DataBindings[0];
+            Assert.Equal(1, form.BindingContext[listed.DataSource, "BAS170"].Count);
             DataTable printed = null;
             Tool(form, "Print", dialog =>
             {

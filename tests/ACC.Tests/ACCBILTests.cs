@@ -49,20 +49,34 @@ namespace ACC.Tests
             _database.Dispose();
         }
 
-        private static DataTable Query(string sql)
+        private static DataTable Query(string sql, params object[] parameters)
         {
             using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
             using (SQLiteDataAdapter da = new SQLiteDataAdapter(sql, conn))
             {
+                for (int i = 0; i < parameters.Length; i += 2)
+                    da.SelectCommand.Parameters.AddWithValue((string)parameters[i], parameters[i + 1]);
                 DataTable dt = new DataTable();
                 da.Fill(dt);
                 return dt;
             }
         }
 
-        private static void Execute(string sql)
+        private static void Execute(string sql, params object[] parameters)
         {
-            Query(sql);
+            Query(sql, parameters);
+        }
+
+        /// <summary>A bill as BIL100.RunAddData stores it, with its opening history row, moved on to status.</summary>
+        private static void Bill(string type, string id, DateTime date, string status, decimal amount, string account = "")
+        {
+            Execute("INSERT INTO AccBilling (Type, BillingID, BillingDate, Standard, CustomerID, SupplierID, AccountID, BankID, DueDate, Amount, DepNo, BillingKind, PreCashDay, Status, SysUser, SysDate, TrunVou, IsVoid)"
+                + " VALUES (@Type, @ID, @Date, 'GAAP', @Customer, @Supplier, @Account, 'B01', @Due, @Amount, '001', '1', @Due, @Status, 'admin', @Date, 0, 0)",
+                "@Type", type, "@ID", id, "@Date", date, "@Customer", type == "R" ? "C01" : "", "@Supplier", type == "P" ? "S01" : "", "@Account", account,
+                "@Due", date.AddDays(30), "@Amount", amount, "@Status", status);
+            foreach (string kind in new[] { "1", status }.Distinct())
+                Execute("INSERT INTO AccBillingDetail (Type, BillingID, Kind, MoveDate, SysUser, SysDate) VALUES (@Type, @ID, @Kind, @Date, 'admin', @Date)",
+                    "@Type", type, "@ID", id, "@Kind", kind, "@Date", date);
         }
 
         private static string[] Column(string sql)
@@ -208,6 +222,167 @@ namespace ACC.Tests
 
             Assert.Equal(1000m, Convert.ToDecimal(Query("SELECT EndBalance FROM BankAccount").Rows[0][0]));
             Assert.Equal("True admin", string.Join(" ", Query("SELECT IsVoid, VoidUserID FROM AccBilling WHERE BillingID = 'R001'").Rows[0].ItemArray));
+        }
+
+        [Fact]
+        public void Payable_SavedWithItsVoucher_ThenEdited_AndAnotherDeleted()
+        {
+            FormBase._accStart = "2024";
+            FormBase._accMon = "01";
+            FormBase._EndValiedDate = "2026/12/31";
+            frmBIL110 form = Open<frmBIL110>();
+            foreach (string id in new[] { "P001", "P002" })
+            {
+                Tool(form, "AddNew");
+                Find<TextBox>(form, "txBillingID").Text = id;
+                Find<TWDateTimePicker>(form, "TwBillingDate").Value = new DateTime(2024, 5, 2);
+                Find<TextBox>(form, "txSupplierID").Text = "S01";
+                Find<TextBox>(form, "txAccountID").Text = "A01";
+                Find<TextBox>(form, "txAmount").Text = "3000";
+                Find<CheckBox>(form, "chkTrunVou").Checked = id == "P001";
+                // The voucher currency (NTD) is not the system's (新台幣): the screen asks first.
+                Assert.Equal(id == "P001" ? new[] { "票據只能產生系統幣別傳票(匯率：1)" + Environment.NewLine + "若需外幣轉換請於傳票維護自行登打，是否繼續？", "資料新增完成!", "是否繼續新增資料？" } : new[] { "資料新增完成!", "是否繼續新增資料？" },
+                    Tool(form, "Save"));
+            }
+            Assert.Equal("1130502000001", Query("SELECT VoucherID FROM AccBillingDetail WHERE BillingID = 'P001'").Rows[0][0]);
+            Assert.Equal(new[] { "3351 3000 0", "3352 0 3000" }, Query("SELECT ItemID, DAmount, CAmount FROM AccVoucherDetailGAAP ORDER BY SEQ")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0")));
+
+            // P002, the last one saved, is deleted; P001 is then the current bill.
+            Assert.Equal(new[] { "確認刪除本筆記錄嗎?", "資料刪除完成" }, Tool(form, "Delete"));
+            Tool(form, "Edit");
+            Find<TextBox>(form, "txNotes").Text = "分期";
+            Assert.Equal(new[] { "資料更新完成!" }, Tool(form, "Save"));
+            form.Close();
+
+            Assert.Equal(new[] { "P001 分期" }, Query("SELECT BillingID, Notes FROM AccBilling").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1]));
+            Assert.Equal(new[] { "P001" }, Column("SELECT BillingID FROM AccBillingDetail"));
+        }
+
+        [Fact]
+        public void Receivable_SearchKeepsTheNumberRange_AndPrintSendsItToTheReport()
+        {
+            foreach (string id in new[] { "R001", "R002", "R003" })
+                Bill("R", id, new DateTime(2024, 3, 1), "1", 100);
+            frmBIL100 form = Open<frmBIL100>();
+            Tool(form, "Search", query =>
+            {
+                Find<TextBox>(query, "txBegID").Text = "R002";
+                Find<TextBox>(query, "txEndID").Text = "R003";
+                Find<TWDateTimePicker>(query, "TwBegDate").Value = new DateTime(2024, 1, 1);
+                Find<Button>(query, "butOK").PerformClick();
+            });
+            CurrencyManager bills = (CurrencyManager)Find<TextBox>(form, "txBillingID").DataBindings[0].BindingManagerBase;
+            Assert.Equal(new[] { "R002", "R003" }, bills.List.Cast<DataRowView>().Select(r => r["BillingID"].ToString()).OrderBy(v => v));
+
+            DataSet printed = null;
+            string layout = null;
+            Tool(form, "Print", dialog =>
+            {
+                if (dialog is frmBIL100Dlg)
+                {
+                    Find<TextBox>(dialog, "txBegID").Text = "R001";
+                    Find<TextBox>(dialog, "txEndID").Text = "R002";
+                    Find<TWDateTimePicker>(dialog, "TwBegDate").Value = new DateTime(2024, 1, 1);
+                    Find<Button>(dialog, "butOK").PerformClick();
+                    dialog.Close();
+                    return;
+                }
+                Stimulsoft.Report.StiReport shown = Find<Stimulsoft.Report.Viewer.StiViewerControl>(dialog, "SRV").Report;
+                printed = shown.RegisteredData.Single();
+                layout = shown.ReportFile;
+                dialog.Close();
+            });
+            form.Close();
+
+            Assert.EndsWith("BIL100.mrt", layout);
+            Assert.Equal(new[] { "R001 甲公司", "R002 甲公司" }, printed.Tables["AccBilling"].Rows.Cast<DataRow>().Select(r => r["BillingID"] + " " + r["Name"]).OrderBy(v => v));
+        }
+
+        [Fact]
+        public void BatchCollection_MovesOnlyTheTickedBills()
+        {
+            foreach (string id in new[] { "R001", "R002", "R003" })
+                Bill("R", id, new DateTime(2024, 3, 1), "1", 100);
+            Bill("R", "R004", new DateTime(2024, 3, 1), "2", 100, "A01");
+            frmBIL120 form = Open<frmBIL120>();
+            DataGridView grid = Find<DataGridView>(form, "DataGrid1");
+            Assert.Equal(new[] { "R001", "R002", "R003" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+            Button collect = Find<Button>(form, "butPrint");
+            Assert.Equal(new[] { "託收帳戶不可空白！" }, Drive(() => collect.PerformClick()));
+
+            Find<TextBox>(form, "txAccountID").Text = "A01";
+            Find<TWDateTimePicker>(form, "TwDate").Value = new DateTime(2024, 3, 10);
+            Assert.Equal(new[] { "請選擇票據明細，否則無法託收！" }, Drive(() => collect.PerformClick()));
+            grid.Rows[0].Cells[0].Value = true;
+            grid.Rows[2].Cells[0].Value = true;
+            Assert.Equal(new[] { "更新完成!!" }, Drive(() => collect.PerformClick()));
+            Assert.Equal(new[] { "R002" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value.ToString()));
+            form.Close();
+
+            Assert.Equal(new[] { "R001 2 A01", "R002 1 ", "R003 2 A01", "R004 2 A01" }, Query("SELECT BillingID, Status, AccountID FROM AccBilling ORDER BY BillingID").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(new[] { "R001", "R003" }, Column("SELECT BillingID FROM AccBillingDetail WHERE Kind = '2' AND date(MoveDate) = '2024-03-10' ORDER BY BillingID"));
+        }
+
+        [Fact]
+        public void BatchCashing_CashesTheTickedBillsOfTheAccount_WithTheirVouchers()
+        {
+            FormBase._accStart = "2024";
+            FormBase._accMon = "01";
+            FormBase._EndValiedDate = "2026/12/31";
+            Bill("R", "R001", new DateTime(2024, 3, 1), "2", 200, "A01");
+            Bill("R", "R002", new DateTime(2024, 3, 2), "2", 300, "A01");
+            Bill("P", "P001", new DateTime(2024, 3, 3), "1", 400, "A01");
+            frmBIL130 form = Open<frmBIL130>();
+            DataGridView grid = Find<DataGridView>(form, "DataGrid1");
+            Find<TextBox>(form, "txAccountID").Text = "A01";
+            Find<Button>(form, "butQuery").PerformClick();
+            Assert.Equal(new[] { "R001", "R002" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()));
+
+            grid.Rows[1].Cells[0].Value = true;
+            grid.Rows[1].Selected = true;
+            Find<CheckBox>(form, "chkTrunVou").Checked = true;
+            Find<TWDateTimePicker>(form, "TwDate").Value = new DateTime(2024, 3, 20);
+            Assert.Equal(new[] { "更新完成!!" }, Drive(() => Find<Button>(form, "butPrint").PerformClick()));
+            Assert.Equal(new[] { "R001" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[2].Value.ToString()));
+            form.Close();
+
+            Assert.Equal(new[] { "P001 1", "R001 2", "R002 3" }, Query("SELECT BillingID, Status FROM AccBilling ORDER BY BillingID").Rows.Cast<DataRow>().Select(r => string.Join(" ", r.ItemArray)));
+            Assert.Equal(1300m, Convert.ToDecimal(Query("SELECT EndBalance FROM BankAccount").Rows[0][0]));
+            Assert.Equal("1130320000001", Query("SELECT VoucherID FROM AccBillingDetail WHERE BillingID = 'R002' AND Kind = '3'").Rows[0][0]);
+            Assert.Equal(300m, Convert.ToDecimal(Query("SELECT Amount FROM AccVoucherGAAP").Rows[0][0]));
+        }
+
+        [Fact]
+        public void BillDetailReport_GetsTheBillsOfTheDateRange_WithTheirStatusNamed()
+        {
+            Bill("R", "R001", new DateTime(2024, 2, 10), "1", 100);
+            Bill("R", "R002", new DateTime(2024, 3, 5), "2", 200, "A01");
+            Bill("R", "R003", new DateTime(2024, 4, 20), "1", 300);
+            Bill("P", "P001", new DateTime(2024, 3, 7), "1", 400, "A01");
+            frmBIL140Dlg dialog = Open<frmBIL140Dlg>();
+            Find<CheckBox>(dialog, "ch1").Checked = true;
+            Find<TWDateTimePicker>(dialog, "TwBegBillingDate").Value = new DateTime(2024, 3, 1);
+            Find<TWDateTimePicker>(dialog, "TwEndBillingDate").Value = new DateTime(2024, 3, 31);
+            List<string> Print(int type)
+            {
+                Find<ComboBox>(dialog, "cboType").SelectedIndex = type;
+                List<string> rows = null;
+                string layout = null;
+                Drive(() => Find<Button>(dialog, "butOK").PerformClick(), report =>
+                {
+                    Stimulsoft.Report.StiReport shown = Find<Stimulsoft.Report.Viewer.StiViewerControl>(report, "SRV").Report;
+                    rows = shown.RegisteredData.Single().Tables["AccBilling"].Rows.Cast<DataRow>().Select(r => r["BillingID"] + " " + r["Name"] + " " + r["Status"]).ToList();
+                    layout = shown.ReportFile;
+                    report.Close();
+                });
+                Assert.EndsWith("BIL140.mrt", layout);
+                return rows;
+            }
+
+            Assert.Equal(new[] { "R002 甲公司 託收" }, Print(0));
+            Assert.Equal(new[] { "P001 乙商行 未兌" }, Print(1));
+            dialog.Close();
         }
 
         [Fact]

@@ -94,6 +94,11 @@ namespace ACC.Tests
             return (T)parent.Controls.Find(name, true).First();
         }
 
+        private static string Texts(Control parent)
+        {
+            return string.Concat(parent.Controls.Cast<Control>().Select(c => (c is Label ? c.Text : "") + Texts(c)));
+        }
+
         private static T Open<T>() where T : Form, new()
         {
             T form = new T();
@@ -104,11 +109,13 @@ namespace ACC.Tests
 
         /// <summary>
         /// Clicks a button while a timer plays the user: a message box is answered with its default
-        /// button and its text kept; any other modal screen goes to step, which closes it.
+        /// button and its text kept; any other modal screen goes to step, which closes it (a step
+        /// that fails closes it too, and its error is thrown when the click returns).
         /// </summary>
         private static List<string> Click(Control form, string button, Action<Form> step = null)
         {
             List<string> messages = new List<string>();
+            Exception failed = null;
             bool busy = false;
             Timer timer = new Timer { Interval = 50 };
             timer.Tick += (s, e) =>
@@ -122,15 +129,20 @@ namespace ACC.Tests
                     busy = false;
                     if (top.GetType() == typeof(Form))
                     {
-                        messages.Add(string.Concat(top.Controls.Cast<Control>().Select(c => c.Text)));
+                        messages.Add(Texts(top));
                         ((Button)top.AcceptButton).PerformClick();
                     }
                     else
-                        step(top);
+                    {
+                        try { step(top); }
+                        catch (Exception ex) { failed = ex; top.Close(); }
+                    }
                 }));
             };
             timer.Start();
             try { Find<Button>(form, button).PerformClick(); } finally { timer.Dispose(); }
+            if (failed != null)
+                throw failed;
             return messages;
         }
 
@@ -207,39 +219,43 @@ namespace ACC.Tests
             form.nYear.Value = 2024;
             form.nMon.Value = 3;
             Assert.Empty(Click(form, "butQuery"));
-            Dictionary<string, decimal> shown = Grid(form).Rows.Cast<DataRow>().ToDictionary(r => r["Itemid"].ToString(), r => Convert.ToDecimal(r["CurAMT1"]));
-            Assert.Equal(1500m, shown["1111"]);
-            Assert.Equal(1000m, shown["3351"]);
+            // Cash 1000 + 800 - 300; the capital; the period's income (800 - 300) on acc3353.
+            Assert.Equal(new[] { "1111 1500", "3351 1000", "3353 500" }, Rows(Grid(form), "Itemid", "CurAMT1"));
 
             StiReport report = Print(form);
             Assert.EndsWith("PRT160.mrt", report.ReportFile);
             Assert.Equal("3", report.Dictionary.Variables["Mon"].Value);
             DataSet printed = report.RegisteredData.Single();
             Assert.Equal(new[] { "1111 1500" }, Rows(printed.Tables["PRT161"], "Itemid", "CurAMT"));
-            Assert.Contains("3351 1000", Rows(printed.Tables["PRT162"], "Itemid", "CurAMT"));
+            Assert.Equal(new[] { "3351 1000", "3353 500" }, Rows(printed.Tables["PRT162"], "Itemid", "CurAMT"));
         }
 
         [Fact]
         public void CashFlowItems_AddedFromTheLookupAndDeleted_AreSavedAndReloaded()
         {
+            Func<Form, string[]> listed = f => Find<DataGridView>(f, "DataGrid2").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray();
+            // Nothing saved yet: the first category (收益費損項目) offers the standard's defaults.
             frmPRT200Dlg form = Open<frmPRT200Dlg>();
+            Assert.Equal(new[] { "6167", "6168", "7111", "7511" }, listed(form));
             Assert.Empty(Click(form, "btnAdd", lookup =>
             {
-                DataGridView list = Find<DataGridView>(lookup, "DataGrid1");
-                foreach (DataGridViewRow row in list.Rows)
-                    row.Selected = row.Cells[0].Value.ToString() == "4111" || row.Cells[0].Value.ToString() == "6111";
-                ((Button)lookup.AcceptButton).PerformClick();
+                // 搜尋 with no text lists every account (under Mono the list shows its codes only then).
+                Find<Button>(lookup, "bnSearch").PerformClick();
+                foreach (DataGridViewRow row in Find<DataGridView>(lookup, "DataGrid1").Rows)
+                    row.Selected = new[] { "4111", "6111" }.Contains(Convert.ToString(row.Cells[0].Value));
+                Find<Button>(lookup, "bnOK").PerformClick();
             }));
             DataGridView items = Find<DataGridView>(form, "DataGrid2");
-            Assert.Equal(2, items.Rows.Count);
-            items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "6111").Cells[0];
+            items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "6167").Cells[0];
             Assert.Empty(Click(form, "btnDelete"));
-            Assert.Equal(new[] { "儲存成功!!" }, Click(form, "butSave"));
-            Assert.False(form.Visible);
+            string[] kept = listed(form);
+            Assert.Equal(new[] { "4111", "6111", "6168", "7111", "7511" }, kept);
 
-            Assert.Equal(new[] { "4111 11 GAAP" }, Rows(Query("SELECT ItemID, IType, Standard FROM AccCashItem"), "ItemID", "IType", "Standard"));
-            form = Open<frmPRT200Dlg>();
-            Assert.Equal(new[] { "4111" }, Find<DataGridView>(form, "DataGrid2").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()));
+            // The defaults' accounts do not exist yet: saving offers to add them.
+            Assert.Equal(new[] { "系統將自動幫您新增尚未存在的科目，請確認是否要儲存", "儲存成功!!" }, Click(form, "butSave"));
+            Assert.False(form.Visible);
+            Assert.Equal(kept, Query("SELECT ItemID FROM AccCashItem WHERE IType = '11' ORDER BY ItemID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
+            Assert.Equal(kept, listed(Open<frmPRT200Dlg>()).OrderBy(id => id));
         }
     }
 }

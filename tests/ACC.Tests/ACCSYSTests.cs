@@ -143,7 +143,7 @@ namespace ACC.Tests
             Assert.Equal(new[] { "使用者帳號輸入重覆" }, messages);
             Assert.Equal(2L, Scalar("SELECT COUNT(*) FROM AccUsers"));
             Assert.Equal("系統管理者", Scalar("SELECT UserName FROM AccUsers WHERE UserID = 'admin'"));
-            Answer(() => Tool(form, "Cancel"));
+            Tool(form, "Cancel");
             form.Close();
         }
 
@@ -177,7 +177,8 @@ namespace ACC.Tests
         [Fact]
         public void Activation_AWrongCodeIsRefusedAndNothingIsStored()
         {
-            DataObject.SetRegInfo(new SY150().CheckRegisterCode("", ""));
+            // The licence as the login sets it, before any activation.
+            DataObject.SetRegInfo(new DorneVexReg(2));
             frmSYS170 form = new frmSYS170();
             // Each invalidation checks that the database file is on this machine: here it is.
             Answer(() => { form.Show(); form.Invalidate(); Application.DoEvents(); });
@@ -198,13 +199,13 @@ namespace ACC.Tests
         [Fact]
         public void Activation_ClosesWhereTheDatabaseFileIsNotOnThisMachine()
         {
-            DataObject.SetRegInfo(new SY150().CheckRegisterCode("", ""));
+            DataObject.SetRegInfo(new DorneVexReg(2));
             new DataObject().SetConnectionString(Path.Combine(_settings, "missing"));
             frmSYS170 form = new frmSYS170();
 
             List<string> messages = Answer(() => { form.Show(); form.Invalidate(); Application.DoEvents(); });
 
-            Assert.Contains("產品啟動，必須在主機才能執行", messages.First());
+            Assert.Contains("產品啟動，必須在主機才能執行", Assert.Single(messages));
             Assert.True(form.IsDisposed);
         }
 
@@ -212,11 +213,11 @@ namespace ACC.Tests
         public void Update_ReadsTheVersionPageServedHere_ReportsANewerOne_AndStoresAutoUpdate()
         {
             // The screen compares the program's version (the entry assembly's) with the database's.
-            // A test host has no entry assembly, so the screen runs in a domain that has first run a
-            // program of the product (DBBackup.exe, its screen closed at once), with a config of its
-            // own that names the version server.
+            // A test host has no entry assembly, so the screen runs in a domain that has first run
+            // ACCWIN.exe (its login closed at once), with a config of its own that names the version
+            // server.
             string bin = AppDomain.CurrentDomain.BaseDirectory;
-            string program = AssemblyName.GetAssemblyName(Path.Combine(bin, "DBBackup.exe")).Version.ToString(3);
+            string program = AssemblyName.GetAssemblyName(Path.Combine(bin, "ACCWIN.exe")).Version.ToString(3);
             new Utility().CreateUpdateParValue("SYSVersion", program);
             TcpListener free = new TcpListener(IPAddress.Loopback, 0);
             free.Start();
@@ -253,7 +254,7 @@ namespace ACC.Tests
                     domain.SetData("settings", _settings);
                     domain.SetData("database", Path.GetDirectoryName(new DataObject().ServerName()));
                     domain.DoCallBack(RunProgramClosed);
-                    domain.ExecuteAssembly(Path.Combine(bin, "DBBackup.exe"));
+                    domain.ExecuteAssembly(Path.Combine(bin, "ACCWIN.exe"));
                     domain.DoCallBack(CheckForUpdate);
                     string[] shown = (string[])domain.GetData("shown");
 
@@ -267,7 +268,7 @@ namespace ACC.Tests
             }
         }
 
-        // In the program's domain, before its Main: the settings folder, and its screen closed once shown.
+        // In the program's domain, before its Main: the settings folder, and its login closed once shown.
         private static void RunProgramClosed()
         {
             DataObject.SQLConfigPath = (string)AppDomain.CurrentDomain.GetData("settings");

@@ -20,7 +20,7 @@ namespace ACC.Tests
     /// program runs in a domain of its own (restore reads the program's version from the entry assembly);
     /// a timer types the file into the screen, presses its button and answers each dialog.
     /// </summary>
-    [Collection("Database")]
+    [Collection("ACC database")]
     public class DBBackupTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "DBBackupTests-" + Guid.NewGuid().ToString("N"));

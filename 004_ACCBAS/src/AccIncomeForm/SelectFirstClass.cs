@@ -452,6 +452,10 @@ namespace ACCBAS.AccIncomeForm
                     }
                     break;
             }
+            // Mono fills a bound column only when the list is bound after its DataPropertyName is set.
+            object source = DataGrid1.DataSource;
+            DataGrid1.DataSource = null;
+            DataGrid1.DataSource = source;
         }
 
         /// <summary>
