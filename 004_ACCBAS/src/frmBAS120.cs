@@ -1526,7 +1526,7 @@ namespace ACCBAS
 
         private void btnaddincome_Click(object sender, EventArgs e)
         {
-            ReportForm frmReport = new ReportForm(this);
+            ACCPRT.ReportForm frmReport = new ACCPRT.ReportForm(this);
             frmReport.ShowDialog(this);
         }
 

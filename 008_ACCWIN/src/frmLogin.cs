@@ -1066,6 +1066,8 @@ namespace ACCWIN {
                     }
                 }
                 _thread.Abort();
+                // The wait dialog is gone before the login shows its next message.
+                _thread.Join(5000);
                 this.Focus();
                 //避免 跨執行緒 而出現錯誤
                 Control.CheckForIllegalCrossThreadCalls = true;

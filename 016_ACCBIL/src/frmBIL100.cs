@@ -615,7 +615,6 @@ namespace ACCBIL
 
         protected override void RunLoadData()
         {
-
             objBIL100.Type = "R"; //應收票據
 
             // A lookup sets search so that its criteria survive this reload. A plain reload resets

@@ -3,6 +3,9 @@
 -- vertical-bar character and runs each piece, so that character appears only between statements.
 -- AppendData then sets the admin password itself (the hash of 9999).
 -- accStart, accYear, accMon and comExpiredDate are left empty: they come with the licence.
+-- The file starts in the write-ahead journal mode that every save of the program asks for.
+PRAGMA journal_mode = 'wal';
+|
 CREATE TABLE SetParameter (
     ParName NVARCHAR(50) NOT NULL PRIMARY KEY,
     ParValue NVARCHAR(500)

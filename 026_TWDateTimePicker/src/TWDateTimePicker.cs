@@ -62,6 +62,16 @@ namespace iFreelancerWinTools
             }
         }
 
+        /// <summary>
+        /// Setting the text sets Value from a date string such as "2024/11/19", as the framework's
+        /// picker does on Windows (Mono's reads the text back in the custom format only).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { Value = string.IsNullOrEmpty(value) ? DateTime.Now : DateTime.Parse(value, CultureInfo.CurrentCulture); }
+        }
+
         protected override void OnValueChanged(EventArgs eventargs)
         {
             UpdateFormat();

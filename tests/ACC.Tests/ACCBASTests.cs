@@ -28,8 +28,6 @@ namespace ACC.Tests
         public ACCBASTests()
         {
             new WinAppHelper().SetPrincipal("admin");
-            // As the program's first save leaves the database (DALBase.SetSQLitePRAGMA).
-            Query("PRAGMA journal_mode = 'wal'");
         }
 
         public void Dispose()

@@ -12,40 +12,29 @@ using Xunit;
 namespace ACC.Tests
 {
     /// <summary>
-    /// ACCDAL on a fresh SQLite database built from the shipped schema script, the way
-    /// ACCDBAccess.SQLHelper.AppendData builds it, and found through DataObject.SetConnectionString
-    /// as frmLogin sets it. The database path is static, so every test that sets it shares this collection.
+    /// ACCDAL on a fresh SQLite database that ACCDBAccess.SQLHelper creates and seeds from the shipped
+    /// schema script, found through DataObject.SetConnectionString as frmLogin sets it. The database path is static, so every test that sets it shares this collection.
     /// </summary>
     [Collection("ACC database")]
     public class ACCDALTests : IDisposable
     {
         private readonly string _folder = Path.Combine(Path.GetTempPath(), "ACCDALTests-" + Guid.NewGuid().ToString("N"));
+        private readonly string _configPath = DataObject.SQLConfigPath;
 
         public ACCDALTests()
         {
-            string root = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(root, "018_ACCDBAccess")))
-                root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-            Directory.CreateDirectory(_folder);
-            string script = File.ReadAllText(Path.Combine(root, "018_ACCDBAccess", "src", "iF-ACC4EDU-SQLite.sql"));
-            using (SQLiteConnection conn = new SQLiteConnection("Data Source=" + Path.Combine(_folder, "jalroNexAcc4.HDB") + ";Version=3;Pooling=False;"))
-            using (SQLiteCommand cmd = conn.CreateCommand())
-            {
-                conn.Open();
-                foreach (string statement in script.Split('|').Where(s => s.Trim().Length > 0))
-                {
-                    cmd.CommandText = statement;
-                    cmd.ExecuteNonQuery();
-                }
-                cmd.CommandText = "Update AccUsers Set PasswordCode = @NewPassword WHERE UserID = 'admin'";
-                cmd.Parameters.AddWithValue("@NewPassword", Crypto.GetHashValue("9999"));
-                cmd.ExecuteNonQuery();
-            }
-            new DataObject().SetConnectionString(_folder);
+            // The one data folder, with the database created and seeded as the login does it.
+            DataObject.SQLConfigPath = _folder;
+            string dataBasePath = new MasterDatabaseManager().DataBasePath;
+            ACCDBAccess.SQLHelper sqlHelper = new ACCDBAccess.SQLHelper();
+            sqlHelper.CreateDataBase(Path.Combine(dataBasePath, "jalroNexAcc4.HDB"));
+            sqlHelper.AppendData(Config.GDataSourceFileNameB);
+            new DataObject().SetConnectionString(dataBasePath);
         }
 
         public void Dispose()
         {
+            DataObject.SQLConfigPath = _configPath;
             try { Directory.Delete(_folder, true); } catch (IOException) { }
         }
 

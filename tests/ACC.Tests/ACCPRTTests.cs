@@ -28,6 +28,7 @@ namespace ACC.Tests
     {
         private readonly ACCDALTests _database = new ACCDALTests();
         private readonly List<string> _vouchers = new List<string>();
+        private readonly List<Form> _opened = new List<Form>();
 
         public ACCPRTTests()
         {
@@ -49,7 +50,7 @@ namespace ACC.Tests
 
         public void Dispose()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+            foreach (Form form in _opened)
                 form.Dispose();
             _database.Dispose();
         }
@@ -99,9 +100,10 @@ namespace ACC.Tests
             return string.Concat(parent.Controls.Cast<Control>().Select(c => (c is Label ? c.Text : "") + Texts(c)));
         }
 
-        private static T Open<T>() where T : Form, new()
+        private T Open<T>() where T : Form, new()
         {
             T form = new T();
+            _opened.Add(form);
             form.Show();
             Application.DoEvents();
             return form;
@@ -239,7 +241,7 @@ namespace ACC.Tests
             Assert.Equal(new[] { "6167", "6168", "7111", "7511" }, listed(form));
             Assert.Empty(Click(form, "btnAdd", lookup =>
             {
-                // 搜尋 with no text lists every account (under Mono the list shows its codes only then).
+                // 搜尋 with no text lists every account.
                 Find<Button>(lookup, "bnSearch").PerformClick();
                 foreach (DataGridViewRow row in Find<DataGridView>(lookup, "DataGrid1").Rows)
                     row.Selected = new[] { "4111", "6111" }.Contains(Convert.ToString(row.Cells[0].Value));

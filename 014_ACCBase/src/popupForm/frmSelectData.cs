@@ -491,6 +491,12 @@ namespace ACCBase.popupForm
                 // the grid to this view. If no case matched, or the loader caught an error, the
                 // set has no tables, this throws, and the dialog ends with Cancel.
                 dv.Table = dsSelectData.Tables[0];
+                // Bound again so that Mono also fills the cells of the columns the table style added.
+                object source = DataGrid1.DataSource;
+                string member = DataGrid1.DataMember;
+                DataGrid1.DataSource = null;
+                DataGrid1.DataSource = source;
+                DataGrid1.DataMember = member;
             }
             catch (System.Exception ee)
             {
