@@ -625,6 +625,7 @@ INSERT INTO Programs (ProgramID, ProgramName, ProgramType, RunAt) VALUES
     ('VOU000', '智能傳票精靈', 'frmVOU000', 'Window'),
     ('VOU120', '傳票覆核取消處理', 'frmVOU120', 'Window'),
     ('VOU130', '切轉傳票處理', 'frmVOU130', 'Window'),
+    ('VOU140', '傳票資料列印', 'PrintForm.frmVOU100Dlg', 'Window'),
     ('PRT100', '日記帳列印作業', 'frmPRT100', 'Window'),
     ('PRT120', '明細分類帳列印作業', 'frmPRT120', 'Window'),
     ('PRT130', '總分類帳列印作業', 'frmPRT130', 'Window'),
