@@ -278,6 +278,44 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void BankAccounts_ToolbarClicksMoveAddEditAndCancel_AndSetTheToolsStates()
+        {
+            Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID) VALUES ('A01', '123', '1111'), ('A02', '456', '1111')");
+            frmBAS170 form = Open<frmBAS170>();
+            string[] keys = { "Search", "Refresh", "Print", "MoveFirst", "MovePrevious", "MoveNext", "MoveLast", "AddNew", "Edit", "Delete", "Void", "Cancel", "Save" };
+            Func<string> state = () => form.CurrActionMode + ": " + string.Join(" ", keys.Where(k => form.ulToolbar.Tools[k].SharedProps.Enabled));
+            Func<string> shown = () => Find<TextBox>(form, "txAccountID").Text;
+            const string browseFirst = "Brows: Search Refresh Print MoveNext MoveLast AddNew Edit Delete Void";
+            const string browseLast = "Brows: Search Refresh Print MoveFirst MovePrevious AddNew Edit Delete Void";
+
+            Assert.Equal(browseFirst, state());
+            Tool(form, "MoveLast");
+            Assert.Equal(new[] { "A02", browseLast }, new[] { shown(), state() });
+            Tool(form, "MovePrevious");
+            Assert.Equal("A01", shown());
+            Tool(form, "MoveNext");
+            Tool(form, "MoveFirst");
+            Assert.Equal(new[] { "A01", browseFirst }, new[] { shown(), state() });
+
+            Tool(form, "Edit");
+            Assert.Equal("Editing: Cancel Save", state());
+            Assert.Empty(Tool(form, "Cancel"));
+            Assert.Equal(browseFirst, state());
+
+            Tool(form, "AddNew");
+            Assert.Equal("Adding: Cancel Save", state());
+            // The new row dropped, the list stays on its last record.
+            Assert.Equal(new[] { "您確定要放棄新增?" }, Tool(form, "Cancel"));
+            Assert.Equal(new[] { "A02", browseLast }, new[] { shown(), state() });
+
+            Tool(form, "Refresh");
+            Assert.Equal(browseFirst, state());
+            Tool(form, "Exit");
+            Assert.True(form.IsDisposed);
+            Assert.Equal(2, Query("SELECT * FROM BankAccount").Rows.Count);
+        }
+
+        [Fact]
         public void BankAccount_InUseIsNotDeleted_AndOneNotInUseIs()
         {
             Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID, StartBalance, EndBalance) VALUES ('A01', '123-456', '1111', 0, 0), ('A02', '789', '1111', 0, 0)");

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using ACCBase;
 using ACCBase.popupForm;
@@ -18,9 +19,8 @@ namespace ACC.Tests
     /// 014 base forms as the program uses them, on a fresh SQLite database with the parameter and
     /// department rows they read. The database path, NeedRestart and RegInfo are static, so these
     /// share the database collection.
-    /// Not here, because only screens of modules not yet in the build drive them: frmBase's dispatch
-    /// of each tool to its Run* hook, its trial record limit (ControlDataCount) and
-    /// FormBase.CheckStandardPeriod.
+    /// frmBase's tools and their states are tested on the bank accounts screen (ACCBASTests), its
+    /// trial record limit on the receivables screen (ACCBILTests).
     /// </summary>
     [Collection("ACC database")]
     public class ACCBaseTests : IDisposable
@@ -187,6 +187,33 @@ namespace ACC.Tests
                     Assert.Contains(c.message, Assert.Single(messages));
                     Assert.True(closedOnLoad);
                 }
+            }
+        }
+
+        [Fact]
+        public void StandardPeriod_IsEmptyForARangeCrossingASwitchOfStandard()
+        {
+            using (new ACCDALTests())
+            {
+                // GAAP (the seeded standard) since January 2024; EAS before.
+                new ACCDAL.Utility().CreateUpdateParValue("accMon", "1");
+                using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO CloseAccountLog (Event, StartYear, AccYear, CloseDate, DoneAccYear, DoneCloseDate, Time, LogUser, Note) VALUES (@Event, '2023', '2023', '2023/12/31', @Year, '2023/12/31', '2024/01/02', 'admin', @Note)", conn))
+                {
+                    cmd.Parameters.AddWithValue("@Event", "進行切換會計準則");
+                    cmd.Parameters.AddWithValue("@Year", "2024");
+                    cmd.Parameters.AddWithValue("@Note", "EAS轉換GAAP");
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+                ACCPRT.frmPRT120 screen = new ACCPRT.frmPRT120();
+                MethodInfo check = typeof(FormBase).GetMethod("CheckStandardPeriod", BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { typeof(DateTime), typeof(DateTime) }, null);
+                Func<DateTime, DateTime, object> period = (beg, end) => check.Invoke(screen, new object[] { beg, end });
+
+                Assert.Equal("EAS", period(new DateTime(2023, 3, 1), new DateTime(2023, 12, 31)));
+                Assert.Equal("GAAP", period(new DateTime(2024, 1, 1), new DateTime(2024, 3, 31)));
+                Assert.Equal("", period(new DateTime(2023, 12, 1), new DateTime(2024, 1, 31)));
+                screen.Dispose();
             }
         }
 
