@@ -17,8 +17,8 @@ using Timer = System.Windows.Forms.Timer;
 namespace ACC.Tests
 {
     /// <summary>
-    /// 009 ACCPRT's report screens on the fresh database of ACCDALTests' set-up, with revenue and
-    /// expense accounts a user would have entered and four vouchers saved through ACCPub's VOU100:
+    /// 009 ACCPRT's report screens on the fresh database of ACCDALTests' set-up, with its seeded
+    /// accounts and four vouchers saved through ACCPub's VOU100:
     /// three in March 2024 (capital 1000, a sale of 800, wages of 300) and a sale of 50 in May.
     /// Queries fill the screens' grids; printing opens ReportForm, whose report is read from the
     /// viewer stand-in.
@@ -34,17 +34,10 @@ namespace ACC.Tests
         {
             new ACCDAL.ProcessDAL.WinAppHelper().SetPrincipal("admin");
             Utility utility = new Utility();
-            utility.CreateUpdateParValue("accStart", "2024");
-            utility.CreateUpdateParValue("accMon", "1");
             utility.CreateUpdateParValue("accCloseDateGAAP", "2023/12/31");
-            Execute("INSERT INTO AccFirstClassGAAP (FirstClassID, FirstClassChineseName) VALUES ('4', '營業收入'), ('6', '營業費用')");
-            Execute("INSERT INTO AccSecondClassGAAP (SecondClassID, SecondClassChineseName, Notes, FirstClassID) VALUES ('41', '銷貨收入', '', '4'), ('61', '推銷費用', '', '6')");
-            Execute("INSERT INTO AccThirdClassGAAP (ThirdClassID, ThirdClassChineseName, Notes, SecondClassID) VALUES ('411', '銷貨收入', '', '41'), ('611', '推銷費用', '', '61')");
-            Execute("INSERT INTO AccFourthClassGAAP (FourthClassID, FourthClassChineseName, Notes, ThirdClassID, SysDC) VALUES ('4111', '銷貨收入', '', '411', 1), ('6111', '薪資支出', '', '611', 0)");
-            Execute("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, Notes, AccTorF, IsClose, CusDC, DBalance, CBalance) VALUES ('4111', '銷貨收入', '4111', '', 0, 0, 1, 0, 0), ('6111', '薪資支出', '6111', '', 0, 0, 0, 0, 0)");
             AddVoucher("2024/03/15", "1111", "3351", 1000);
             AddVoucher("2024/03/20", "1111", "4111", 800);
-            AddVoucher("2024/03/25", "6111", "1111", 300);
+            AddVoucher("2024/03/25", "6251", "1111", 300);
             AddVoucher("2024/05/10", "1111", "4111", 50);
         }
 
@@ -199,10 +192,10 @@ namespace ACC.Tests
             Find<TWDateTimePicker>(form, "TwBegDate").Value = new DateTime(2024, 3, 1);
             Find<TWDateTimePicker>(form, "TwEndDate").Value = new DateTime(2024, 3, 31);
             Assert.Empty(Click(form, "butQuery"));
-            Assert.Equal(new[] { "4111 800", "6111 -300" }, Rows(Grid(form), "ItemID", "CurAMT1"));
+            Assert.Equal(new[] { "4111 800", "6251 -300" }, Rows(Grid(form), "ItemID", "CurAMT1"));
             StiReport report = Print(form);
             Assert.EndsWith("PRT150.mrt", report.ReportFile);
-            Assert.Equal(new[] { "4111 800", "6111 -300" }, Rows(report.RegisteredData.Single().Tables[0], "ItemID", "CurAMT1"));
+            Assert.Equal(new[] { "4111 800", "6251 -300" }, Rows(report.RegisteredData.Single().Tables[0], "ItemID", "CurAMT1"));
 
             // Two periods: picking May for the second snaps the first to April.
             Find<RadioButton>(form, "rdoperiod2").Checked = true;
@@ -222,7 +215,7 @@ namespace ACC.Tests
             form.nMon.Value = 3;
             Assert.Empty(Click(form, "butQuery"));
             // Cash 1000 + 800 - 300; the capital; the period's income (800 - 300) on acc3353.
-            Assert.Equal(new[] { "1111 1500", "3351 1000", "3353 500" }, Rows(Grid(form), "Itemid", "CurAMT1"));
+            Assert.Equal(new[] { "1111 現金 1500", "3351 累積盈虧 1000", "3353 本期損益 500" }, Rows(Grid(form), "Itemid", "ItemChineseName", "CurAMT1"));
 
             StiReport report = Print(form);
             Assert.EndsWith("PRT160.mrt", report.ReportFile);
@@ -244,14 +237,14 @@ namespace ACC.Tests
                 // 搜尋 with no text lists every account.
                 Find<Button>(lookup, "bnSearch").PerformClick();
                 foreach (DataGridViewRow row in Find<DataGridView>(lookup, "DataGrid1").Rows)
-                    row.Selected = new[] { "4111", "6111" }.Contains(Convert.ToString(row.Cells[0].Value));
+                    row.Selected = new[] { "4111", "6251" }.Contains(Convert.ToString(row.Cells[0].Value));
                 Find<Button>(lookup, "bnOK").PerformClick();
             }));
             DataGridView items = Find<DataGridView>(form, "DataGrid2");
             items.CurrentCell = items.Rows.Cast<DataGridViewRow>().Single(r => r.Cells[0].Value.ToString() == "6167").Cells[0];
             Assert.Empty(Click(form, "btnDelete"));
             string[] kept = listed(form);
-            Assert.Equal(new[] { "4111", "6111", "6168", "7111", "7511" }, kept);
+            Assert.Equal(new[] { "4111", "6168", "6251", "7111", "7511" }, kept);
 
             // The defaults' accounts do not exist yet: saving offers to add them.
             Assert.Equal(new[] { "系統將自動幫您新增尚未存在的科目，請確認是否要儲存", "儲存成功!!" }, Click(form, "butSave"));

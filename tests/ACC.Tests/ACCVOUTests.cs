@@ -12,8 +12,8 @@ using DataObject = ACCDAL.ProcessDAL.DataObject;
 namespace ACC.Tests
 {
     /// <summary>
-    /// 019 ACCVOU's screens on a fresh database made by ACCDALTests' set-up, with the GAAP accounts
-    /// the wizards name by default added to the chart. The modal steps are answered by a timer as
+    /// 019 ACCVOU's screens on a fresh database made by ACCDALTests' set-up, whose seed holds the GAAP
+    /// accounts the wizards name by default. The modal steps are answered by a timer as
     /// a user would: the step forms are filled and their buttons clicked, message boxes are answered.
     /// </summary>
     [Collection("ACC database")]
@@ -24,9 +24,6 @@ namespace ACC.Tests
         public ACCVOUTests()
         {
             new WinAppHelper().SetPrincipal("admin");
-            foreach (string id in "1113,1131,1141,1261,1281,2131,2141,2161,2171,2261,2281,4111,4611,5123,6251,6252,6258".Split(','))
-                Execute("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, Notes, AccTorF, IsClose, CusDC, DBalance, CBalance) VALUES (@ID, @Name, @ID, '', 1, 0, 0, 0, 0)",
-                    "@ID", id, "@Name", "科目" + id);
         }
 
         public void Dispose()
@@ -173,7 +170,7 @@ namespace ACC.Tests
         }
 
         [Theory]
-        [InlineData("商品進貨/退出", 3, "D1111:1050 C5123:1000 C1281:50")]
+        [InlineData("商品進貨/退出", 1, "D5121:1000 D1281:50 C1111:1050")]
         [InlineData("商品銷售/退回", 1, "D1111:1050 C4111:1000 C2281:50")]
         [InlineData("銀行存款/提款", 2, "D1111:1000 C1113:1000")]
         [InlineData("收到帳款", 1, "D1111:1000 C1141:1000")]

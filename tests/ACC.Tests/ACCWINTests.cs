@@ -69,7 +69,7 @@ namespace ACC.Tests
             }, shown.Take(5));
             Assert.Equal(new[] { "menu ACCBAS", "menu ACCVOU", "menu ACCPRT", "menu ACCBIL", "menu ACCSYS" },
                 shown.Where(s => s.StartsWith("menu")).Select(s => s.Split(':')[0]));
-            Assert.Contains("menu ACCSYS: ACCSYS.frmSYS110,ACCSYS.frmSYS170,ACCSYS.frmSYS180", shown);
+            Assert.Contains("menu ACCSYS: ACCSYS.frmSYS110,ACCSYS.frmSYS150,ACCSYS.frmSYS170,ACCSYS.frmSYS180", shown);
             Assert.Equal(new[]
             {
                 "children frmSYS110",
