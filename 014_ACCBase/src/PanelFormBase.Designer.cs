@@ -152,8 +152,8 @@ namespace ACCBase
 			// 
 			// PanelFormBase
 			// 
-			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
-			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+			// No AutoScaleMode of its own: every screen built on this form sets it, and under Mono that
+			// second scaling scaled these controls twice, putting 搜尋 and 列印 past Panel2's right edge.
 			this.BackColor = System.Drawing.Color.FromArgb(245, 245, 245);
 			this.ClientSize = new System.Drawing.Size(1120, 628);
 			this.Controls.Add(this.groupBox2);

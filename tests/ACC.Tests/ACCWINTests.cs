@@ -117,6 +117,15 @@ namespace ACC.Tests
             Assert.False(File.Exists(Path.Combine(_settings, "QA4ED", "jalroNexAcc4.HDB")));
         }
 
+        [Fact]
+        public void Screens_FillTheTabArea_AndKeepTheirButtonsWithinIt()
+        {
+            List<string> shown = Run("screens");
+
+            Assert.Contains("frmPRT150 Maximized butPrint inside", shown);
+            Assert.Contains("frmVOU130 Maximized bnQuery0 inside", shown);
+        }
+
         // ---- In the program's domain ----
 
         private static readonly List<string> shown = new List<string>();
@@ -196,6 +205,21 @@ namespace ACC.Tests
                     Step("frmMain", f =>
                     {
                         RecordChildren(f);
+                        f.Close();
+                    });
+                    break;
+                case "screens":
+                    Step("frmLogin", f => Login(f, "admin", "9999"));
+                    Step("frmMain", f => ((ACCBase.MDIFormBase)f).OpenForm("ACCPRT.frmPRT150", "ACCPRT"));
+                    Step("frmMain", f =>
+                    {
+                        RecordButton(f, "butPrint");
+                        Execute("UPDATE SetParameter SET ParValue = '2023/12/31' WHERE ParName = 'accCloseDateGAAP'");
+                        ((ACCBase.MDIFormBase)f).OpenForm("ACCVOU.frmVOU130", "ACCVOU");
+                    });
+                    Step("frmMain", f =>
+                    {
+                        RecordButton(f, "bnQuery0");
                         f.Close();
                     });
                     break;
@@ -288,6 +312,15 @@ namespace ACC.Tests
         private static void RecordChildren(Form main)
         {
             Record("children " + string.Join(",", main.MdiChildren.Select(c => c.Name)));
+        }
+
+        /// <summary>How the active child shows, and whether the named button lies within the tab area.</summary>
+        private static void RecordButton(Form main, string name)
+        {
+            Form child = main.ActiveMdiChild;
+            Control area = main.Controls.OfType<MdiClient>().Single(), button = Find<Control>(child, name);
+            bool inside = area.RectangleToScreen(area.ClientRectangle).Contains(button.RectangleToScreen(button.ClientRectangle));
+            Record(child.Name + " " + child.WindowState + " " + name + (inside ? " inside" : " outside"));
         }
 
         /// <summary>A left click on the bottom bar's item with this key, where the bar drew it.</summary>

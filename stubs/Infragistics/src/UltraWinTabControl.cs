@@ -112,6 +112,8 @@ namespace Infragistics.Win.UltraWinTabControl
             TabPage page = new TabPage(tab.Text);
             if (tab.TabPage != null)
             {
+                // The page keeps its designed size, so its anchored controls stay where the designer put them.
+                page.Size = tab.TabPage.Size;
                 tab.TabPage.Dock = DockStyle.Fill;
                 page.Controls.Add(tab.TabPage);
             }

@@ -1,7 +1,8 @@
 // Stand-in for Infragistics.Win.UltraWinTabbedMdi and Infragistics.Win.UltraWinTabs (Infragistics
 // NetAdvantage UltraTabbedMdiManager, a vendor library no registry serves), built on a WinForms
-// ToolStrip docked at the top of the MDI parent: one tab button per MDI child; clicking it activates
-// the child, its context menu (built through InitializeContextMenu) closes it after TabClosing.
+// ToolStrip docked at the top of the MDI parent: one tab button per MDI child, the child maximised so
+// that it fills the tab area; clicking a tab activates the child, its context menu (built through
+// InitializeContextMenu) closes it after TabClosing.
 // Only the members the tree calls.
 using System;
 using System.Collections.Generic;
@@ -169,6 +170,7 @@ namespace Infragistics.Win.UltraWinTabbedMdi
                 button.MouseUp += Tab_MouseUp;
                 child.TextChanged += (s, a) => button.Text = ((Form)s).Text;
                 child.FormClosed += Child_FormClosed;
+                child.WindowState = FormWindowState.Maximized;
                 tabs.Add(child, button);
                 strip.Items.Add(button);
             }
