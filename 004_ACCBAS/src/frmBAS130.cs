@@ -329,7 +329,7 @@ namespace ACCBAS
                         foreach (DataGridViewRow es in frmBAS130Add.SelectedRows)
                         {
                             //如果dtDetail裡面沒有空白列，才執行新增
-                            if (dtDetail.AsEnumerable().Where(r => r.Field<string>("ItemID") == "" && r.Field<string>("DepNo") == "" && r.Field<decimal>("DAmount") == 0 && r.Field<decimal>("CAmount") == 0).Count() == 0)
+                            if (dtDetail.AsEnumerable().Where(r => r.RowState != DataRowState.Deleted && r.Field<string>("ItemID") == "" && r.Field<string>("DepNo") == "" && r.Field<decimal>("DAmount") == 0 && r.Field<decimal>("CAmount") == 0).Count() == 0)
                             {
                                 bmDetail.AddNew();
                             }

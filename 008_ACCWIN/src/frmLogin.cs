@@ -1096,6 +1096,8 @@ namespace ACCWIN {
                             == 0) {
                             IFMessage.Show("請選擇資料備份檔儲存的路徑及檔名", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information); 
                             frm.txtBackupPath.Focus();
+                            currenttype = frmType.Login;
+                            SetControlEnable();
                             return;
                         }
 

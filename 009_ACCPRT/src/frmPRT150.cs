@@ -492,7 +492,7 @@ namespace ACCPRT
                             TwBegDate.Value = (sD.AddDays(sD.Day * -1)).AddDays(1).Date;
                             TwBegDate2.Value = ((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMonths(1);
                             TwEndDate.Value = (((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMonths(1)).AddMilliseconds(-1);
-                            TwEndDate2.Value = (((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMonths(1).AddMilliseconds(-1)).AddMonths(1);
+                            TwEndDate2.Value = ((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMonths(2).AddMilliseconds(-1);
                             break;
                         case "TwBegDate2":
                         case "TwEndDate2":
@@ -501,7 +501,7 @@ namespace ACCPRT
                             // month earlier.
                             TwBegDate.Value = ((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMonths(-1);
                             TwBegDate2.Value = (sD.AddDays(sD.Day * -1)).AddDays(1).Date;
-                            TwEndDate.Value = (((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMonths(1).AddMilliseconds(-1)).AddMonths(-1);
+                            TwEndDate.Value = ((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMilliseconds(-1);
                             TwEndDate2.Value = ((sD.AddDays(sD.Day * -1)).AddDays(1).Date).AddMonths(1).AddMilliseconds(-1);
                             break;
                     }

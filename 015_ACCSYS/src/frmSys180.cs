@@ -329,7 +329,7 @@ namespace ACCSYS
                 }
                 else
                 {
-                    msg = "系統目前為最新版本";
+                    if (string.IsNullOrEmpty(msg)) msg = "系統目前為最新版本";
                     btnGoDownload.Visible = false;
 
                     txProductName.Visible = false;

@@ -272,8 +272,8 @@ namespace ACCBIL
        chkTrunVou.Checked = false;
        return;
       }
-      objBIL130.chkTrunVou = true;
      }
+     objBIL130.chkTrunVou = chkTrunVou.Checked;
 
      // Cells are read by position: 0 is the tick box, 2 is BillingID and 8 is Amount, following
      // the column order in InitializeComponent. Reordering the columns breaks these reads.

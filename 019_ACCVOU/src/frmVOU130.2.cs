@@ -1047,6 +1047,7 @@ namespace ACCVOU
 			this.butSupp1.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.butSupp1.Location = new System.Drawing.Point(632, 59);
 			this.butSupp1.Name = "butSupp1";
+			this.butSupp1.Click += new System.EventHandler(this.butSupp0_Click);
 			this.butSupp1.Size = new System.Drawing.Size(96, 26);
 			this.butSupp1.TabIndex = 265;
 			this.butSupp1.Text = "匯入廠商資料";
@@ -1060,6 +1061,7 @@ namespace ACCVOU
 			this.butCust1.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.butCust1.Location = new System.Drawing.Point(512, 59);
 			this.butCust1.Name = "butCust1";
+			this.butCust1.Click += new System.EventHandler(this.butCust0_Click);
 			this.butCust1.Size = new System.Drawing.Size(96, 26);
 			this.butCust1.TabIndex = 264;
 			this.butCust1.Text = "匯入客戶資料";
@@ -1073,6 +1075,7 @@ namespace ACCVOU
 			this.butTest1.Cursor = System.Windows.Forms.Cursors.Hand;
 			this.butTest1.Location = new System.Drawing.Point(480, 24);
 			this.butTest1.Name = "butTest1";
+			this.butTest1.Click += new System.EventHandler(this.butTest0_Click);
 			this.butTest1.Size = new System.Drawing.Size(80, 26);
 			this.butTest1.TabIndex = 263;
 			this.butTest1.Text = "設定連線(&C)";
@@ -1205,6 +1208,7 @@ namespace ACCVOU
 			this.bnPrint1.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnPrint1.Location = new System.Drawing.Point(664, 24);
 			this.bnPrint1.Name = "bnPrint1";
+			this.bnPrint1.Click += new System.EventHandler(this.bnPrint0_Click);
 			this.bnPrint1.Size = new System.Drawing.Size(80, 26);
 			this.bnPrint1.TabIndex = 27;
 			this.bnPrint1.Text = "列印(&P)";
@@ -1219,6 +1223,7 @@ namespace ACCVOU
 			this.bnQuery1.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnQuery1.Location = new System.Drawing.Point(572, 24);
 			this.bnQuery1.Name = "bnQuery1";
+			this.bnQuery1.Click += new System.EventHandler(this.bnQuery0_Click);
 			this.bnQuery1.Size = new System.Drawing.Size(80, 26);
 			this.bnQuery1.TabIndex = 26;
 			this.bnQuery1.Text = "搜尋(&Q)";
@@ -1968,6 +1973,7 @@ namespace ACCVOU
 			this.bnYes1.Font = new System.Drawing.Font("新細明體", 9f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
 			this.bnYes1.Location = new System.Drawing.Point(584, 16);
 			this.bnYes1.Name = "bnYes1";
+			this.bnYes1.Click += new System.EventHandler(this.bnYes0_Click);
 			this.bnYes1.Size = new System.Drawing.Size(80, 26);
 			this.bnYes1.TabIndex = 242;
 			this.bnYes1.Text = "確定(&Y)";

@@ -2518,8 +2518,8 @@ namespace ACCVOU
 		
 		private MyXPButton.MyXPButton _bnAll1;
 		/// <summary>
-		/// bnAll1 and bnAllNo1 have plain setters. Assigning them does not attach the Click
-		/// handlers that their 0-suffixed counterparts get.
+		/// bnAll1 and bnAllNo1 are wired like bnAll0 and bnAllNo0, to the same handlers, which
+		/// switch on the button's name.
 		/// </summary>
 		internal MyXPButton.MyXPButton bnAll1
 		{
@@ -2531,7 +2531,9 @@ namespace ACCVOU
 			[System.Diagnostics.DebuggerStepThrough]
 			set
 			{
+				if (_bnAll1 != null) _bnAll1.Click -= bnAll0_Click;
 				_bnAll1 = value;
+				if (_bnAll1 != null) _bnAll1.Click += bnAll0_Click;
 			}
 		}
 		
@@ -2546,7 +2548,9 @@ namespace ACCVOU
 			[System.Diagnostics.DebuggerStepThrough]
 			set
 			{
+				if (_bnAllNo1 != null) _bnAllNo1.Click -= bnAllNo0_Click;
 				_bnAllNo1 = value;
+				if (_bnAllNo1 != null) _bnAllNo1.Click += bnAllNo0_Click;
 			}
 		}
 		private System.Windows.Forms.GroupBox _GroupBox4;

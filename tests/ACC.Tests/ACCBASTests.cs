@@ -238,6 +238,32 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void Template_ALineDeletedThenOneAdded_InOneEdit_Saves()
+        {
+            Query("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, AccTorF, CusDC) VALUES ('111102', '零用金', '1111', 1, 0)");
+            Query("INSERT INTO AccRecord (RecordID, RecordName, VoucherType) VALUES ('001', '提現', '3')");
+            Query("INSERT INTO AccRecordDetail (RecordID, SEQ, ItemID, DepNo, Notes, DAmount, CAmount) VALUES ('001', 1, '1111', '001', '', 500, 0), ('001', 2, '3351', '001', '', 0, 500)");
+            ACCBAS.frmBAS130 form = Open<ACCBAS.frmBAS130>();
+            Tool(form, "Edit");
+            DataGridView grid = Find<DataGridView>(form, "DataGrid1");
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "3351".Equals(r.Cells["dItemID"].Value)).Cells["dItemID"];
+            Assert.Empty(Drive(() => Find<Button>(form, "btndel").PerformClick()));
+            Assert.Empty(Drive(() => Find<Button>(form, "btnadd").PerformClick(), picker =>
+            {
+                DataGridView items = Find<DataGridView>(picker, "DataGrid1");
+                items.ClearSelection();
+                items.Rows.Cast<DataGridViewRow>().Single(r => "111102".Equals(r.Cells[0].Value)).Selected = true;
+                Find<Button>(picker, "butOK").PerformClick();
+            }));
+            ((DataSet)grid.DataSource).Tables["BAS130Detail"].Select("ItemID = '111102'")[0]["CAmount"] = 500m;
+
+            Assert.Equal(new[] { "資料更新完成!" }, Tool(form, "Save"));
+            Assert.Equal(new[] { "1111 500 0", "111102 0 500" }, Query("SELECT ItemID, DAmount, CAmount FROM AccRecordDetail WHERE RecordID = '001' ORDER BY ItemID")
+                .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0")));
+            form.Close();
+        }
+
+        [Fact]
         public void BankAccount_AddedFoundAndPrinted()
         {
             Query("INSERT INTO Bank (BankID, BankAttribName) VALUES ('B01', '台灣銀行')");

@@ -354,6 +354,22 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void BatchCashing_WithTheVoucherBoxUnticked_WritesNoVoucher()
+        {
+            Bill("R", "R001", new DateTime(2024, 3, 1), "2", 200, "A01");
+            frmBIL130 form = Open<frmBIL130>();
+            Find<TextBox>(form, "txAccountID").Text = "A01";
+            Find<Button>(form, "butQuery").PerformClick();
+            Find<DataGridView>(form, "DataGrid1").Rows[0].Cells[0].Value = true;
+            Find<TWDateTimePicker>(form, "TwDate").Value = new DateTime(2024, 3, 20);
+            Assert.Equal(new[] { "更新完成!!" }, Drive(() => Find<Button>(form, "butPrint").PerformClick()));
+            form.Close();
+
+            Assert.Equal(new[] { "3" }, Column("SELECT Status FROM AccBilling"));
+            Assert.Empty(Column("SELECT VoucherID FROM AccVoucherGAAP"));
+        }
+
+        [Fact]
         public void BillDetailReport_GetsTheBillsOfTheDateRange_WithTheirStatusNamed()
         {
             Bill("R", "R001", new DateTime(2024, 2, 10), "1", 100);

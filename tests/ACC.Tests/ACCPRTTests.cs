@@ -208,6 +208,20 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void IncomeStatement_TwoPeriods_EachEndsOnItsMonthsLastDay()
+        {
+            frmPRT150 form = Open<frmPRT150>();
+            Find<RadioButton>(form, "rdoperiod2").Checked = true;
+            Func<DateTime[]> ends = () => new[] { "TwEndDate", "TwEndDate2" }.Select(n => Find<TWDateTimePicker>(form, n).Value.Date).ToArray();
+            // November picked for period one: period two is December, to the 31st.
+            Find<TWDateTimePicker>(form, "TwBegDate").Value = new DateTime(2024, 11, 15);
+            Assert.Equal(new[] { new DateTime(2024, 11, 30), new DateTime(2024, 12, 31) }, ends());
+            // April picked for period two: period one is March, to the 31st.
+            Find<TWDateTimePicker>(form, "TwBegDate2").Value = new DateTime(2024, 4, 10);
+            Assert.Equal(new[] { new DateTime(2024, 3, 31), new DateTime(2024, 4, 30) }, ends());
+        }
+
+        [Fact]
         public void BalanceSheet_ShowsTheBalancesAtTheMonthsEnd_AndPrintsAssetsApartFromTheRest()
         {
             frmPRT160 form = Open<frmPRT160>();
