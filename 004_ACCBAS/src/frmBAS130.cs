@@ -701,8 +701,14 @@ namespace ACCBAS
 
             try
             {
+                // Mono's grid moves off a deleted row onto its own new row, which adds a blank
+                // line, and drops a deleted row twice until its list is refreshed.
+                bool allowAdd = DataGrid1.AllowUserToAddRows;
+                DataGrid1.AllowUserToAddRows = false;
                 bmDetail.RemoveAt(bmDetail.Position);
                 bmDetail.EndCurrentEdit();
+                ((CurrencyManager)bmDetail).Refresh();
+                DataGrid1.AllowUserToAddRows = allowAdd;
             }
             catch (InvalidOperationException)
             {

@@ -112,6 +112,19 @@ namespace ACC.Tests
             return Drive(() => validating.Invoke(form, new object[] { textBox, new CancelEventArgs() }));
         }
 
+        /// <summary>Plays the item picker that a template's 新增 opens: these accounts are picked, then 確定.</summary>
+        private static Action<Form> Picks(params string[] items)
+        {
+            return picker =>
+            {
+                DataGridView grid = Find<DataGridView>(picker, "DataGrid1");
+                grid.ClearSelection();
+                foreach (DataGridViewRow row in grid.Rows.Cast<DataGridViewRow>().Where(r => items.Contains(r.Cells[0].Value)))
+                    row.Selected = true;
+                Find<Button>(picker, "butOK").PerformClick();
+            };
+        }
+
         private static T Open<T>() where T : Form, new()
         {
             T form = new T();
@@ -218,14 +231,7 @@ namespace ACC.Tests
             Tool(form, "AddNew");
             Find<TextBox>(form, "txRecordName").Text = "提現";
             // 新增 opens the item picker; two accounts are picked.
-            Drive(() => Find<Button>(form, "btnadd").PerformClick(), picker =>
-            {
-                DataGridView items = Find<DataGridView>(picker, "DataGrid1");
-                items.ClearSelection();
-                foreach (DataGridViewRow row in items.Rows.Cast<DataGridViewRow>().Where(r => new[] { "1111", "111102" }.Contains(r.Cells[0].Value)))
-                    row.Selected = true;
-                Find<Button>(picker, "butOK").PerformClick();
-            });
+            Drive(() => Find<Button>(form, "btnadd").PerformClick(), Picks("1111", "111102"));
             DataTable lines = ((DataSet)Find<DataGridView>(form, "DataGrid1").DataSource).Tables["BAS130Detail"];
             Assert.Equal(2, lines.Rows.Count);
             lines.Select("ItemID = '1111'")[0]["DAmount"] = 500m;
@@ -240,25 +246,27 @@ namespace ACC.Tests
         [Fact]
         public void Template_ALineDeletedThenOneAdded_InOneEdit_Saves()
         {
-            Query("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, AccTorF, CusDC) VALUES ('111102', '零用金', '1111', 1, 0)");
-            Query("INSERT INTO AccRecord (RecordID, RecordName, VoucherType) VALUES ('001', '提現', '3')");
-            Query("INSERT INTO AccRecordDetail (RecordID, SEQ, ItemID, DepNo, Notes, DAmount, CAmount) VALUES ('001', 1, '1111', '001', '', 500, 0), ('001', 2, '3351', '001', '', 0, 500)");
             ACCBAS.frmBAS130 form = Open<ACCBAS.frmBAS130>();
-            Tool(form, "Edit");
             DataGridView grid = Find<DataGridView>(form, "DataGrid1");
-            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "3351".Equals(r.Cells["dItemID"].Value)).Cells["dItemID"];
+            // The template is added on the screen, as a user does before editing it.
+            Tool(form, "AddNew");
+            Find<TextBox>(form, "txRecordName").Text = "提現";
+            Drive(() => Find<Button>(form, "btnadd").PerformClick(), Picks("1111"));
+            Drive(() => Find<Button>(form, "btnadd").PerformClick(), Picks("5121"));
+            Tool(form, "Save");
+            Tool(form, "Edit");
+            // The last line is deleted as a click leaves it: the grid focused, its current cell there.
+            grid.Focus();
+            grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => "5121".Equals(r.Cells["dItemID"].Value)).Cells["dItemID"];
             Assert.Empty(Drive(() => Find<Button>(form, "btndel").PerformClick()));
-            Assert.Empty(Drive(() => Find<Button>(form, "btnadd").PerformClick(), picker =>
-            {
-                DataGridView items = Find<DataGridView>(picker, "DataGrid1");
-                items.ClearSelection();
-                items.Rows.Cast<DataGridViewRow>().Single(r => "111102".Equals(r.Cells[0].Value)).Selected = true;
-                Find<Button>(picker, "butOK").PerformClick();
-            }));
-            ((DataSet)grid.DataSource).Tables["BAS130Detail"].Select("ItemID = '111102'")[0]["CAmount"] = 500m;
+            Assert.Equal(new object[] { "1111" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => r.Cells["dItemID"].Value));
+            Assert.Empty(Drive(() => Find<Button>(form, "btnadd").PerformClick(), Picks("4111")));
+            DataTable lines = ((DataSet)grid.DataSource).Tables["BAS130Detail"];
+            lines.Select("ItemID = '1111'")[0]["DAmount"] = 500m;
+            lines.Select("ItemID = '4111'")[0]["CAmount"] = 500m;
 
             Assert.Equal(new[] { "資料更新完成!" }, Tool(form, "Save"));
-            Assert.Equal(new[] { "1111 500 0", "111102 0 500" }, Query("SELECT ItemID, DAmount, CAmount FROM AccRecordDetail WHERE RecordID = '001' ORDER BY ItemID")
+            Assert.Equal(new[] { "1111 500 0", "4111 0 500" }, Query("SELECT ItemID, DAmount, CAmount FROM AccRecordDetail WHERE RecordID = (SELECT RecordID FROM AccRecord WHERE RecordName = '提現') ORDER BY ItemID")
                 .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0")));
             form.Close();
         }
