@@ -38,6 +38,7 @@ namespace AutoCopy
         public string ServerName()
         {
             string ServerIPD = "";
+            _ConnectionString = ConnectionString;
             // Takes the text between the first "=" and the next ";", e.g. "server=abc;database=x"
             // gives "abc"; if there is no "=", an empty string is returned.
             int p = _ConnectionString.ToLower().IndexOf("=");
