@@ -31,7 +31,7 @@ namespace AutoCopy
             // A one-digit month is padded so that EndYear + AccMon compares as a six-character
             // year-month string, e.g. "2023" + "03".
             if (AccMon.Length == 1)
-                AccMon = Strings.Format(AccMon, "0{0}");
+                AccMon = AccMon.PadLeft(2, '0');
 
             // AccYear is reset to the opening year and AccCloseDate cleared before the loop
             // rebuilds every year from the start.
@@ -227,6 +227,7 @@ namespace AutoCopy
             }
             catch (Exception ex)
             {
+                throw;
             }
 
             return result;
@@ -275,6 +276,7 @@ namespace AutoCopy
             }
             catch (Exception ex)
             {
+                throw;
             }
 
             return result;
