@@ -5,6 +5,7 @@ using Microsoft.VisualBasic;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using System.IO;
+using System.Text.RegularExpressions;
 
 namespace AutoCopy
 {
@@ -135,10 +136,9 @@ namespace AutoCopy
             // in before this call.
             string strSQL = sqlScript.sqlString;
 
-            // Every occurrence of the text "GO" becomes a batch separator, because SqlClient
+            // Each line holding only "GO" is a batch separator, because SqlClient
             // cannot run GO itself.
-            strSQL = strSQL.Replace("GO", "|");
-            string[] arrString = strSQL.Split('|');
+            string[] arrString = Regex.Split(strSQL, @"^\s*GO\s*$", RegexOptions.Multiline);
 
             objConnection = new SqlConnection(strConnectionString);
             objCommand = new SqlCommand();
@@ -191,6 +191,7 @@ namespace AutoCopy
         /// </summary>
         private string GetDeploymentServerUrl(string path)
         {
+            path = path.TrimEnd('\\');
             int pos = path.LastIndexOf("\\");
             path = path.Substring(0, pos);
             pos = path.LastIndexOf("\\");
