@@ -93,6 +93,10 @@ namespace DBBackup
                 {
                     string s1 = ConnParm[i].Substring(0, pos).Trim().ToLower();
                     string s2 = ConnParm[i].Substring(pos + 1).Trim();
+                    if (s1 == "database" || s1 == "initial catalog")
+                    {
+                        DATABASE = s2;
+                    }
                 }
             }
             sqlHelper = new global::DBBackup.DBBackup.DBBackup();
@@ -394,11 +398,11 @@ namespace DBBackup
                     }
                     string SQLEngineVer = ACCUtility.GetSQLVersion();
 
-                    // Only the first character of each engine version is compared. For example,
-                    // "12.0.6024" and "15.0.4153" both read as 1 and pass. A non-digit first
-                    // character throws FormatException.
-                    int SQLMarkVer = Int32.Parse(TempMark.SQLEngineVer.Substring(0, 1));
-                    int SQLSpongeVer = Int32.Parse(SQLEngineVer.Substring(0, 1));
+                    // Only the major part (before the first '.') of each engine version is compared.
+                    // For example, "12.0.6024" reads as 12 and "15.0.4153" as 15. A non-numeric
+                    // major part throws FormatException.
+                    int SQLMarkVer = Int32.Parse(TempMark.SQLEngineVer.Split('.')[0]);
+                    int SQLSpongeVer = Int32.Parse(SQLEngineVer.Split('.')[0]);
 
                     if (SQLMarkVer > SQLSpongeVer)
                     {
@@ -425,9 +429,21 @@ namespace DBBackup
 
                     // The note is stripped from the file before the restore, and its bytes are
                     // handed to RestoreDataBase.
-                    byte[] boMark = sqlHelper.RemoveMark(file);
+                    byte[] boMark;
+                    try
+                    {
+                        boMark = sqlHelper.RemoveMark(file);
 
-                    ret = sqlHelper.RestoreDataBase(file, isPassword, password, boMark);
+                        ret = sqlHelper.RestoreDataBase(file, isPassword, password, boMark);
+                    }
+                    catch
+                    {
+                        frmWait.Hide();
+                        oThread.Join(5000);
+                        oThread.Abort();
+                        Control.CheckForIllegalCrossThreadCalls = true;
+                        throw;
+                    }
 
                     // Drops pooled connections opened against the database as it was before the
                     // restore, so later connections are made fresh.
