@@ -391,7 +391,7 @@ namespace DBBackup.DBBackup
 
         private void SetPassword(string fin, string tempFile, string password)
         {
-            password = password.PadRight(50, '|'); //'--產生加密前的Password:50個長度字串
+            password = password.PadRight(50 - (System.Text.Encoding.Default.GetByteCount(password) - password.Length), '|'); //'--產生加密前的Password:50個長度字串
             byte[] temp = System.Text.Encoding.Default.GetBytes(password); //'--將其存成ByteArray
 
             BinaryWriter fout = default(BinaryWriter);
@@ -414,7 +414,7 @@ namespace DBBackup.DBBackup
                 }
             }
 #pragma warning disable CS0168 // The variable 'ex' is declared but never used
-            catch (Exception ex)
+            catch (EndOfStreamException ex)
 #pragma warning restore CS0168 // The variable 'ex' is declared but never used
             {
             }
@@ -481,7 +481,7 @@ namespace DBBackup.DBBackup
                     fout.Write(bt);
                 }
             }
-            catch
+            catch (EndOfStreamException)
             {
                 fout.Flush();
             }
