@@ -154,6 +154,25 @@ namespace ACCBAS.AccIncomeForm
             return value == null ? "" : value.Replace("'", "''");
         }
 
+        /// <summary>
+        /// Escapes quotes as above and wraps a LIKE wildcard inside the text, and every bracket, in
+        /// brackets so they match literally; a * or % at the start or end keeps its wildcard meaning.
+        /// </summary>
+        private static string EscapeLikeValue(string value)
+        {
+            string escaped = EscapeFilterValue(value);
+            StringBuilder sb = new StringBuilder();
+            for (int i = 0; i < escaped.Length; i++)
+            {
+                char c = escaped[i];
+                if (((c == '*' || c == '%') && i > 0 && i < escaped.Length - 1) || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
+        }
+
         private void search_Click(object sender, EventArgs e)
         {
             string str;
@@ -171,17 +190,17 @@ namespace ACCBAS.AccIncomeForm
                             // Search reads the whole loaded table, so the parent-level limit
                             // applied on load does not carry into these results.
                             dv.Table = ds.Tables["AccFirstClass"];
-                            dv.RowFilter = "FirstClassID LIKE '%" + EscapeFilterValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "FirstClassID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassID LIKE '%" + EscapeFilterValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "SecondClassID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassID LIKE '%" + EscapeFilterValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "ThirdClassID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
                             break;
                         default:
                             break;
@@ -194,17 +213,17 @@ namespace ACCBAS.AccIncomeForm
                         case "cboFirstClassID":
                             dv.Table = ds.Tables["AccFirstClass"];
                             // No wildcards surround the text, so the whole value must match.
-                            dv.RowFilter = "FirstClassID LIKE '" + EscapeFilterValue(txsearch.Text) + "'";
+                            dv.RowFilter = "FirstClassID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassID LIKE '" + EscapeFilterValue(txsearch.Text) + "'";
+                            dv.RowFilter = "SecondClassID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassID LIKE '" + EscapeFilterValue(txsearch.Text) + "'";
+                            dv.RowFilter = "ThirdClassID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
                             break;
                         default:
                             break;
@@ -243,17 +262,17 @@ namespace ACCBAS.AccIncomeForm
                     {
                         case "cboFirstClassID":
                             dv.Table = ds.Tables["AccFirstClass"];
-                            dv.RowFilter = "FirstClassChineseName LIKE '%" + EscapeFilterValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "FirstClassChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassChineseName LIKE '%" + EscapeFilterValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "SecondClassChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassChineseName LIKE '%" + EscapeFilterValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "ThirdClassChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
                             break;
                         default:
                             break;
@@ -265,17 +284,17 @@ namespace ACCBAS.AccIncomeForm
                     {
                         case "cboFirstClassID":
                             dv.Table = ds.Tables["AccFirstClass"];
-                            dv.RowFilter = "FirstClassChineseName LIKE '" + EscapeFilterValue(txsearch.Text) + "'";
+                            dv.RowFilter = "FirstClassChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassChineseName LIKE '" + EscapeFilterValue(txsearch.Text) + "'";
+                            dv.RowFilter = "SecondClassChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassChineseName LIKE '" + EscapeFilterValue(txsearch.Text) + "'";
+                            dv.RowFilter = "ThirdClassChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
                             break;
                         default:
                             break;
@@ -373,7 +392,7 @@ namespace ACCBAS.AccIncomeForm
                 case "cboSecondClassID":
                     // An empty first-level code lists every second-level row. Any other value
                     // keeps only the rows under that code.
-                    if (_strfirstclassID != "")
+                    if (!string.IsNullOrEmpty(_strfirstclassID))
                     {
                         strSqlFilter.Append(" And FirstClassID='" + EscapeFilterValue(_strfirstclassID) + "'");
                         dv = ds.Tables["AccSecondClass"].Copy().DefaultView;
@@ -413,7 +432,7 @@ namespace ACCBAS.AccIncomeForm
                     break;
                 case "cboThirdClassID":
                     // The same rule applies here, keyed on the second-level code.
-                    if(_strsecondclassID != "")
+                    if(!string.IsNullOrEmpty(_strsecondclassID))
                     {
                         strSqlFilter.Append(" And SecondClassID='" + EscapeFilterValue(_strsecondclassID) + "'");
                         dv = ds.Tables["AccThirdClass"].Copy().DefaultView;
