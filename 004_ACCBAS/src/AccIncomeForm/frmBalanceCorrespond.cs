@@ -117,7 +117,7 @@ namespace ACCBAS.AccIncomeForm
             {
                 DataRow DataRow = ((System.Data.DataRowView)row.DataBoundItem).Row;
                 // Only ticked rows lose their new account. The warning text in IsBalance is kept.
-                if (Convert.ToBoolean(DataRow["check"]))
+                if (DataRow["check"] != DBNull.Value && Convert.ToBoolean(DataRow["check"]))
                 {
                     DataRow["NewItemID"] = "";
                     DataRow["NewItemChineseName"] = "";
@@ -272,7 +272,7 @@ namespace ACCBAS.AccIncomeForm
                 temp = pDT1.NewRow();
                 temp["ItemID"] = row["NewItemID"].ToString();
                 temp["ItemChineseName"] = row["NewItemChineseName"].ToString();
-                temp["FourthClassID"] = row["NewItemID"].ToString().Substring(0, 4);
+                temp["FourthClassID"] = row["NewItemID"].ToString().Substring(0, level);
                 temp["Notes"] = "";
                 temp["AccTorF"] = 1;
                 temp["DBalance"] = 0;
@@ -371,6 +371,9 @@ namespace ACCBAS.AccIncomeForm
                         _row["NewItemID"] = row1["NewItemID"].ToString();
                         _row["NewItemChineseName"] = row1["NewItemChineseName"].ToString();
                     }
+
+                    if (string.IsNullOrEmpty(_row["NewItemID"].ToString()))
+                        continue;
 
                     // The net balance is signed by the account's natural side. IDs starting with
                     // "1" take debit minus credit, and all others take credit minus debit.
