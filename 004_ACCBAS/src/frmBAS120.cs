@@ -1024,6 +1024,17 @@ namespace ACCBAS
                 return false;
             }
 
+            if (CurrActionMode == FormActionMode.Adding || CurrActionMode == FormActionMode.AddingDetail)
+            {
+                int prefixLength = AccStandard == "IFRS" ? 6 : 4;
+                if (strHistoryID.Length < prefixLength || strHistoryID.Substring(0, prefixLength) != txFourthClassID.Text.Trim())
+                {
+                    IFMessage.Show(prefixLength == 6 ? "會計科目前六碼須與會計類別一致" : "會計科目前四碼須與會計類別一致", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
+                    txItemID.Select();
+                    return false;
+                }
+            }
+
             if (txItemChineseName.Text.Trim() == "")
             {
                 ShowMessageNoNullAllowed("ChineseName");
@@ -1294,6 +1305,7 @@ namespace ACCBAS
             catch
             {
                 IFMessage.Show("檢查目前科目使用狀況失敗", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                tmpNoDelete = false;
             }
             return tmpNoDelete;
         }
