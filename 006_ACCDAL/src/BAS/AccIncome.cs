@@ -156,6 +156,7 @@ namespace ACCDAL.BAS
                             {
                                 SetErrorMsg(e.Message);
                                 tran.Rollback();
+                                throw;
                             }
                             finally
                             {
