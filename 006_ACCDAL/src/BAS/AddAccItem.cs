@@ -184,6 +184,8 @@ namespace ACCDAL.BAS
                                 {
                                     strSQL.Append("delete from AccItem" + AccStandard + " where ItemID = @ItemID");
                                     cmd.CommandText = strSQL.ToString();
+                                    cmd.Parameters.Clear();
+                                    cmd.Parameters.AddWithValue("@ItemID", rowDel["ItemID"]);
                                     cmd.ExecuteNonQuery();
                                     strSQL.Remove(0, strSQL.Length);
                                 }
@@ -192,11 +194,14 @@ namespace ACCDAL.BAS
                                 foreach (DataRow row in inDS.Tables[MasterTableName].Rows)
                                 {
                                     cmd.Parameters.Clear();
-                                    strSQL.Append("select * from AccItem" + AccStandard + " where ItemID = @ItemID");
+                                    strSQL.Remove(0, strSQL.Length);
+                                    strSQL.Append("select COUNT(*) from AccItem" + AccStandard + " where ItemID = @ItemID");
                                     cmd.CommandText = strSQL.ToString();
-                                    if (Convert.ToInt32(cmd.ExecuteNonQuery()) == 0)//判別 - 有相同會計項目的話略過
+                                    cmd.Parameters.AddWithValue("@ItemID", row["ItemID"]);
+                                    if (Convert.ToInt32(cmd.ExecuteScalar()) == 0)//判別 - 有相同會計項目的話略過
                                     {
                                         strSQL.Remove(0, strSQL.Length);
+                                        cmd.Parameters.Clear();
                                         strSQL.Append("INSERT INTO AccItem" + AccStandard + "(ItemID,ItemChineseName,Notes,AccTorF,FourthClassID,DBalance,CBalance) ");
                                         strSQL.Append(" VALUES (@ItemID,@ItemChineseName,@Notes,@AccTorF,@FourthClassID,@DBalance,@CBalance) ");
                                         cmd.CommandText = strSQL.ToString();
