@@ -458,6 +458,7 @@ namespace ACCDAL.BAS {
               SQLiteCmd.Parameters.AddWithValue("@ID", dr[0]);
               SQLiteCmd.Parameters.AddWithValue("@ChineseName", dr[1]);
               SQLiteCmd.Parameters.AddWithValue("@Notes", dr[2]);
+              SQLiteCmd.Parameters.AddWithValue("@MID", dr[3]);
               SQLiteCmd.ExecuteNonQuery();
               SQLiteConn.Close();
               return true;
