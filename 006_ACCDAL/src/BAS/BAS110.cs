@@ -279,7 +279,8 @@ namespace ACCDAL.BAS
             {
                 string thestr = "";
                 int CountNum;
-                SQLiteConnection Conn = new SQLiteConnection(ConnectionString);
+                using (SQLiteConnection Conn = new SQLiteConnection(ConnectionString))
+                {
                 StringBuilder strSql = new StringBuilder();
                 Conn.Open();
                 strSql.Remove(0, strSql.Length);
@@ -407,6 +408,7 @@ namespace ACCDAL.BAS
                 // Reached only when every count above was zero. The empty string means nothing
                 // references the code.
                 return thestr;
+                }
             }
             catch (Exception ex)
             {
