@@ -65,7 +65,7 @@ namespace ACCDAL.BAS
             {
                 if (String.IsNullOrEmpty(value))
                 {
-                    value = "";
+                    mStrEndID = "";
                 }
                 else
                 {
