@@ -242,7 +242,7 @@ namespace ACCDAL.BAS
             SQLiteConnection sqlConn = new SQLiteConnection(ConnectionString);
             StringBuilder strSQL = new StringBuilder();
 
-            strSQL.Append("SELECT * FROM Supplier ");
+            strSQL.Append("SELECT COUNT(*) FROM Supplier ");
             strSQL.Append("WHERE InvoiceNo =@UnifyNo ");
 
             SQLiteCommand sqlComm = new SQLiteCommand(strSQL.ToString(), sqlConn);
