@@ -223,24 +223,29 @@ namespace ACCDAL.PRT
                     nowyearCloseDate = mstrYear + "/" + mstraccMon;
                 }
                 //2016/5/5  取得下次關帳年月
-                DateTime closeD = Convert.ToDateTime(YearSearch).AddDays(1);//加一天表示是下一年日期，不然會和年結日一樣
-                // Only the four-digit year of YearSearch is used below; the month is not padded.
-                // Example: "2015/12/31" plus one day gives "2016/1".
-                YearSearch = closeD.Year + "/" + closeD.Month;
-
-                // Both sides are "yyyy/MM" strings read as the first of that month. Example:
-                // closing month "12", last closing date "2014/12/31", report 2017/05.
-                // recentclosedate is "2016/12". YearSearch is "2015/1", so the target is
-                // "2015/12". The difference is positive, so the start is pulled back below.
-                TimeSpan timespan = Convert.ToDateTime(recentclosedate) - Convert.ToDateTime((YearSearch.Substring(0, 4) + "/" + mstraccMon));
-                if (timespan.TotalDays > 0 && recentclosedate != "0000/00")
+                DateTime closeD;
+                TimeSpan timespan;
+                if (YearSearch != "")
                 {
-                    // Income then accumulates from the first year-end after the last recorded
-                    // close, not from a later year-end that was never closed. nowyearCloseDate
-                    // keeps the unclamped value. In the example, recentclosedate becomes "2015/12"
-                    // and nowyearCloseDate stays "2016/12". The months between the two are what
-                    // the a330203id, 3357 and 330297 rows report.
-                    recentclosedate = YearSearch.Substring(0, 4) + "/" + mstraccMon;
+                    closeD = Convert.ToDateTime(YearSearch).AddDays(1);//加一天表示是下一年日期，不然會和年結日一樣
+                    // Only the four-digit year of YearSearch is used below; the month is not padded.
+                    // Example: "2015/12/31" plus one day gives "2016/1".
+                    YearSearch = closeD.Year + "/" + closeD.Month;
+
+                    // Both sides are "yyyy/MM" strings read as the first of that month. Example:
+                    // closing month "12", last closing date "2014/12/31", report 2017/05.
+                    // recentclosedate is "2016/12". YearSearch is "2015/1", so the target is
+                    // "2015/12". The difference is positive, so the start is pulled back below.
+                    timespan = Convert.ToDateTime(recentclosedate) - Convert.ToDateTime((YearSearch.Substring(0, 4) + "/" + mstraccMon));
+                    if (timespan.TotalDays > 0 && recentclosedate != "0000/00")
+                    {
+                        // Income then accumulates from the first year-end after the last recorded
+                        // close, not from a later year-end that was never closed. nowyearCloseDate
+                        // keeps the unclamped value. In the example, recentclosedate becomes "2015/12"
+                        // and nowyearCloseDate stays "2016/12". The months between the two are what
+                        // the a330203id, 3357 and 330297 rows report.
+                        recentclosedate = YearSearch.Substring(0, 4) + "/" + mstraccMon;
+                    }
                 }
                 // Month "00" marks a year's opening rows in VouDate. Balance-sheet items take the
                 // start year's "00" rows plus every month from recentclosedate through searchdate.
@@ -277,13 +282,16 @@ namespace ACCDAL.PRT
                         recentclosedate2 = mstrYear2 + "/" + mstraccMon;
                         nowyearCloseDate2 = mstrYear2 + "/" + mstraccMon;
                     }
-                    closeD = Convert.ToDateTime(YearSearch2).AddDays(1);//加一天表示是下一年日期，不然會和年結日一樣
-                    YearSearch2 = closeD.Year + "/" + closeD.Month;
-
-                    timespan = Convert.ToDateTime(recentclosedate2) - Convert.ToDateTime((YearSearch2.Substring(0, 4) + "/" + mstraccMon));
-                    if (timespan.TotalDays > 0 && recentclosedate2 != "0000/00")
+                    if (YearSearch2 != "")
                     {
-                        recentclosedate2 = YearSearch2.Substring(0, 4) + "/" + mstraccMon;
+                        closeD = Convert.ToDateTime(YearSearch2).AddDays(1);//加一天表示是下一年日期，不然會和年結日一樣
+                        YearSearch2 = closeD.Year + "/" + closeD.Month;
+
+                        timespan = Convert.ToDateTime(recentclosedate2) - Convert.ToDateTime((YearSearch2.Substring(0, 4) + "/" + mstraccMon));
+                        if (timespan.TotalDays > 0 && recentclosedate2 != "0000/00")
+                        {
+                            recentclosedate2 = YearSearch2.Substring(0, 4) + "/" + mstraccMon;
+                        }
                     }
                     NowYear2 = recentclosedate2.Substring(0, 4) + "/" + "00";
                     NextYear2 = (Convert.ToInt32(recentclosedate2.Substring(0, 4)) + 1).ToString() + "/" + "00";
@@ -1769,7 +1777,6 @@ namespace ACCDAL.PRT
                             strSQL.Append(" AND REPLACE(SUBSTRING(VouDate,1,7), '-', '/') <= @searchDate");
                             strSQL.Append(" AND VoucherBal.ItemID <> @a3352id");
                             strSQL.Append(" AND VoucherBal.ItemID <> @a3353id");
-                            strSQL.Append(" AND VoucherBal.ItemID <> @a330203id");
                             strSQL.Append(" Group  by VoucherBal.itemID,FirstClassChineseName,SecondClassChineseName,ItemChineseName");
                             strSQL.Append(" HAVING SUM(Balance)<>0");
                             strSQL.Append(" UNION");
@@ -1861,7 +1868,6 @@ namespace ACCDAL.PRT
                                 strSQL.Append(" AND REPLACE(SUBSTRING(VouDate,1,7), '-', '/') <= @searchDate2");
                                 strSQL.Append(" AND VoucherBal.ItemID <> @a3352id");
                                 strSQL.Append(" AND VoucherBal.ItemID <> @a3353id");
-                                strSQL.Append(" AND VoucherBal.ItemID <> @a330203id");
                                 strSQL.Append(" Group  by VoucherBal.itemID,FirstClassChineseName,SecondClassChineseName,ItemChineseName");
                                 strSQL.Append(" HAVING SUM(Balance)<>0");
                                 strSQL.Append(" UNION");
