@@ -120,10 +120,10 @@ namespace ACCDAL.PRT
                 strSql.Append(" SELECT ItemID,DepNo,SUM(Balance) as PreAMT ");
                 strSql.Append(" FROM " + LogBal);
                 // The prior years are inlined as text; they hold only digits because they come
-                // from an integer conversion. An empty month alone drops the bound here, unlike
-                // the current period, which needs both year and month empty.
-                strSql.Append(" WHERE (AccYM >= '" + PreBegYear + "' || @BegMon OR @BegMon = '')");
-                strSql.Append(" AND (AccYM <= '" + PreEndYear + "' || @EndMon OR @EndMon= '')");
+                // from an integer conversion. As in the current period, a bound is dropped only
+                // when year and month joined are empty.
+                strSql.Append(" WHERE (AccYM >= '" + PreBegYear + "' || @BegMon OR '" + PreBegYear + "' || @BegMon = '')");
+                strSql.Append(" AND (AccYM <= '" + PreEndYear + "' || @EndMon OR '" + PreEndYear + "' || @EndMon= '')");
                 switch (AccStandardForReport)
                 {
                     case "GAAP":
