@@ -68,9 +68,11 @@ namespace ACCDAL.PRT
                         SQLconnection.Open();
 
                         SetSQLitePRAGMA(SQLcom);
+                        SQLiteTransaction trans = SQLconnection.BeginTransaction();
+                        SQLcom.Transaction = trans;
                         StringBuilder strSql = new StringBuilder();
-                        // All rows for the standard are replaced. This runs without a transaction,
-                        // so if an insert throws, the delete and the earlier inserts remain.
+                        // All rows for the standard are replaced in one transaction,
+                        // so if an insert throws, the delete and the earlier inserts are not kept.
                         strSql.Append("DELETE from AccCashItemAdjust where Standard=@Standard");
                         SQLcom.CommandText = strSql.ToString();
                         SQLcom.Parameters.AddWithValue("@Standard", AccStandard);
@@ -92,6 +94,7 @@ namespace ACCDAL.PRT
                             SQLcom.ExecuteNonQuery();
 
                         }
+                        trans.Commit();
                         SQLconnection.Close();
                         blResult = true;
                     }
