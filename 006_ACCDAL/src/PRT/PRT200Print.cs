@@ -289,15 +289,7 @@ namespace ACCDAL.PRT
                         sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='712')");
                         sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='713')");
                         sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='714')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='715')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='717')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='718')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='719')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='720')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='721')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='722')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='723')");
-                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='724'))");
+                        sqlStr.Append(@" OR (SUBSTRING(AccCashItem.ItemID,1,3)='722'))");
                         break;
                     case "IFRS":
                         sqlStr.Append(@" AND (SUBSTRING(AccCashItem.ItemID,1,1)='4')");
@@ -618,11 +610,11 @@ namespace ACCDAL.PRT
                 // in the outer GROUP BY only if these values also match.
                 sqlStr.Append(@", CategoryID,GroupID,GroupName,AccCashItemAdjust.IsIncrease");
                 sqlStr.Append(@" from AccCashItemAdjust");
-                // The class and item names for adjustments come from the AccStandard tables, while
-                // the rows are filtered by @Standard, which holds AccStandardForReport.
-                sqlStr.Append(@" LEFT  OUTER JOIN AccFirstClass" + AccStandard + @" ON substring(AccCashItemAdjust.ItemID,1,1) = AccFirstClass" + AccStandard + @".FirstClassID");
-                sqlStr.Append(@" LEFT  OUTER JOIN AccSecondClass" + AccStandard + @" ON substring(AccCashItemAdjust.ItemID,1,2) = AccSecondClass" + AccStandard + @".SecondClassID");
-                sqlStr.Append(@" LEFT  OUTER JOIN AccItem" + AccStandard + @" ON AccCashItemAdjust.ItemID = AccItem" + AccStandard + @".ItemID");
+                // The class and item names for adjustments come from the AccStandardForReport
+                // tables, matching the @Standard filter, which holds AccStandardForReport.
+                sqlStr.Append(@" LEFT  OUTER JOIN AccFirstClass" + AccStandardForReport + @" ON substring(AccCashItemAdjust.ItemID,1,1) = AccFirstClass" + AccStandardForReport + @".FirstClassID");
+                sqlStr.Append(@" LEFT  OUTER JOIN AccSecondClass" + AccStandardForReport + @" ON substring(AccCashItemAdjust.ItemID,1,2) = AccSecondClass" + AccStandardForReport + @".SecondClassID");
+                sqlStr.Append(@" LEFT  OUTER JOIN AccItem" + AccStandardForReport + @" ON AccCashItemAdjust.ItemID = AccItem" + AccStandardForReport + @".ItemID");
                 sqlStr.Append(@" LEFT  OUTER JOIN AccCashItem ON AccCashItem.ItemID = AccCashItemAdjust.ItemID");
                 sqlStr.Append(@" LEFT  OUTER JOIN AccCashParameter ON AccCashParameter.IType = AccCashItem.IType");
                 sqlStr.Append(@" Where AccCashItem.Standard=@Standard");
