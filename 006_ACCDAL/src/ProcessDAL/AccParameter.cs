@@ -1338,6 +1338,9 @@ namespace ACCDAL.ProcessDAL
                                 }
                                 else
                                 {
+                                    if (ds.Tables[0].Rows[0]["ParValue"].ToString().Replace("0", "") != "")
+                                        strNewParName = strAccYear + "/" + DateTime.Today.Month.ToString() + "/" + ds.Tables[0].Rows[0]["ParValue"].ToString();
+
                                     sb.Remove(0, sb.Length);
                                     sb.Append("INSERT INTO SetParameter(ParName,ParValue) ");
                                     sb.Append("VALUES(@ParName,@ParValue) ");
