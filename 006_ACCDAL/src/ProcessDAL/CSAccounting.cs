@@ -246,6 +246,7 @@ namespace ACCDAL.ProcessDAL
             catch (Exception err)
             {
                 bln = false;
+                objUti.CreateUpdateParValue("accYear", accYear);
                 throw err;
 
             }
@@ -428,7 +429,7 @@ namespace ACCDAL.ProcessDAL
                     ds1.Clear();
                     if (dv[I]["ItemID"].ToString().Substring(0, tmpLen) == acc3352 || dv[I]["ItemID"].ToString().Substring(0, tmpLen) == acc3353)
                     {
-                        return;
+                        continue;
                     }
 
                     //- 查詢資料
