@@ -360,6 +360,9 @@ namespace ACCDAL.ProcessDAL
         {   //後台 產生期末結轉科目的時候會使用   產生資產負債表的時候也會使用
             get
             {
+                string cash = AccStandardForReport == AccStandard ? GetSetParameter("acc1111") :   //先取出現金科目
+                              GetOldSystemCloseItem(AccStandardForReportNum.ToString(), "acc1111");    //這邊是依照會計準則去取出科目
+                cash = cash.Replace("'", "''");
                 strLogBal = @" (SELECT AccYM,AccBalance.ItemID,AccBalance.DepNo,DepName,DebitAMT as DAMT,CreditAMT as CAMT,Balance " +
                             "FROM AccBalance INNER JOIN AccItem" + AccStandardForReport + " ON AccItem" + AccStandardForReport + ".ItemID = AccBalance.ItemID " +
                             "INNER JOIN Department ON Department.DepNo = AccBalance.DepNo " +
@@ -369,16 +372,16 @@ namespace ACCDAL.ProcessDAL
                             "FROM AccVoucherDetail" + AccStandardForReport + " INNER JOIN AccVoucher" + AccStandardForReport + " ON AccVoucher" + AccStandardForReport + ".VoucherID = AccVoucherDetail" + AccStandardForReport + ".VoucherID " +
                             "INNER JOIN AccItem" + AccStandardForReport + " ON AccItem" + AccStandardForReport + ".ItemID = AccVoucherDetail" + AccStandardForReport + ".ItemID " +
                             "INNER JOIN Department ON Department.DepNo = AccVoucherDetail" + AccStandardForReport + ".DepNo " +
-                            "WHERE SUBSTRING(VoucherDate,1,4) >=( SELECT RTRIM(ParValue) FROM SetParameter WHERE ParName ='accYear') AND " +
-                            " SUBSTRING(VoucherDate,6,2) >=( SELECT RTRIM(ParValue) FROM SetParameter WHERE ParName ='accMon') AND (IsVoid='0') " +
+                            "WHERE CAST(SUBSTRING(VoucherDate,1,4) AS INTEGER)*100 + CAST(SUBSTRING(VoucherDate,6,2) AS INTEGER) >=( SELECT CAST(RTRIM(ParValue) AS INTEGER) FROM SetParameter WHERE ParName ='accYear')*100 + " +
+                            " ( SELECT CAST(RTRIM(ParValue) AS INTEGER) FROM SetParameter WHERE ParName ='accMon') AND (IsVoid='0') " +
                             "Group by SUBSTRING(VoucherDate,1,4) || SUBSTRING(VoucherDate,6,2),AccVoucherDetail" + AccStandardForReport + ".ItemID,AccVoucherDetail" + AccStandardForReport + ".DepNo,DepName " +
-                            "UNION SELECT SUBSTRING(VoucherDate,1,4) || SUBSTRING(VoucherDate,6,2)  as AccYM, (SELECT RTRIM(ParValue) FROM SetParameter WHERE ParName ='acc1111') as ItemID,AccVoucherDetail" + AccStandardForReport + ".DepNo,DepName, " +
+                            "UNION SELECT SUBSTRING(VoucherDate,1,4) || SUBSTRING(VoucherDate,6,2)  as AccYM, '" + cash + "' as ItemID,AccVoucherDetail" + AccStandardForReport + ".DepNo,DepName, " +
                             " sum(CAmount) as DAMT,sum(DAmount) as CAMT,sum(CAmount-DAmount) as Balance " +
                             "FROM AccVoucherDetail" + AccStandardForReport + " INNER JOIN AccVoucher" + AccStandardForReport + " ON AccVoucher" + AccStandardForReport + ".VoucherID = AccVoucherDetail" + AccStandardForReport + ".VoucherID " +
                             "INNER JOIN Department ON Department.DepNo = AccVoucherDetail" + AccStandardForReport + ".DepNo " +
                             "WHERE VoucherType Between '1' and '2' AND " +
-                            " SUBSTRING(VoucherDate,1,4) >=( SELECT RTRIM(ParValue) FROM SetParameter WHERE ParName ='accYear') AND " +
-                            " SUBSTRING(VoucherDate,6,2) >=( SELECT RTRIM(ParValue) FROM SetParameter WHERE ParName ='accMon') AND (IsVoid='0') " +
+                            " CAST(SUBSTRING(VoucherDate,1,4) AS INTEGER)*100 + CAST(SUBSTRING(VoucherDate,6,2) AS INTEGER) >=( SELECT CAST(RTRIM(ParValue) AS INTEGER) FROM SetParameter WHERE ParName ='accYear')*100 + " +
+                            " ( SELECT CAST(RTRIM(ParValue) AS INTEGER) FROM SetParameter WHERE ParName ='accMon') AND (IsVoid='0') " +
                             "Group by SUBSTRING(VoucherDate,1,4) || SUBSTRING(VoucherDate,6,2),ItemID,AccVoucherDetail" + AccStandardForReport + ".DepNo,DepName )LogBal";
                 return strLogBal;
             }
