@@ -815,14 +815,14 @@ namespace ACCDAL.ProcessDAL
                             if (myReader[i].GetType() != typeof(System.DBNull))
                             {
                                 myReader.GetDecimal(i);
-                                dcMoney[i] = (decimal)myReader[i];
+                                dcMoney[i] = Convert.ToDecimal(myReader[i]);
                             }
                         }
                         else
                         {
-                            if (myReader[i].GetType() != typeof(System.DBNull) && myReader.GetString(i) != null)
+                            if (myReader[i].GetType() != typeof(System.DBNull) && myReader[i] != null)
                             {
-                                dcMoney[i] = (decimal)myReader[i];
+                                dcMoney[i] = Convert.ToDecimal(myReader[i]);
                             }
                         }
 
@@ -874,14 +874,14 @@ namespace ACCDAL.ProcessDAL
                             if (myReader[i].GetType() != typeof(System.DBNull))
                             {
                                 myReader.GetDecimal(i);
-                                dcMoney[i] = (decimal)myReader[i];
+                                dcMoney[i] = Convert.ToDecimal(myReader[i]);
                             }
                         }
                         else
                         {
-                            if (myReader[i].GetType() != typeof(System.DBNull) && myReader.GetString(i) != null)
+                            if (myReader[i].GetType() != typeof(System.DBNull) && myReader[i] != null)
                             {
-                                dcMoney[i] = (decimal)myReader[i];
+                                dcMoney[i] = Convert.ToDecimal(myReader[i]);
                             }
                         }
 
