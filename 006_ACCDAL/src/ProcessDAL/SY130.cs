@@ -105,7 +105,7 @@ namespace ACCDAL.ProcessDAL
             sbSQL.Append("And (UserID<=@EndID OR @EndID ='') ");
             if (mStrUserName != "")
             {
-                sbSQL.Append("AND UserID LIKE @UserName ");
+                sbSQL.Append("AND UserAuthority.UserID IN (SELECT UserID FROM AccUsers WHERE UserName LIKE @UserName) ");
             }
             if (mStrBegModuleID != "")
             {
@@ -255,6 +255,7 @@ namespace ACCDAL.ProcessDAL
                             strbSQL.Append("UPDATE " + DetailTableName + " SET UserID = @UserID, ProgramID = @ProgramID, Running = @Running  ");
                             strbSQL.Append(" WHERE (ProgramID = @oldProgramID) AND (UserID = @oldUserID);");
                             cmd.CommandText = strbSQL.ToString();
+                            cmd.Parameters.Clear();
                             cmd.Parameters.AddWithValue("@oldProgramID", drDetail["ProgramID"]);
                             cmd.Parameters.AddWithValue("@oldUserID", drDetail["UserID"]);
                             cmd.Parameters.AddWithValue("@UserID", drDetail["UserID"]);
