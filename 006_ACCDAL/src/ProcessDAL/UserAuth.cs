@@ -69,9 +69,9 @@ namespace ACCDAL.ProcessDAL
                 SQLiteCommand cmd = new SQLiteCommand(sb.ToString(), cnn);
                 cmd.Parameters.AddWithValue("@UserNo", UserNo);
                 cmd.Parameters.AddWithValue("@Password", Password);
-                // When no row matches, ExecuteScalar returns null and this cast throws. The
-                // exception reaches the caller instead of a false result.
-                isValid = (bool)cmd.ExecuteScalar();
+                // When no row matches, ExecuteScalar returns null and the result is false.
+                object result = cmd.ExecuteScalar();
+                isValid = result != null && (bool)result;
                 cnn.Close();
 
             }
