@@ -825,6 +825,7 @@ namespace ACCDAL
                 cmd.Dispose();
             }
             catch {
+                successed = false;
             }
             return successed;
         }
@@ -938,7 +939,7 @@ namespace ACCDAL
                 SQLiteCommand cmd = new SQLiteCommand(sqlCmd.ToString(), cnn);
                 cmd.Parameters.AddWithValue("@AccStandard", AccStandardForReport);
                 cnn.Open();
-                OldDecimeNumber = cmd.ExecuteScalar().ToString();
+                OldDecimeNumber = Convert.ToString(cmd.ExecuteScalar());
                 cnn.Close();
             }
             catch (Exception ex)
@@ -964,7 +965,7 @@ namespace ACCDAL
                 SQLiteCommand cmd = new SQLiteCommand(sqlCmd.ToString(), cnn);
                 cmd.Parameters.AddWithValue("@AccStandard", AccStandardForReport);
                 cnn.Open();
-                OldMon = cmd.ExecuteScalar().ToString();
+                OldMon = Convert.ToString(cmd.ExecuteScalar());
                 cnn.Close();
             }
             catch (Exception ex)
