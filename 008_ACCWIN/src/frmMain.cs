@@ -159,7 +159,7 @@ namespace ACCWIN
                 // with 3 set gives 10 >= 3, so the reminder appears.
                 short setbackupdays = Convert.ToInt16(objUtility.GetParValue("SetBackUpDays") != "" ? Convert.ToInt16(objUtility.GetParValue("SetBackUpDays")) : 3);
 
-                if (objUtility.GetParValue("BackUpDate") != null)
+                if (!string.IsNullOrEmpty(objUtility.GetParValue("BackUpDate")))
                 {
                     backupdate = Convert.ToDateTime(objUtility.GetParValue("BackUpDate"));
                 }
@@ -794,7 +794,7 @@ namespace ACCWIN
                 #region "確認若版本已升級為初次啟動，則顯示操作手冊"
                 if (objUtility.GetParValue("comHelpBook") == "")
                 {
-                    CreateForm.GetObject("ACCHLP.frmHLP140dlg", "ACCHLP").ShowDialog();
+                    this.Invoke(new delCheckVersionCallBack(delegate { CreateForm.GetObject("ACCHLP.frmHLP140dlg", "ACCHLP").ShowDialog(); }));
                 }
                 #endregion
             }
