@@ -19,6 +19,7 @@ namespace ACCPRT
         int strDecime;//小數點位數
         private Utility objUti = new Utility();//舊準則檢視傳票
         String accstandardforreport = "";//要印出的資料為何種會計準則
+        String gridAccStandard = "";//表格內資料的會計準則
 
         public frmPRT100()
         {
@@ -175,6 +176,7 @@ namespace ACCPRT
                 objPrint.AccStandardForReport = accstandardforreport;
                 dsPRT100 = objPrint.CreateDataSet();
                 DataGrid1.DataSource = dsPRT100;
+                gridAccStandard = accstandardforreport;
                 DataGrid1.DataMember = "ACCJournalPrint";
                 DataGrid1.ReadOnly = true;
                 // For example, strDecime 2 gives "##,##0.00", which shows 1234.5 as 1,234.50.
@@ -229,7 +231,7 @@ namespace ACCPRT
         /// </summary>
         private void OpenVou_Click(object sender, System.EventArgs e)
         {
-            string tmpStandard = base.CheckStandardPeriod(TwBegDate.Value, TwEndDate.Value);
+            string tmpStandard = gridAccStandard;
             if (String.IsNullOrEmpty(tmpStandard) == false)
             {
                 // Vouchers under an older standard are not opened from here.
