@@ -306,7 +306,7 @@ namespace com.jalroNex.IFComponents.DorneVexDataGridView_For_FX48
             if (inputCharCount > 1) return;
 
             // 防止短時間內相同字母重複輸入
-            if ((DateTime.Now.Ticks - lastKeyPressTime.Ticks) * 10000 < 1 && e.KeyChar == lastKeyChar)
+            if ((DateTime.Now.Ticks - lastKeyPressTime.Ticks) / 10000 < 1 && e.KeyChar == lastKeyChar)
             {
                 e.Handled = true; // 阻止事件傳播
                 return;
