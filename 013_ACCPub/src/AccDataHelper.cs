@@ -175,7 +175,7 @@ namespace ACCPub
             sqlCmdM.CommandText = "INSERT INTO VoucMaster(VoucID, VoucDate, VoucDRAmount, VoucCRAmount, VoucType, VoucTempID, UserNo) " +
                 "VALUES (@VoucID, @VoucDate, @VoucDRAmount, @VoucCRAmount, @VoucType, @VoucTempID, @UserNo)";
             sqlCmdM.Parameters.Add(new SqlParameter("@VoucID", SqlDbType.VarChar, 10, "VoucID"));
-            sqlCmdM.Parameters.Add(new SqlParameter("@VoucDate", SqlDbType.VarChar, 8, "VoucDate"));
+            sqlCmdM.Parameters.Add(new SqlParameter("@VoucDate", SqlDbType.VarChar, 20, "VoucDate"));
             sqlCmdM.Parameters.Add(new SqlParameter("@VoucDRAmount", SqlDbType.Int, 4, "VoucDRAmount"));
             sqlCmdM.Parameters.Add(new SqlParameter("@VoucCRAmount", SqlDbType.Int, 4, "VoucCRAmount"));
             sqlCmdM.Parameters.Add(new SqlParameter("@VoucType", SqlDbType.VarChar, 10, "VoucType"));
@@ -207,7 +207,7 @@ namespace ACCPub
 
             sqlCmdU2 = new SqlCommand();
             sqlCmdU2.Connection = sqlCon;
-            sqlCmdU2.CommandText = "UPDATE VoucMasterTemp Set TranVoucID=@TranVoucID where VoucID=@VoucID; ";
+            sqlCmdU2.CommandText = "UPDATE VoucMasterTemp Set TranVoucID=@TranVoucID where VoucID=@VoucID AND TranVoucID IS NULL; ";
             sqlCmdU2.Parameters.Add(new SqlParameter("@VoucID", SqlDbType.VarChar, 10, "VoucID"));
             sqlCmdU2.Parameters.Add(new SqlParameter("@TranVoucID", SqlDbType.VarChar, 10, "TranVoucID"));
             sqlCmdU2.Parameters["@TranVoucID"].Value = sVoucID;
@@ -772,7 +772,7 @@ namespace ACCPub
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "48");
-                return sTempVoucherID;
+                return null;
             }
             finally
             {
