@@ -33,8 +33,8 @@ namespace ACCPub.BNK
         private string mStrType = "";
         /// <summary>
         /// _strcurrentstandard is the table suffix (GAAP, EAS or IFRS) that RunAddData writes to;
-        /// it is not reset between calls, so it keeps the previous add's choice until a log row or
-        /// the AccStandard fallback replaces it.
+        /// RunAddData clears it at the start of each add, then a log row or the AccStandard
+        /// fallback sets it.
         /// </summary>
         private string _strDataType = "", _strDataID = "", _strVouID = "", _strFundID = "", _strcurrentstandard = "";
         private string mAccStandardForReport = "";
@@ -610,6 +610,7 @@ namespace ACCPub.BNK
                                     sdaLog.Dispose();
                                     //有轉換會計準則的紀錄 
 
+                                    accstandard = "";
                                     if (dtCloseLog.Tables["TrunStandardLog"].Rows.Count > 0)
                                     {
                                         foreach (DataRow dr in dtCloseLog.Tables["TrunStandardLog"].Rows)
@@ -900,9 +901,10 @@ namespace ACCPub.BNK
                                     
                                     StringBuilder strbSQL = new StringBuilder();
                                     strbSQL.Remove(0, strbSQL.Length);
-                                    // Deletes from the current standard's table, not from the
-                                    // table named in the row's Standard column.
-                                    strbSQL.Append("DELETE FROM BankFund" + this.AccStandard + " WHERE Type = @Type AND FundID = @FundID");
+                                    // Deletes from the table named in the row's Standard column,
+                                    // or from the current standard's table when it has none.
+                                    string targetStandard = (drTarget.Table.Columns.Contains("Standard") && drTarget["Standard"].ToString() != "") ? drTarget["Standard"].ToString() : this.AccStandard;
+                                    strbSQL.Append("DELETE FROM BankFund" + targetStandard + " WHERE Type = @Type AND FundID = @FundID");
                                     cmDTS.CommandText = strbSQL.ToString();
                                     cmDTS.Parameters.AddWithValue("@Type", drTarget["Type"]);
                                     cmDTS.Parameters.AddWithValue("@FundID", drTarget["FundID"]);
