@@ -228,11 +228,18 @@ namespace ACCPub
 				strCriParam = objUtility.AutoDateToString(DateType.FromString(strCriterial));
 			}
 
-			// With style "E", the value is rebuilt from strCriterial itself with the year reduced
-			// by 1911. This happens after the branches above, so it overrides them.
+			// With style "E", the value is rebuilt from strCriterial itself (or today's date when it
+			// is empty) with the year reduced by 1911. This happens after the branches above, so it overrides them.
 			if (StringType.StrCmp(objUtility.GetParValue("accDateStyle"),"E",false)==0)
 			{
-				strCriParam = objUtility.AutoDateToString(DateType.FromString(strCriterial).AddYears(-1911));
+				if (StringType.StrCmp(strCriterial,"",false)==0)
+				{
+					strCriParam = objUtility.AutoDateToString(System.DateTime.Today.AddYears(-1911));
+				}
+				else if (Information.IsDate(strCriterial))
+				{
+					strCriParam = objUtility.AutoDateToString(DateType.FromString(strCriterial).AddYears(-1911));
+				}
 			}
 			else if(StringType.StrCmp(objUtility.GetParValue("accDateStyle"),"S",false)==0)
 			{
@@ -321,7 +328,8 @@ namespace ACCPub
 		{
 			try
 			{
-				if (this.UpdateDataSet(ref inDS))
+				bool blnSaved = this.UpdateDataSet(ref inDS);
+				if (blnSaved)
 				{
 					int intRow = inDS.Tables[upTableName].Rows.Count;
 					
@@ -335,9 +343,9 @@ namespace ACCPub
 						inDS.Tables[upTableName].Rows[intRow-1]["VoucherID"] = strVouID;
 					}
 				}
-				// This returns true even when UpdateDataSet failed. In that case the error message
+				// This returns false when UpdateDataSet failed. In that case the error message
 				// is already set by UpdateDataSet.
-				return true;
+				return blnSaved;
 			}
 			catch(Exception Ep)
 			{
