@@ -308,7 +308,7 @@ namespace ACCPub
 
             // Style "E" subtracts 1911 from the first four characters and keeps the rest, so
             // "2024..." becomes "113...". Style "S" keeps only the last six characters.
-            if (objUti.GetParValue("accDateStyle") == "E")
+            if (strDateID != "" && objUti.GetParValue("accDateStyle") == "E")
                 strDateID = string.Format("{0}{1}", Math.Round(DoubleType.FromString(strDateID.Substring(0, 4)) - 1911, 0), strDateID.Substring(4));
             else if (Conversions.ToString(objUti.GetParValue("accDateStyle")) == "S")
                 strDateID = Strings.Right(strDateID, 6);
