@@ -86,10 +86,10 @@ namespace ACCBase
         /// </summary>
         protected override bool Commit(CurrencyManager dataSource, int rowNum)
         {
-            // The box shrinks to an empty rectangle and the selection handler that Abort removed
-            // is attached again, even when nothing was edited.
+            // The box shrinks to an empty rectangle and the selection handler is detached,
+            // even when nothing was edited.
             cbBox.Bounds = new Rectangle();
-            cbBox.SelectedIndexChanged += ComboBox1_SelectedIndexChanged;
+            cbBox.SelectedIndexChanged -= ComboBox1_SelectedIndexChanged;
             // With no selection change since Edit, the stored value is left as it was.
             if (!(isEditing))
             {
@@ -107,7 +107,8 @@ namespace ACCBase
             }
             catch (Exception ex)
             {
-
+                isEditing = true;
+                return false;
             }
             cbBox.Visible = false;
 
@@ -148,7 +149,10 @@ namespace ACCBase
             }
             else
             {
-                cbBox.Text = Conversions.ToString(obj1);
+                if (obj1 != DBNull.Value)
+                {
+                    cbBox.Text = Conversions.ToString(obj1);
+                }
                 cbBox.Visible = false;
             }
             if (cbBox.Visible)
