@@ -199,8 +199,8 @@ namespace ACCBase
                 }
             }
             MyDataTable.Rows.Add(MyDataRow);
-            // RowCount - 1 is the footer's row index, and SetEnableValues treats that row as the
-            // locked footer.
+            // RowCount - 1 is the footer's row index at bind time. SetEnableValues treats the last
+            // view row as the locked footer.
             RowCount = checked(MyDataTable.Rows.Count);
 
             MyDataGridTextBox MyTextBoxColumn;
@@ -273,9 +273,9 @@ namespace ACCBase
             string str_Renamed;
             if (CellValueChanged)
             {
-                // The footer is last in the table. Its grid row number is the same because the "ID
-                // Asc" sort key places false after null.
-                CellLocation.RowNumber = checked(MyDataTable.Rows.Count - 1);
+                // The footer is last in the view because the "ID Asc" sort key places false after
+                // null.
+                CellLocation.RowNumber = checked(MyDataView.Count - 1);
                 ColTotalValue = new string[3];
                 foreach (string str_Renamed_loopVariable in SummaryCols)
                 {
@@ -331,11 +331,11 @@ namespace ACCBase
         }
 
         /// <summary>
-        /// Only the footer row, RowCount - 1, is disabled.
+        /// Only the footer row, the last row of the view, is disabled.
         /// </summary>
         public void SetEnableValues(object sender, DataGridDisableCellEventArgs e)
         {
-            if (e.Row == RowCount - 1)
+            if (e.Row == MyDataView.Count - 1)
             {
                 e.EnableValue = false;
             }
