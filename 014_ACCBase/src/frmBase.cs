@@ -648,6 +648,7 @@ namespace ACCBase
                     if (this.RunUpdateData())
                     {
                         BMaster.EndCurrentEdit();
+                        CurrDataSet.AcceptChanges();
                         return true;
                     }
                     else
@@ -1264,7 +1265,7 @@ namespace ACCBase
             }
             catch (SocketException Ex)
             {
-                // FormAutoClose disables the form and shows the message.
+                // FormAutoClose disables the form, shows the message and then closes the form.
                 FormAutoClose("無法與伺服器主機電腦連線，請確認主機電腦服務正常啟用。");
                 return;
             }
@@ -1335,6 +1336,7 @@ namespace ACCBase
             this.Enabled = false;
             com.jalroNex.IFComponents.IFMessageBox.IFMessage.Show(messageText + Environment.NewLine+"程式即將自動關閉 !!", "系統中斷", 
                 IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
+            this.BeginInvoke(new MethodInvoker(this.Close));
         }
 
         /// <summary>
