@@ -434,6 +434,8 @@ namespace ACCBase.popupForm
                     Text = "選擇使用者";
                     SetTableStyle_Users();
                     lblName.Text = "使用者名稱";
+                    _strSortName = "UserID";
+                    _strSearchKey = "UserName";
                     // Prefilling the box fires txtName_TextChanged. With a non-empty value, Enter
                     // then runs Search instead of OK.
                     txtName.Text = _strOriData;
@@ -448,6 +450,8 @@ namespace ACCBase.popupForm
                     Text = "選擇模組";
                     SetTableStyle_Modules();
                     lblName.Text = "模組編號";
+                    _strSortName = "ModuleID";
+                    _strSearchKey = "ModuleID";
                     txtName.Text = _strOriData;
                     cboName.Visible = false;
                     break;
