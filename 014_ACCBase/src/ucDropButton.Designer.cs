@@ -40,7 +40,7 @@ namespace ACCBase
             this.Name = "ucDropButton";
             this.Size = new System.Drawing.Size(32, 32);
             this.Load += new System.EventHandler(this.ucDropButton_Load);
-            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.ucDropButton_MouseDown);
+            this.cboDropButton.MouseDown += new System.Windows.Forms.MouseEventHandler(this.cboDropButton_MouseDown);
             this.ResumeLayout(false);
         }
     }
