@@ -114,16 +114,15 @@ namespace ACCSYS
                 {
                     string value = txUserID.Text.Trim();
                     string oldvalue = "";
-                    if (OldTable != null)
+                    if (OldTable != null && CurrActionMode != ACCBase.FormActionMode.Adding)
                     {
                         oldvalue = OldTable.Rows[0]["UserID"].ToString().Trim();
                     }
                     // Full-width input is narrowed before the lookup, so "ＡＢ１" is checked as
                     // "AB1". RunAddNewData saves the ID narrowed the same way.
                     value = Strings.StrConv(value, VbStrConv.Narrow, 0);
-                    // A false result from CheckDuplicate is treated as "already taken". A value
-                    // equal to the snapshot's stored value skips the lookup, so a record keeps its
-                    // own ID.
+                    // A false result from CheckDuplicate is treated as "already taken". A new
+                    // record has no stored ID of its own, so every non-empty ID is looked up.
                     if (value != "" && value != oldvalue && !objSY110.CheckDuplicate(value))
                     {
                         IFComponents.IFMessageBox.IFMessage.Show("使用者帳號輸入重覆", "訊息",
@@ -270,7 +269,6 @@ IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMe
             //進入編輯或查詢模式管理者或admin不可離職
             CheckAdmin();
 
-            DataRowView dtvrow = (DataRowView)BMaster.Current;
             if (this.CurrActionMode == ACCBase.FormActionMode.Adding || this.CurrActionMode == ACCBase.FormActionMode.Editing)
             {
                 //不顯示密碼但清空密碼
@@ -281,21 +279,24 @@ IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMe
                 // Masking is restored on returning to browse mode, in case it was turned off.
                 txPasswordCode.PasswordChar = '*';
             }
-            DataRow dr = ((DataRowView)bmMaster.Current).Row;
-            // Rows whose IsAdmin text is "系統管理者" can never be marked as quit. This runs after
-            // CheckAdmin and the line-242 rule, so it has the final say.
-            if (dr["IsAdmin"].ToString() == "系統管理者")
-                checkQuit.Enabled = false;
-            else
-                checkQuit.Enabled = true;
+            if (bmMaster.Count > 0)
+            {
+                DataRow dr = ((DataRowView)bmMaster.Current).Row;
+                // Rows whose IsAdmin text is "系統管理者" can never be marked as quit. This runs after
+                // CheckAdmin and the line-242 rule, so it has the final say.
+                if (dr["IsAdmin"].ToString() == "系統管理者")
+                    checkQuit.Enabled = false;
+                else
+                    checkQuit.Enabled = this.CurrActionMode == ACCBase.FormActionMode.Editing && txUserID.Text != "admin";
+            }
         }
 
         protected override bool RunBeforeDelete()
         {
             //管理者不能刪除
-            if (dsSY110.Tables["AccUsers"].Rows[bmMaster.Position]["IsAdmin"].GetType() != typeof(System.DBNull))
+            if (((DataRowView)bmMaster.Current).Row["IsAdmin"].GetType() != typeof(System.DBNull))
             {
-                if (dsSY110.Tables["AccUsers"].Rows[bmMaster.Position]["IsAdmin"].ToString() != "")
+                if (((DataRowView)bmMaster.Current).Row["IsAdmin"].ToString() != "")
                 {
                     IFComponents.IFMessageBox.IFMessage.Show("管理者不可刪除!", "訊息",
 IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMessageBoxIcon.Exclamation);
