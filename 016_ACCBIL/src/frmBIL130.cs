@@ -449,7 +449,7 @@ namespace ACCBIL
    {
     foreach (DataGridViewRow oRow in DataGrid1.Rows)
     {
-     if (oRow.Selected)
+     if (Convert.ToBoolean(oRow.Cells[0].Value))
      {
       switch (cboType.SelectedIndex)
       {
