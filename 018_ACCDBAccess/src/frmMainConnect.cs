@@ -168,7 +168,8 @@ namespace ACCDBAccess {
             }
             else {
                 butOK.Enabled = false;
-                currentType = frmType.Ready;
+                LastError = sqlHelper.LastError;
+                currentType = frmType.NotReady;
                 SetControlEnable();
             }
 
@@ -188,6 +189,9 @@ namespace ACCDBAccess {
             }
             NotCanClose = false;
             blnCLoseTH = true;
+            if (!blnHasDB) {
+                IFMessage.Show(LastError, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
