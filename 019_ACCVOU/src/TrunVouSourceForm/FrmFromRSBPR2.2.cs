@@ -29,6 +29,7 @@ namespace ACCVOU.TrunVouSourceForm
                     // Strips the current type prefix so stored IDs compare bare with the new ones.
                     // Union then drops duplicates before every ID is re-tagged.
                     List<string> dNoteList = !string.IsNullOrEmpty(tPanel.DNotes) ? tPanel.DNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';').ToList() : new List<string>();
+                    if (!string.IsNullOrEmpty(tPanel.CNotes)) dNoteList.AddRange(tPanel.CNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';'));
                     List<string> bilIDList = isPrep ? (isD ? amountItem.DBillList : amountItem.CBillList) : amountItem.BillList;
                     tPanel.DNotes = string.Join(";", dNoteList.Union(bilIDList).Select(id => cboType0.SelectedItem.ToString() + ":" + id));
                     tPanel.CNotes = "";
@@ -36,6 +37,7 @@ namespace ACCVOU.TrunVouSourceForm
                 else
                 {
                     List<string> cNoteList = !string.IsNullOrEmpty(tPanel.CNotes) ? tPanel.CNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';').ToList() : new List<string>();
+                    if (!string.IsNullOrEmpty(tPanel.DNotes)) cNoteList.AddRange(tPanel.DNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';'));
                     List<string> bilIDList = isPrep ? (isD ? amountItem.DBillList : amountItem.CBillList) : amountItem.BillList;
                     tPanel.CNotes = string.Join(";", cNoteList.Union(bilIDList).Select(id => cboType0.SelectedItem.ToString() + ":" + id));
                     tPanel.DNotes = "";
