@@ -285,10 +285,17 @@ namespace ACCVOU.TrunVouSourceForm
                 DataTable dt = new DataTable("DataBaseName");
                 cboDataBase.DataBindings.Clear();
                 objvou130.ProductType = (cboProductType.SelectedIndex + 1);
-                sqlInstanceName = cboInstances.SelectedValue.ToString();
+                if (txServer.Text.Trim() == "(local)")
+                {
+                    sqlInstanceName = Convert.ToString(cboInstances.SelectedValue);
+                }
+                else
+                {
+                    sqlInstanceName = txInstance.Text.Trim();
+                }
                 // Collapses a doubled backslash: host "SRV\" with instance "SQLEXPRESS" gives
                 // "SRV\\SQLEXPRESS", which becomes "SRV\SQLEXPRESS".
-                string constr = string.Format("server={0}\\{1}; database={2}; uid={3};pwd={4}", txServer.Text.Trim(), sqlInstanceName,
+                string constr = string.Format("server={0}{1}; database={2}; uid={3};pwd={4}", txServer.Text.Trim(), string.IsNullOrEmpty(sqlInstanceName) ? "" : "\\" + sqlInstanceName,
                                               txDataBase.Text.Trim(), txAccount.Text.Trim(), txPassword.Text.Trim()).Replace("\\\\", "\\");
                 dt = objvou130.GetDataBaseName(constr);
                 cboDataBase.DataSource = dt;
@@ -316,7 +323,7 @@ namespace ACCVOU.TrunVouSourceForm
             {
                 string CompanyName = "";
                 objvou130.DataBaseName = txDataBase.Text.Trim();
-                string constr = string.Format("server={0}\\{1}; database={2}; uid={3};pwd={4}", txServer.Text.Trim(), sqlInstanceName,
+                string constr = string.Format("server={0}{1}; database={2}; uid={3};pwd={4}", txServer.Text.Trim(), string.IsNullOrEmpty(sqlInstanceName) ? "" : "\\" + sqlInstanceName,
                                               txDataBase.Text.Trim(), txAccount.Text.Trim(), txPassword.Text.Trim());
                 CompanyName = objvou130.GetCompanyName(constr);
                 if (string.IsNullOrEmpty(CompanyName))
@@ -332,6 +339,7 @@ namespace ACCVOU.TrunVouSourceForm
             catch (Exception Ex)
             {
                 IFMessage.Show("取得公司名稱失敗:" + Ex.Message, "Error", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                returnValue = false;
             }
             return returnValue;
         }
@@ -347,7 +355,7 @@ namespace ACCVOU.TrunVouSourceForm
                 IFMessage.Show("伺服器位址不可空白!", "測試連線失敗", IFMessageBoxButtons.OK, IFMessageBoxIcon.Warning);
                 returnValue = false;
             }
-            else if (string.IsNullOrEmpty(sqlInstanceName))
+            else if (string.IsNullOrEmpty(sqlInstanceName) && (txServer.Text.Trim() != "(local)" || cboInstances.SelectedIndex < 0))
             {
                 IFMessage.Show("執行個體名稱不可空白!", "測試連線失敗", IFMessageBoxButtons.OK, IFMessageBoxIcon.Warning);
                 returnValue = false;
@@ -391,6 +399,8 @@ namespace ACCVOU.TrunVouSourceForm
             // Relies on dtInstances rows matching combo positions one to one.
             DataRow dr = dtInstances.Rows[curIndex];
             sqlInstanceName = dr["InstanceValue"].ToString();
+            HasTested = false;
+            CheckHasTested();
         }
         //檢查是否重複新增
         private bool CheckTrunVou()
