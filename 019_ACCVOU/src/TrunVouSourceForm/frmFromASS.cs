@@ -363,6 +363,10 @@ namespace ACCVOU.TrunVouSourceForm
 			{
 				row["iChecked"] = state;
 			}
+			foreach (DataGridViewRow gridRow in base.dgvSource.Rows)
+			{
+				gridRow.Cells["dChk"].Value = state;
+			}
 			dtInvoiceMaster.EndInit();
 			base.dgvSource.RefreshEdit();
 			// With no rows there is nothing to total, and dtVoucher keeps its previous lines.
@@ -1329,6 +1333,7 @@ namespace ACCVOU.TrunVouSourceForm
 				}
 				if (!objTrunVou.RunAddData(dataSet))
 				{
+					result = "";
 					IFMessage.Show("傳票資料產生失敗!!", "Error", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
 				}
 			}
