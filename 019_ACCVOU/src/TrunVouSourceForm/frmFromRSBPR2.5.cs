@@ -261,6 +261,7 @@ namespace ACCVOU.TrunVouSourceForm
                 if (!objTrunVou.RunAddData(dsVouData))
                 {
                     IFMessage.Show("傳票資料產生失敗!!", "Error", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    strVoucherID = "";
                 }
             }
             catch (Exception ex)
