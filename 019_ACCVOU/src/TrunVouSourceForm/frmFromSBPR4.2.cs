@@ -84,9 +84,9 @@ namespace ACCVOU.TrunVouSourceForm
                         // returns is never sign-flipped, even when isNegative is set, unlike the
                         // other amounts in this row.
                         decimal returns = Convert.ToDecimal(row.Cells["dReturns"].Value);
-                        // When isNegative is set, sbp is taken from dReturns negated rather than
-                        // from dSBPAmount. Otherwise it is dSBPAmount.
-                        decimal sbp = isNegative ? Convert.ToDecimal(row.Cells["dReturns"].Value) * -1 : Convert.ToDecimal(row.Cells["dSBPAmount"].Value);
+                        // When isNegative is set, sbp is dSBPAmount negated. Otherwise it is
+                        // dSBPAmount.
+                        decimal sbp = isNegative ? Convert.ToDecimal(row.Cells["dSBPAmount"].Value) * -1 : Convert.ToDecimal(row.Cells["dSBPAmount"].Value);
                         decimal overflowRevenue = isNegative ? Convert.ToDecimal(row.Cells["dOverflowRevenue"].Value) * -1 : Convert.ToDecimal(row.Cells["dOverflowRevenue"].Value);
 
                         sumVouAmount.Cash.Add(cash, key);
@@ -370,9 +370,9 @@ namespace ACCVOU.TrunVouSourceForm
                             vouItem = plTrunItem.Controls.OfType<TrunVouItemPanel>().FirstOrDefault(pl => pl.Name == "trunVouItemPanel" + (itemList.IndexOf("預收款") + 1));
                             AddVouItemValue(vouItem, true, sumVouAmount.PrepB, false, true);
 
-                            // Here the contra line is added only when PrepB is positive and
-                            // greater than SBPAmount, and the full PrepB is added.
-                            if (sumVouAmount.PrepB.Value > 0 && sumVouAmount.PrepB.Value > sumVouAmount.SBPAmount.Value)
+                            // Here the contra line is added only when OverPrepB and PrepB are
+                            // positive and PrepB is greater than SBPAmount, and the full PrepB is added.
+                            if (sumVouAmount.OverPrepB.Value > 0 && sumVouAmount.PrepB.Value > 0 && sumVouAmount.PrepB.Value > sumVouAmount.SBPAmount.Value)
                             {
                                 vouItem = (from pl in plTrunItem.Controls.OfType<TrunVouItemPanel>()
                                            where pl.Name == "trunVouItemPanel" + (itemList.IndexOf(overPrepBContraItem) + 1)
