@@ -245,6 +245,7 @@ namespace ACCVOU.TrunVouSourceForm
                 if (!objTrunVou.RunAddData(dsAddVoucher))
                 {
                     IFMessage.Show("傳票資料產生失敗!!", "Error", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    strVoucherID = "";
                 }
             }
             catch (Exception xp)
