@@ -303,9 +303,9 @@ namespace ACCVOU
 					decTotal = 0;
 					decTotal1 = 0;
 					decTotal2 = 0;
-					// Only rows counted by VisibleRowCount are scanned, so a selected row outside
-					// that count is left out of the totals.
-					for (i = 0; i <= objDataGrid.VisibleRowCount - 1; i++)
+					// Every row of the bound list is scanned, and only selected rows are added to
+					// the totals.
+					for (i = 0; i <= objDataGrid.BindingContext[objDataGrid.DataSource, objDataGrid.DataMember].Count - 1; i++)
 					{
 						if (objDataGrid.IsSelected(i))
 						{
@@ -369,7 +369,7 @@ namespace ACCVOU
                     decimal decTotal7 = 0;
                     decimal decTotal8 = 0;
 
-					for (i = 0; i <= objDataGrid.VisibleRowCount - 1; i++)
+					for (i = 0; i <= objDataGrid.BindingContext[objDataGrid.DataSource, objDataGrid.DataMember].Count - 1; i++)
 					{
 						if (objDataGrid.IsSelected(i))
 						{
