@@ -192,7 +192,7 @@ namespace ACCVOU.Voucherelf
 
         public void RemoveLastRecord(int count)
         {
-            for (int i = 1; i < count; i++)
+            for (int i = 0; i < count; i++)
             {
                 // The sums are reduced before RemoveAt because they read the amounts from the
                 // entry being removed.
