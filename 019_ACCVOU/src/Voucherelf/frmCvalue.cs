@@ -501,9 +501,9 @@ namespace ACCVOU.Voucherelf
                                 btnname = item1.Name;
                                 if (btnname == "txAmountCash")
                                 {
-                                    if (!String.IsNullOrEmpty(item1.Text.Trim()))
+                                    if (decimal.TryParse(item1.Text.Trim(), out sum))
                                     {
-                                        sum = objUti.RoundValue(Convert.ToDecimal(item1.Text.Trim()), strDecime);
+                                        sum = objUti.RoundValue(sum, strDecime);
                                         d.Credit = sum;
                                         list.Add(d);
                                         // The rounded value is written back in grouped form.
@@ -529,9 +529,9 @@ namespace ACCVOU.Voucherelf
                                 btnname = item1.Name;
                                 if (btnname == "txAmountTransfer")
                                 {
-                                    if (!String.IsNullOrEmpty(item1.Text.Trim()))
+                                    if (decimal.TryParse(item1.Text.Trim(), out sum))
                                     {
-                                        sum = objUti.RoundValue(Convert.ToDecimal(item1.Text.Trim()), strDecime);
+                                        sum = objUti.RoundValue(sum, strDecime);
                                         tff.Credit = sum;
                                         list.Add(tff);
                                         item1.Text = sum.ToString("##,##0." + new string('0', strDecime));
@@ -550,9 +550,9 @@ namespace ACCVOU.Voucherelf
                                 btnname = item1.Name;
                                 if (btnname == "txAmountNotrecivable")
                                 {
-                                    if (!String.IsNullOrEmpty(item1.Text.Trim()))
+                                    if (decimal.TryParse(item1.Text.Trim(), out sum))
                                     {
-                                        sum = objUti.RoundValue(Convert.ToDecimal(item1.Text.Trim()), strDecime);
+                                        sum = objUti.RoundValue(sum, strDecime);
                                         dnr.Credit = sum;
                                         list.Add(dnr);
                                         item1.Text = sum.ToString("##,##0." + new string('0', strDecime));
@@ -571,9 +571,9 @@ namespace ACCVOU.Voucherelf
                                 btnname = item1.Name;
                                 if (btnname == "txAmountCheque")
                                 {
-                                    if (!String.IsNullOrEmpty(item1.Text.Trim()))
+                                    if (decimal.TryParse(item1.Text.Trim(), out sum))
                                     {
-                                        sum = objUti.RoundValue(Convert.ToDecimal(item1.Text.Trim()), strDecime);
+                                        sum = objUti.RoundValue(sum, strDecime);
                                         dc.Credit = sum;
                                         list.Add(dc);
                                         item1.Text = sum.ToString("##,##0." + new string('0', strDecime));
@@ -592,9 +592,9 @@ namespace ACCVOU.Voucherelf
                                 btnname = item1.Name;
                                 if (btnname == "txAmountPrepayment")
                                 {
-                                    if (!String.IsNullOrEmpty(item1.Text.Trim()))
+                                    if (decimal.TryParse(item1.Text.Trim(), out sum))
                                     {
-                                        sum = objUti.RoundValue(Convert.ToDecimal(item1.Text.Trim()), strDecime);
+                                        sum = objUti.RoundValue(sum, strDecime);
                                         dp.Credit = sum;
                                         list.Add(dp);
                                         item1.Text = sum.ToString("##,##0." + new string('0', strDecime));
@@ -613,9 +613,9 @@ namespace ACCVOU.Voucherelf
                                 btnname = item1.Name;
                                 if (btnname == "txAmountOther")
                                 {
-                                    if (!String.IsNullOrEmpty(item1.Text.Trim()))
+                                    if (decimal.TryParse(item1.Text.Trim(), out sum))
                                     {
-                                        sum = objUti.RoundValue(Convert.ToDecimal(item1.Text.Trim()), strDecime);
+                                        sum = objUti.RoundValue(sum, strDecime);
                                         df.Credit = sum;
                                         list.Add(df);
                                         item1.Text = sum.ToString("##,##0." + new string('0', strDecime));
@@ -706,7 +706,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 d.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -739,7 +738,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 t.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -769,7 +767,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 dnr.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -799,7 +796,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 dc.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -829,7 +825,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 dp.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -859,7 +854,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 df.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -930,7 +924,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 d.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -960,7 +953,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 t.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -990,7 +982,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 dnr.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -1020,7 +1011,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 dc.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -1050,7 +1040,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 dp.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -1080,7 +1069,6 @@ namespace ACCVOU.Voucherelf
                                             if (frm.CheckExistItem(item1.Text.Trim(), out itemid))
                                             {
                                                 df.Add(itemid, depno);
-                                                flag = true;
                                             }
                                             else
                                             {
@@ -1352,7 +1340,7 @@ namespace ACCVOU.Voucherelf
         public void txitem_Validating(object sender, CancelEventArgs e)
         {
             string itemid = "";
-            string backname = (sender as TextBox).Name.Substring(3);
+            string backname = (sender as TextBox).Name.Substring(6);
             switch (backname)
             {
                 case "Cash":
