@@ -473,8 +473,11 @@ namespace ACCVOU.Voucherelf
                 case "check6":
                 case "check7":
                     // Clicking the shown check image clears the selection to -1, which is then
-                    // what Typecheck reports.
+                    // what Typecheck reports, and shows that cell's uncheck image again.
                     this.typeselect = -1;
+                    PictureBox checkedBox = (PictureBox)sender;
+                    checkedBox.Visible = false;
+                    checkedBox.Parent.Controls["un" + checkedBox.Name].Visible = true;
                     break;
                 case "uncheck1":
                     // Clicking uncheck N selects type N. The number is also the key
