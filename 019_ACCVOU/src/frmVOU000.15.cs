@@ -983,7 +983,7 @@ namespace ACCVOU
                                     instat = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                     instat.TableName = "VOU100Master";
                                     VouInstDs.Tables.Add(instat);
-                                    string date = string.Format(vou.Date.ToString(), "yyyy/MM/dd");
+                                    string date = vou.Date.ToString("yyyy/MM/dd");
                                     try
                                     {
                                         // AddID supplies the new voucher number. An empty result
