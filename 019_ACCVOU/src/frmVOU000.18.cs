@@ -968,7 +968,7 @@ namespace ACCVOU
                                 ds.Tables.Add(dt);
 
 
-                                string date = string.Format(vou.Date.ToString(), "yyyy/MM/dd");
+                                string date = string.Format("{0:yyyy/MM/dd}", vou.Date);
                                 try
                                 {
                                     // A failed call or an empty voucher number is rethrown with a
