@@ -936,7 +936,7 @@ namespace ACCVOU
                                     dtVOU100Master = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                     dtVOU100Master.TableName = "VOU100Master";
                                     dataSet.Tables.Add(dtVOU100Master);
-                                    string BillDate = string.Format(vo.Date.ToString(), "yyyy/MM/dd");
+                                    string BillDate = vo.Date.ToString("yyyy/MM/dd");
 
                                     try
                                     {
