@@ -805,6 +805,7 @@ namespace ACCVOU
                                             con.Text = SerialNumber;
                                             con.Focus();
                                             checkfail1 = false;
+                                            break;
                                         }
                                         else
                                         {
