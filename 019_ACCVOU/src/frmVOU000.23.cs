@@ -1359,7 +1359,7 @@ namespace ACCVOU
                             dtmaster.TableName = "VOU100Master";
                             ds.Tables.Add(dtmaster);
 
-                            string strdate = String.Format(objVoucher.Date.ToString(), "yyyy/MM/dd");//將單據日期轉換
+                            string strdate = objVoucher.Date.ToString("yyyy/MM/dd");//將單據日期轉換
 
                             #region 編號獲取
                             try
