@@ -444,6 +444,7 @@ namespace ACCVOU
                                             ((TextBox)ctlo).Text = itemerrinfo;
                                             ((TextBox)ctlo).Focus();
                                             successed = false;
+                                            break;
                                         }
                                         else
                                         {
@@ -907,6 +908,7 @@ namespace ACCVOU
                                             ((TextBox)ctlo).Text = itemerrinfo;
                                             ((TextBox)ctlo).Focus();
                                             successed2 = false;
+                                            break;
                                         }
                                         else
                                         {
