@@ -1307,7 +1307,7 @@ namespace ACCVOU
                                 // VOU100Master and VOU100Detail.
                                 ds.Tables.Add(dtEntry);
 
-                                string mDate = String.Format(vou.Date.ToString(), "yyyy/MM/dd");
+                                string mDate = vou.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // An empty voucher number is turned into an exception. Both it
