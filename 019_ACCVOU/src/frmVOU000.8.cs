@@ -314,6 +314,7 @@ namespace ACCVOU
 												ctl.Text = stritemid;
 												ctl.Focus();
 												a = false;
+												break;
 											}
 											else
 											{
@@ -928,7 +929,7 @@ namespace ACCVOU
 									dtmaster = dsVOUTemplate.Tables["AccVoucher"].Clone();
 									dtmaster.TableName = "VOU100Master";
 									dataset1.Tables.Add(dtmaster);
-									string strdate = string.Format(voucher.Date.ToString(), "yyyy/MM/dd");
+									string strdate = voucher.Date.ToString("yyyy/MM/dd");
 									//給傳票 編號
 									try
 									{
