@@ -935,7 +935,7 @@ namespace ACCVOU
                                 vDt.TableName = "VOU100Master";
                                 vDataSet.Tables.Add(vDt);
 
-                                var Vdate = string.Format(Data.Date.ToString(), "yyyy/MM/dd") as string;
+                                var Vdate = Data.Date.ToString("yyyy/MM/dd");
 
                                 try
                                 {
