@@ -1016,7 +1016,7 @@ namespace ACCVOU
                                 OP_dt = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                 OP_dt.TableName = "VOU100Master";
                                 OP_ds.Tables.Add(OP_dt);
-                                string sdate = string.Format(vous.Date.ToString(), "yyyy/MM/dd");
+                                string sdate = vous.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     vno = objVOU100.AddID(sdate);
