@@ -139,7 +139,7 @@ namespace ACCVOU
 		/// <summary>
 		/// Keeps AccItem rows whose ItemID starts with the first n characters of each filled
 		/// level-n box. For example, a fourth-class entry "1101 …" gives the prefixes "1", "11",
-		/// "110" and "1101". A filled box must hold at least n characters, or Substring throws.
+		/// "110" and "1101". A filled box shorter than n characters is skipped.
 		/// </summary>
 		private void UpdateSearchType(object sender)
 		{
@@ -150,7 +150,7 @@ namespace ACCVOU
 			{
 				stringBuilder.Append("And Substring (ItemID,1,1)= '" + txFirstClass.Text.Substring(0, 1) + "' ");
 			}
-			if (txSecClass.Text != "")
+			if (txSecClass.Text != "" & (txSecClass.Text.Length >= 2))
 			{
 				stringBuilder.Append("And Substring(ItemID,1,2)= '" + txSecClass.Text.Substring(0, 2) + "'");
 			}
@@ -158,7 +158,7 @@ namespace ACCVOU
 			{
 				stringBuilder.Append("And Substring(ItemID,1,3)= '" + txThirdClass.Text.Substring(0, 3) + "'");
 			}
-			if (txFourthClass.Text != "")
+			if (txFourthClass.Text != "" & (txFourthClass.Text.Length >= 4))
 			{
 				stringBuilder.Append("And Substring(ItemID,1,4)= '" + txFourthClass.Text.Substring(0, 4) + "'");
 			}
@@ -374,11 +374,11 @@ namespace ACCVOU
 				if (radioPart.Checked && !string.IsNullOrEmpty(text))
 				{
 					// Single quotes are doubled so the typed text stays inside the filter literal.
-					dataView.RowFilter = "ItemID LIKE '%" + txsearch.Text.Replace("'", "''") + "%'";
+					dataView.RowFilter = "ItemID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
 				}
 				else if (radioall.Checked && !string.IsNullOrEmpty(text))
 				{
-					dataView.RowFilter = "ItemID LIKE '" + txsearch.Text.Replace("'", "''") + "'";
+					dataView.RowFilter = "ItemID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
 				}
 				else
 				{
@@ -389,11 +389,11 @@ namespace ACCVOU
 			{
 				if (radioPart.Checked && !string.IsNullOrEmpty(text))
 				{
-					dataView.RowFilter = "ItemChineseName LIKE '%" + txsearch.Text.Replace("'", "''") + "%'";
+					dataView.RowFilter = "ItemChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
 				}
 				else if (radioall.Checked && !string.IsNullOrEmpty(text))
 				{
-					dataView.RowFilter = "ItemChineseName LIKE '" + txsearch.Text.Replace("'", "''") + "'";
+					dataView.RowFilter = "ItemChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
 				}
 				else
 				{
@@ -407,6 +407,32 @@ namespace ACCVOU
 			DataGrid1.DataSource = dataView;
 			txsearch.Focus();
 			DataGrid1.AutoGenerateColumns = false;
+		}
+
+		private static string EscapeLikeValue(string value)
+		{
+			StringBuilder sb = new StringBuilder(value.Length);
+			for (int i = 0; i < value.Length; i++)
+			{
+				char c = value[i];
+				if ((c == '*' || c == '%') && (i == 0 || i == value.Length - 1))
+				{
+					sb.Append(c);
+				}
+				else if (c == '*' || c == '%' || c == '[' || c == ']')
+				{
+					sb.Append('[').Append(c).Append(']');
+				}
+				else if (c == '\'')
+				{
+					sb.Append("''");
+				}
+				else
+				{
+					sb.Append(c);
+				}
+			}
+			return sb.ToString();
 		}
 
 		private void butOK_Click(object sender, EventArgs e)
