@@ -168,10 +168,9 @@ namespace ACCVOU
 				int count = 0;
 				int index = 0;
 				int firstRow = 0;
-				// Only the rows the grid reports as visible are scanned. A selected row outside
-				// the range 0..VisibleRowCount-1 is not counted. When the grid shows no rows,
-				// lastRow is -1 and the result is 0.
-				int lastRow = sender.VisibleRowCount - 1;
+				// Every row bound to the grid is scanned, whether or not it is scrolled into
+				// view. When the grid has no rows, lastRow is -1 and the result is 0.
+				int lastRow = sender.DataSource == null ? -1 : sender.BindingContext[sender.DataSource, sender.DataMember].Count - 1;
 				index = firstRow;
 				while (index <= lastRow)
 				{
