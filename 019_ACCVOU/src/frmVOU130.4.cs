@@ -673,10 +673,18 @@ namespace ACCVOU
             dlgResult = frm.ShowDialog();
         }
 
+        private int GetGridRowCount(DataGrid grid)
+        {
+            if (grid.DataSource == null)
+            {
+                return 0;
+            }
+            return grid.BindingContext[grid.DataSource, grid.DataMember].Count;
+        }
+
         /// <summary>
-        /// Selects rows 0 through VisibleRowCount-1 and then recomputes the total. VisibleRowCount
-        /// counts only the rows currently on screen, so rows scrolled out of view are not selected
-        /// or summed.
+        /// Selects every row bound to the grid, including rows scrolled out of view, and then
+        /// recomputes the total.
         /// </summary>
         private void bnAll0_Click(object sender, EventArgs e)
         {
@@ -687,7 +695,7 @@ namespace ACCVOU
             switch ((((Control)sender).Name ?? ""))
             {
                 case "bnAll0":
-                    for (i = 0; i <= DataGrid5.VisibleRowCount - 1; i++)
+                    for (i = 0; i <= GetGridRowCount(DataGrid5) - 1; i++)
                     {
                         _with1 = DataGrid5;
                         // Rows that are already selected are skipped, so pressing the button twice
@@ -702,7 +710,7 @@ namespace ACCVOU
                     break;
 
                 case "bnAll1":
-                    for (i = 0; i <= DataGrid1.VisibleRowCount - 1; i++)
+                    for (i = 0; i <= GetGridRowCount(DataGrid1) - 1; i++)
                     {
                         _with2 = DataGrid1;
                         if (!_with2.IsSelected(i))
@@ -717,8 +725,8 @@ namespace ACCVOU
         }
 
         /// <summary>
-        /// Mirrors bnAll0_Click by clearing the selection of on-screen rows and re-totalling. The
-        /// same visible-row limit applies, so selected rows below the fold stay selected.
+        /// Mirrors bnAll0_Click by clearing the selection of every bound row and re-totalling,
+        /// including selected rows below the fold.
         /// </summary>
         private void bnAllNo0_Click(object sender, EventArgs e)
         {
@@ -729,7 +737,7 @@ namespace ACCVOU
             switch ((((Control)sender).Name ?? ""))
             {
                 case "bnAllNo0":
-                    for (i = 0; i <= DataGrid5.VisibleRowCount - 1; i++)
+                    for (i = 0; i <= GetGridRowCount(DataGrid5) - 1; i++)
                     {
                         _with3 = DataGrid5;
                         if (_with3.IsSelected(i))
@@ -742,7 +750,7 @@ namespace ACCVOU
                     break;
 
                 case "bnAllNo1":
-                    for (i = 0; i <= DataGrid1.VisibleRowCount - 1; i++)
+                    for (i = 0; i <= GetGridRowCount(DataGrid1) - 1; i++)
                     {
                         _with4 = DataGrid1;
                         if (_with4.IsSelected(i))
