@@ -265,10 +265,8 @@ namespace ACCVOU
 						}
 					}
 				}
-				// The voucher header and its lines are committed here on the accounting
-				// connection, before the inventory connection is opened. Any failure while writing
-				// TrunVou below does not undo the voucher already committed.
-				myTransaction.Commit();
+				// The voucher header and its lines stay uncommitted on the accounting
+				// connection until every TrunVou row below has been written.
 
 				//轉傳票後再寫入TrunVou
 				cnBTran.Open();
@@ -289,9 +287,9 @@ namespace ACCVOU
 				bCommand.Parameters.Add(new SqlParameter("@TrunName", SqlDbType.NVarChar, 10, "TrunName"));
 
 				if (Strings.StrComp(sName, "bnYes0", CompareMethod.Binary) == 0) {
-					// Only rows counted by VisibleRowCount are checked. A selected row beyond that
-					// count is not recorded in TrunVou.
-					for (int i = 0; i <= DataGrid5.VisibleRowCount - 1; i++) {
+					// Every row bound to the grid is checked, and each selected row is recorded in
+					// TrunVou.
+					for (int i = 0; i <= DataGrid5.BindingContext[DataGrid5.DataSource, DataGrid5.DataMember].Count - 1; i++) {
 						if (DataGrid5.IsSelected(i)) {
 							// TrunType codes 1 to 4 follow the combo order: purchase, purchase
 							// return, sales, sales return.
@@ -330,7 +328,7 @@ namespace ACCVOU
 					}
 				}
 				else {
-					for (int i = 0; i <= DataGrid1.VisibleRowCount - 1; i++) {
+					for (int i = 0; i <= DataGrid1.BindingContext[DataGrid1.DataSource, DataGrid1.DataMember].Count - 1; i++) {
 						if (DataGrid1.IsSelected(i)) {
 							switch (cboType1.SelectedIndex) {
 								case 0:
@@ -356,6 +354,7 @@ namespace ACCVOU
 				// The voucher number is returned only after every TrunVou row has been written. On
 				// any exception the catch shows the message and the method returns null, so
 				// callers must treat null as "no voucher produced".
+				myTransaction.Commit();
 				getstring = strVoucherID;
 				aTransaction.Commit();
 			} catch (Exception objException) {
