@@ -259,7 +259,10 @@ namespace ACCVOU
         private void cboID_MouseDown(object sender, MouseEventArgs e)
         {
              var SerFormaName = "";
-             switch (cboType.SelectedIndex)
+             var typeIndex = cboType.SelectedIndex;
+             if ((ProductType == 1 || ProductType == 4) && typeIndex > 0)
+                 typeIndex += 2;
+             switch (typeIndex)
              {
                  case 1:
                  case 2:
