@@ -240,6 +240,18 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void BalanceSheet_BeforeAnyClosing_ShowsTheBalances()
+        {
+            // A fresh database has no closing date yet.
+            new Utility().CreateUpdateParValue("accCloseDateGAAP", "");
+            frmPRT160 form = Open<frmPRT160>();
+            form.nYear.Value = 2024;
+            form.nMon.Value = 3;
+            Assert.Empty(Click(form, "butQuery"));
+            Assert.Equal(new[] { "1111 1500", "3351 1000", "3353 500" }, Rows(Grid(form), "Itemid", "CurAMT1"));
+        }
+
+        [Fact]
         public void CashFlowItems_AddedFromTheLookupAndDeleted_AreSavedAndReloaded()
         {
             Func<Form, string[]> listed = f => Find<DataGridView>(f, "DataGrid2").Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[0].Value)).ToArray();
