@@ -245,9 +245,9 @@ namespace ACCPRT
 
 		private void OpenVou_Click(System.Object sender, System.EventArgs e)
 		{
-			// A voucher from an older standard cannot be opened here. An empty result, meaning the
-			// range spans two standards, is not blocked at this step.
-			string strAccStandardForReport = CheckStandardPeriod(TwBegDate.Value, TwEndDate.Value);
+			// A voucher from an older standard cannot be opened here. The standard is the one the
+			// grid's rows were read under, not the one of the dates now in the pickers.
+			string strAccStandardForReport = objPrint.AccStandardForReport;
 			if (!(string.IsNullOrEmpty(strAccStandardForReport))) {
 				if ((strAccStandardForReport != AccStandard)) {
 					IFMessage.Show("此張傳票為舊準則的資料，無法直接檢視，請至『傳票登錄維護作業』手動搜尋。", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
