@@ -417,7 +417,8 @@ namespace ACCDAL.ProcessDAL
                 SQLiteCommand cmd = new SQLiteCommand(strSQL.ToString(), DBConnection);
                 cmd.Parameters.AddWithValue("@UserNo", UserNo);
                 DBConnection.Open();
-                if ((bool)cmd.ExecuteScalar())
+                object result = cmd.ExecuteScalar();
+                if (result != null && (bool)result)
                 {
                     Rtn = true;
                 }
