@@ -215,5 +215,65 @@ namespace ACC.Tests
             Assert.True(customers.RunDeleteData(ds), customers.GetMessage(true));
             Assert.Empty(customers.CreateDataSet().Tables["BAS140"].Rows);
         }
+
+        private static void Exec(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
+            using (SQLiteCommand cmd = conn.CreateCommand())
+            {
+                conn.Open();
+                cmd.CommandText = sql;
+                cmd.ExecuteNonQuery();
+            }
+        }
+
+        [Fact]
+        public void OpeningTotals_SumTheDepartmentBalances()
+        {
+            // frmBAS000 shows these two totals of the opening balances.
+            Exec("INSERT INTO AccItemDetailGAAP(ItemID,DepNo,DBalance,CBalance) VALUES('1111','001',100.5,0),('1111','001',50,0),('3351','001',0,150.5)");
+            GetData data = new GetData();
+            Assert.Equal(150.5m, data.GetStartAccountAMT_D());
+            Assert.Equal(150.5m, data.GetStartAccountAMT_C());
+        }
+
+        [Fact]
+        public void OpeningClose_PostsEveryMonthRow_PastAnEquityAdjustmentLine()
+        {
+            Utility utility = new Utility();
+            utility.CreateUpdateParValue("accYear", "2024");
+            utility.CreateUpdateParValue("accMon", "01");
+            // One transfer voucher of the year before: 前期損益調整 3352 sorts before 4111.
+            Exec("INSERT INTO AccVoucherGAAP(VoucherID,VoucherDate,VoucherType,IsVoid) VALUES('1120615000001','2023-06-15 00:00:00','3',0);"
+                + "INSERT INTO AccVoucherDetailGAAP(VoucherID,SEQ,ItemID,DepNo,DAmount,CAmount) VALUES"
+                + "('1120615000001',1,'1111','001',300,0),('1120615000001',2,'3352','001',0,100),('1120615000001',3,'4111','001',0,200)");
+
+            Assert.True(new CSAccounting().CreatStartAccount());
+
+            Assert.Equal("2024", utility.GetParValue("accYear"));
+            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT CreditAMT FROM AccBalance WHERE AccYM='202306' AND ItemID='4111'", conn))
+            {
+                conn.Open();
+                Assert.Equal(200m, Convert.ToDecimal(cmd.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void CostReport_CountsVouchersOfTheFiscalYearsSecondCalendarYear()
+        {
+            // Fiscal year from July 2024: a March 2025 voucher still belongs to it.
+            Utility utility = new Utility();
+            utility.CreateUpdateParValue("accYear", "2024");
+            utility.CreateUpdateParValue("accMon", "07");
+            Exec("INSERT INTO AccVoucherGAAP(VoucherID,VoucherDate,VoucherType,IsVoid) VALUES('1140310000001','2025-03-10 00:00:00','3',0);"
+                + "INSERT INTO AccVoucherDetailGAAP(VoucherID,SEQ,ItemID,DepNo,DAmount,CAmount) VALUES"
+                + "('1140310000001',1,'5121','001',800,0),('1140310000001',2,'1111','001',0,800)");
+
+            ACCDAL.PRT.PRT190 report = new ACCDAL.PRT.PRT190 { BegNo = "", EndNo = "", BegYear = "2025", BegMon = "3", EndYear = "2025", EndMon = "3" };
+            DataRow row = Assert.Single(report.CreateDataSet().Tables["LogBal"].Rows.Cast<DataRow>());
+            Assert.Equal("5121", row["ItemID"]);
+            Assert.Equal(800m, Convert.ToDecimal(row["CurAMT"]));
+        }
     }
 }
