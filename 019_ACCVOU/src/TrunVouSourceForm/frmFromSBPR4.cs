@@ -517,6 +517,7 @@ namespace ACCVOU.TrunVouSourceForm
                     // same type. For example, "進貨:A;進貨:B" joined with {B, C} becomes
                     // "進貨:A;進貨:B;進貨:C".
                     var dNotes = !string.IsNullOrEmpty(tPanel.DNotes) ? (tPanel.DNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';')).ToList() : new List<string>();
+                    if (!string.IsNullOrEmpty(tPanel.CNotes)) dNotes.AddRange(tPanel.CNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';'));
                     // Prepayment items keep separate debit and credit bill lists, chosen by side.
                     // Other items use a single BillList.
                     var curNotes = isPrep ? (isD ? amountItem.DBillList : amountItem.CBillList) : amountItem.BillList;
@@ -526,6 +527,7 @@ namespace ACCVOU.TrunVouSourceForm
                 else
                 {
                     var cNotes = !string.IsNullOrEmpty(tPanel.CNotes) ? (tPanel.CNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';')).ToList() : new List<string>();
+                    if (!string.IsNullOrEmpty(tPanel.DNotes)) cNotes.AddRange(tPanel.DNotes.Replace(cboType0.SelectedItem.ToString() + ":", "").Split(';'));
                     var curNotes = isPrep ? (isD ? amountItem.DBillList : amountItem.CBillList) : amountItem.BillList;
                     tPanel.CNotes = string.Join(";", cNotes.Union(curNotes).Select(id => cboType0.SelectedItem.ToString() + ":" + id));
                     tPanel.DNotes = "";
