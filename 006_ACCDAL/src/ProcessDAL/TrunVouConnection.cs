@@ -40,9 +40,9 @@ namespace ACCDAL.ProcessDAL
                 {
                     server = _Host;
                 }
-                    // _InstanceName is always appended after a backslash. Server "PC01", instance
+                    // _InstanceName, when not empty, is appended after a backslash. Server "PC01", instance
                     // "QB" and database "D1" give "server=PC01\QB;database=D1;uid=...;pwd=...".
-                    return "server=" + server + "\\" + _InstanceName
+                    return "server=" + server + (string.IsNullOrEmpty(_InstanceName) ? "" : "\\" + _InstanceName)
                         + ";database=" + _DBName + ";uid=" + _Account
                         + ";pwd=" + _PWD;
             }
