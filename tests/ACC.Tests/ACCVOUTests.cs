@@ -214,6 +214,32 @@ namespace ACC.Tests
             Assert.Empty(Query("SELECT VoucherID FROM AccVoucherGAAP").Rows);
         }
 
+        [Fact]
+        public void ElfWizard_AnAmountOfOnlyAPoint_ShowsZeroWhenTheFieldIsLeft()
+        {
+            ACCVOU.frmVOU000 elf = OpenElf();
+            Action<Form> wizard = Wizard(1, "1000");
+            Exception failure = null;
+            string shown = null;
+            Drive(() => Click(Find<Control>(elf, "支付帳款")), form =>
+            {
+                if (form.GetType().Name != "frmCvalue" || shown != null)
+                {
+                    wizard(form);
+                    return;
+                }
+                TextBox amount = (TextBox)Find<Control>(form, "ifRectangleChart1").Controls.Cast<Control>().First(c => c.Name.StartsWith("txAmount"));
+                amount.Text = ".";
+                try { form.ValidateChildren(); } catch (Exception ex) { failure = ex; }
+                shown = amount.Text;
+                Find<Button>(form, "btnCancel").PerformClick();
+            });
+            elf.Close();
+
+            Assert.Null(failure);
+            Assert.Equal("0", shown);
+        }
+
         /// <summary>Saves a voucher dated today through VOU100 with the given status.</summary>
         private static string SaveVoucher(string status)
         {
