@@ -240,6 +240,27 @@ namespace ACC.Tests
             Assert.Equal("0", shown);
         }
 
+        [Fact]
+        public void AccountPicker_SearchWithAnAsteriskInside_FindsNothing_AndEndAsterisksStillMatch()
+        {
+            ACCVOU.frmVOU100AddItem picker = new ACCVOU.frmVOU100AddItem();
+            picker.Show();
+            Application.DoEvents();
+            Find<ComboBox>(picker, "cbosearch").SelectedIndex = 0;
+            DataGridView grid = Find<DataGridView>(picker, "DataGrid1");
+
+            Find<TextBox>(picker, "txsearch").Text = "11*1";
+            Find<Button>(picker, "butSearch").PerformClick();
+            Assert.Equal(0, grid.Rows.Count);
+
+            Find<TextBox>(picker, "txsearch").Text = "111*";
+            Find<Button>(picker, "butSearch").PerformClick();
+            List<string> found = grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value.ToString()).ToList();
+            picker.Close();
+            Assert.Contains("1111", found);
+            Assert.All(found, id => Assert.StartsWith("111", id));
+        }
+
         /// <summary>Saves a voucher dated today through VOU100 with the given status.</summary>
         private static string SaveVoucher(string status)
         {
