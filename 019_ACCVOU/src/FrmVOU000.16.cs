@@ -328,6 +328,7 @@ namespace ACCVOU
                                             ((TextBox)control).Text = accitem;
                                             ((TextBox)control).Focus();
                                             checkvalid = false;
+                                            break;
                                         }
                                         else
                                         {
