@@ -419,6 +419,7 @@ namespace ACCVOU
                                             c.Text = itemid;
                                             c.Focus();
                                             gdrrecord = false;
+                                            break;
                                         }
                                         else
                                         {
@@ -872,6 +873,7 @@ namespace ACCVOU
                                                 c.Text = itemid;
                                                 c.Focus();
                                                 gdrtax = false;
+                                                break;
                                             }
                                             else
                                             {
