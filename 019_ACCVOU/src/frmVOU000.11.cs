@@ -319,6 +319,7 @@ namespace ACCVOU
                                             control.Text = itemid;
                                             control.Focus();
                                             Isaccount = false;
+                                            break;
                                         }
                                         else
                                         {
