@@ -333,6 +333,7 @@ namespace ACCVOU
                                             ((TextBox)c).Text = keyitem;
                                             ((TextBox)c).Focus();
                                             datacheck = false;
+                                            break;
                                         }
                                         else
                                         {
