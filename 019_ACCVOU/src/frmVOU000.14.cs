@@ -342,6 +342,7 @@ namespace ACCVOU
                                             ct.Text = itemcode;
                                             (ct as TextBox).Focus();
                                             exist = false;
+                                            break;
                                         }
                                         else
                                         {
@@ -751,6 +752,7 @@ namespace ACCVOU
                                             ct.Text = taxcode;
                                             (ct as TextBox).Focus();
                                             exist = false;
+                                            break;
                                         }
                                         else
                                         {
