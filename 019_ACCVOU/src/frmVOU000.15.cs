@@ -318,6 +318,7 @@ namespace ACCVOU
                                                 ctr.Text = itemid;
                                                 ctr.Focus();
                                                 basictwomatch = false;
+                                                break;
                                             }
                                             else
                                             {
