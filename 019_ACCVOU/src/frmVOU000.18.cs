@@ -334,6 +334,7 @@ namespace ACCVOU
                                             ((TextBox)c).Text = ItemID;
                                             ((TextBox)c).Focus();
                                             istrue = false;
+                                            break;
                                         }
                                         else
                                         {
