@@ -308,6 +308,7 @@ namespace ACCVOU
                                             ((TextBox)control).Text = ItemE1_3;
                                             ((TextBox)control).Focus();
                                             IsVerify = false;
+                                            break;
                                         }
                                         else
                                         {
