@@ -339,6 +339,7 @@ namespace ACCVOU
                                             con.Text = SerialNumber;
                                             con.Focus();
                                             checkfail = false;
+                                            break;
                                         }
                                         else
                                         {
