@@ -342,6 +342,7 @@ namespace ACCVOU
                                             ((TextBox)cl).Text = accitem;
                                             ((TextBox)cl).Focus();
                                             checkisok = false;
+                                            break;
                                         }
                                         else
                                         {
