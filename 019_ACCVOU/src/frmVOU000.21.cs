@@ -310,6 +310,7 @@ namespace ACCVOU
                                             frmdvaluecontrol.Text = accitem_name;
                                             frmdvaluecontrol.Focus();
                                             allvalidation = false;
+                                            break;
                                         }
                                         else
                                         {
