@@ -361,6 +361,7 @@ namespace ACCVOU
                                         (ctrl as TextBox).Text = Num;
                                         (ctrl as TextBox).Focus();
                                         check = false;
+                                        break;
                                     }
                                     else
                                     {
@@ -797,6 +798,7 @@ namespace ACCVOU
                                         (ctrl as TextBox).Text = Num2;
                                         (ctrl as TextBox).Focus();
                                         check = false;
+                                        break;
                                     }
                                     else
                                     {
