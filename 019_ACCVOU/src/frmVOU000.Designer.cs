@@ -299,6 +299,7 @@ namespace ACCVOU
                                                 item.Text = itemID;
                                                 item.Focus();
                                                 IsInputSucessed = false;
+                                                break;
                                             }
                                             else
                                             {
