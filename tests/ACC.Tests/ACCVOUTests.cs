@@ -262,25 +262,25 @@ namespace ACC.Tests
         }
 
         [Fact]
-        public void ElfPurchase_TaxOnANonTransactionAccount_IsRefusedAndAskedAgain()
+        public void ElfPurchase_LineOrTaxOnANonTransactionAccount_IsRefusedAndAskedAgain()
         {
             Execute("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, AccTorF, CusDC) VALUES ('128101', '進項稅額', '1281', 0, 0)");
             Action<Form> wizard = Wizard(1, "1000");
-            bool typed = false;
+            bool lineTyped = false, taxTyped = false;
             ACCVOU.frmVOU000 elf = OpenElf();
             List<string> messages = Drive(() => Click(Find<Control>(elf, "商品進貨/退出")), form =>
             {
                 Control chart = form.Controls.Find("ifRectangleChart1", true).FirstOrDefault();
-                if (!typed && form is ACCVOU.Voucherelf.frmDvalue && chart.Controls["txName"] == null && chart.Controls["txItemID"] != null)
+                if (form is ACCVOU.Voucherelf.frmDvalue && chart.Controls["txItemID"] != null && !(chart.Controls["txName"] == null ? taxTyped : lineTyped))
                 {
-                    typed = true;
+                    if (chart.Controls["txName"] == null) taxTyped = true; else lineTyped = true;
                     chart.Controls["txItemID"].Text = "128101";
                 }
                 wizard(form);
             });
             elf.Close();
 
-            Assert.Contains("此科目不為交易科目，無法產生傳票！", messages);
+            Assert.Equal(2, messages.Count(m => m == "此科目不為交易科目，無法產生傳票！"));
             Assert.Equal(new[] { "1111", "1281", "5121" }, Query("SELECT ItemID FROM AccVoucherDetailGAAP ORDER BY ItemID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
