@@ -972,7 +972,7 @@ namespace ACCVOU
                                 dtvoum = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                 dtvoum.TableName = "VOU100Master";
                                 dsvoucher.Tables.Add(dtvoum);
-                                string strdate = string.Format(newVoucher.Date.ToString(), "yyyy/MM/dd");
+                                string strdate = newVoucher.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     //取號碼
