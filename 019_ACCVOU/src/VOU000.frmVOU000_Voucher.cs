@@ -1469,7 +1469,7 @@ namespace ACCVOU
 
                                 savedataSet.Tables.Add(saveDataTable);
 
-                                string vid = string.Format(voucher.Date.ToString(), "yyyy/MM/dd");
+                                string vid = voucher.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // The voucher number comes from AddID. An empty result is
