@@ -1060,7 +1060,7 @@ namespace ACCVOU
                                 tbMaster.TableName = "VOU100Master";
                                 dsVouTemplate.Tables.Add(tbMaster);
 
-                                string vDate_Ch = string.Format(tmp.Date.ToString(), "yyyy/MM/dd");
+                                string vDate_Ch = tmp.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                                 try
                                 {
                                     // An empty number is turned into an exception and rewrapped
