@@ -1294,7 +1294,7 @@ namespace ACCVOU
 
                                 //因月份會影響會計家數所以NEXTID改由轉換日期處理
 
-                                string df = string.Format(voucher.Date.ToString(), "yyyy/MM/dd");
+                                string df = voucher.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // AddID supplies the voucher number from the date text. An
