@@ -1346,7 +1346,7 @@ namespace ACCVOU
                                 AccVoucherM = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                 AccVoucherM.TableName = "VOU100Master";
                                 xyz.Tables.Add(AccVoucherM);
-                                string vouDate = string.Format(vou.Date.ToString(), "yyyy/MM/dd");
+                                string vouDate = vou.Date.ToString("yyyy/MM/dd");
 
                                 #region   取得傳票編號
                                 // Any failure getting the number, including an empty one, is
