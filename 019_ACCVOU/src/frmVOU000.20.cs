@@ -1011,7 +1011,7 @@ namespace ACCVOU
                                 dt1.TableName = "VOU100Master";
                                 ds.Tables.Add(dt1);
 
-                                var strvoudateyear = string.Format(myvoucher.Date.ToString(), "yyyy/MM/dd");
+                                var strvoudateyear = myvoucher.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // An empty ID is turned into an exception, rethrown here with
