@@ -932,7 +932,7 @@ namespace ACCVOU
                                 dtVOU000.TableName = "VOU100Master";
                                 dsVOU000.Tables.Add(dtVOU000);
 
-                                string tempVoudate = string.Format(vobject.Date.ToString(), "yyyy/MM/dd");
+                                string tempVoudate = vobject.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // An empty ID is turned into an exception, so no header is
