@@ -1040,7 +1040,7 @@ namespace ACCVOU
                                 dtm.TableName = "VOU100Master";
                                 dsAdd.Tables.Add(dtm);
 
-                                String pDate = string.Format(v.Date.ToString(), "yyyy/MM/dd");
+                                String pDate = v.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
                                 try
                                 {
                                     // AddID issues the voucher number from pDate. An empty result
