@@ -1346,7 +1346,7 @@ namespace ACCVOU
 								dsmast.Tables.Add(dtmast);
 
 								//取得產生ID
-								string getvdate = string.Format(voucher.Date.ToString(), "yyyy/MM/dd");
+								string getvdate = voucher.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 								try
 								{
 									vouid = this.objVOU100.AddID(getvdate);
