@@ -817,7 +817,7 @@ namespace ACCVOU
                                     tableVoucher = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                     tableVoucher.TableName = "VOU100Master";
                                     dataSet.Tables.Add(tableVoucher);
-                                    string VouchernDate=string.Format(obj.Date.ToString(),"yyyy/MM/dd");
+                                    string VouchernDate=obj.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
 
                                     try
                                     {
