@@ -1390,7 +1390,7 @@ namespace ACCVOU
                                 master.TableName = "VOU100Master";
                                 Savedata.Tables.Add(master);
 
-                                string d = string.Format(v.Date.ToString(), "yyyy/MM/dd");
+                                string d = v.Date.ToString("yyyy/MM/dd");
 
                                 //Step1.取得自動編號
                                 try
