@@ -973,7 +973,7 @@ namespace ACCVOU
 
                                     DataRow dr;
 
-                                    string strDate = string.Format(v.Date.ToString(), "yyyy/MM/dd");
+                                    string strDate = v.Date.ToString("yyyy/MM/dd");
                                     try
                                     {
                                         voucherNo = objVOU100.AddID(strDate);
