@@ -329,7 +329,6 @@ namespace ACCVOU
                                             ((TextBox)c).Text = itemid;
                                             ((TextBox)c).Focus();
                                             debitcheck = false;
-                                            break;
                                         }
                                         else
                                         {
@@ -1040,7 +1039,7 @@ namespace ACCVOU
                                 dtm.TableName = "VOU100Master";
                                 dsAdd.Tables.Add(dtm);
 
-                                String pDate = v.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                                String pDate = v.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // AddID issues the voucher number from pDate. An empty result
