@@ -1518,10 +1518,8 @@ namespace ACCVOU
                                 accVoucherTable.TableName = "VOU100Master";
                                 dsnew.Tables.Add(accVoucherTable);
 
-                                // The date text is used as the format string, and "yyyy/MM/dd"
-                                // only fills a {0} placeholder. So addtag is tax.Date.ToString()
-                                // in the current culture.
-                                string addtag = string.Format(tax.Date.ToString(), "yyyy/MM/dd");
+                                // addtag is the voucher date as yyyy/MM/dd, which AddID parses back.
+                                string addtag = tax.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // An empty voucher number is turned into an exception. The
