@@ -941,7 +941,7 @@ namespace ACCVOU
                                 voucherset.Tables.Add(vouchertable);
 
                                 //序號
-                                string builddate = string.Format(voucher.Date.ToString(), "yyyy/MM/dd");
+                                string builddate = voucher.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     voucherid = objVOU100.AddID(builddate);
