@@ -1412,7 +1412,7 @@ namespace ACCVOU
                             dt = dsVOUTemplate.Tables["AccVoucher"].Clone();
                             dt.TableName = "VOU100Master";
                             dsall.Tables.Add(dt);
-                            string ss = string.Format(vou.Date.ToString(), "yyyy/MM/dd");
+                            string ss = vou.Date.ToString("yyyy/MM/dd");
 
                             try
                             {
