@@ -299,7 +299,6 @@ namespace ACCVOU
                                                 item.Text = itemID;
                                                 item.Focus();
                                                 IsInputSucessed = false;
-                                                break;
                                             }
                                             else
                                             {
@@ -817,7 +816,7 @@ namespace ACCVOU
                                     tableVoucher = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                     tableVoucher.TableName = "VOU100Master";
                                     dataSet.Tables.Add(tableVoucher);
-                                    string VouchernDate=obj.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                                    string VouchernDate=obj.Date.ToString("yyyy/MM/dd");
 
                                     try
                                     {
