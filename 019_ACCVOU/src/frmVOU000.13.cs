@@ -333,7 +333,6 @@ namespace ACCVOU
                                             ((TextBox)c).Text = keyitem;
                                             ((TextBox)c).Focus();
                                             datacheck = false;
-                                            break;
                                         }
                                         else
                                         {
@@ -1060,7 +1059,7 @@ namespace ACCVOU
                                 tbMaster.TableName = "VOU100Master";
                                 dsVouTemplate.Tables.Add(tbMaster);
 
-                                string vDate_Ch = tmp.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+                                string vDate_Ch = tmp.Date.ToString("yyyy/MM/dd");
                                 try
                                 {
                                     // An empty number is turned into an exception and rewrapped
