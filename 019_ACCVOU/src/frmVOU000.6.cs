@@ -363,7 +363,6 @@ namespace ACCVOU
 											((TextBox)contsr).Text = checkitemSR;
 											((TextBox)contsr).Focus();
 											dvaluesrcheck = false;
-											break;
 										}
 										else
 										{
@@ -780,7 +779,6 @@ namespace ACCVOU
 											((TextBox)contsr).Text = checkitem;
 											((TextBox)contsr).Focus();
 											dvalue5check = false;
-											break;
 										}
 										else
 										{
@@ -1346,7 +1344,7 @@ namespace ACCVOU
 								dsmast.Tables.Add(dtmast);
 
 								//取得產生ID
-								string getvdate = voucher.Date.ToString("yyyy/MM/dd", System.Globalization.CultureInfo.InvariantCulture);
+								string getvdate = voucher.Date.ToString("yyyy/MM/dd");
 								try
 								{
 									vouid = this.objVOU100.AddID(getvdate);
