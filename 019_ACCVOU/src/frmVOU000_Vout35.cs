@@ -322,6 +322,7 @@ namespace ACCVOU
                                             item.Text = ids;
                                             item.Focus();
                                             vs = false;
+                                            break;
                                         }
                                         else
                                         {
