@@ -391,7 +391,7 @@ namespace ACCVOU
                                         ctrItem.Text = bbb;
                                         ctrItem.Focus();
                                         boolcheck = false;
-                                        continue;
+                                        break;
                                     }
                                     else
                                     {
@@ -831,7 +831,7 @@ namespace ACCVOU
                                         ctrItem.Text = bbb;
                                         ctrItem.Focus();
                                         boolcheck = false;
-                                        continue;
+                                        break;
                                     }
                                     else
                                     {
