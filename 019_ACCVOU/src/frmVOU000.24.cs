@@ -329,6 +329,7 @@ namespace ACCVOU
                                             ((TextBox)c).Text = itemid;
                                             ((TextBox)c).Focus();
                                             debitcheck = false;
+                                            break;
                                         }
                                         else
                                         {
