@@ -363,6 +363,7 @@ namespace ACCVOU
 											((TextBox)contsr).Text = checkitemSR;
 											((TextBox)contsr).Focus();
 											dvaluesrcheck = false;
+											break;
 										}
 										else
 										{
@@ -779,6 +780,7 @@ namespace ACCVOU
 											((TextBox)contsr).Text = checkitem;
 											((TextBox)contsr).Focus();
 											dvalue5check = false;
+											break;
 										}
 										else
 										{
