@@ -284,6 +284,32 @@ namespace ACC.Tests
             Assert.Equal(new[] { "1111", "1281", "5121" }, Query("SELECT ItemID FROM AccVoucherDetailGAAP ORDER BY ItemID").Rows.Cast<DataRow>().Select(r => r[0].ToString()));
         }
 
+        [Theory]
+        [InlineData("其他收入", "C4611:1000")]
+        [InlineData("收到帳款", "C1141:1000")]
+        public void ElfWizard_RefusesASummaryAccountOnALine_AndSavesTheLineEnteredAgain(string tile, string line)
+        {
+            Execute("INSERT INTO AccItemGAAP (ItemID, ItemChineseName, FourthClassID, AccTorF) VALUES ('4612', '其他勞務收入', '4611', 0)");
+            Action<Form> wizard = Wizard(1, "1000");
+            bool typed = false;
+            ACCVOU.frmVOU000 elf = OpenElf();
+            List<string> messages = Drive(() => Click(Find<Control>(elf, tile)), form =>
+            {
+                Control chart = form.Controls.Find("ifRectangleChart1", true).FirstOrDefault();
+                if (!typed && chart != null && chart.Controls["txName"] != null)
+                {
+                    chart.Controls["txItemID"].Text = "4612";
+                    typed = true;
+                }
+                wizard(form);
+            });
+            elf.Close();
+
+            Assert.Contains("此科目不為交易科目，無法產生傳票！", messages);
+            DataTable detail = Query("SELECT ItemID, CAmount FROM AccVoucherDetailGAAP WHERE CAmount > 0 AND ItemID <> '2281'");
+            Assert.Equal(new[] { line }, detail.Rows.Cast<DataRow>().Select(r => "C" + r["ItemID"] + ":" + Convert.ToDecimal(r["CAmount"]).ToString("0")));
+        }
+
         /// <summary>Saves a voucher dated today through VOU100 with the given status.</summary>
         private static string SaveVoucher(string status)
         {
