@@ -2085,7 +2085,8 @@ namespace ACCDAL.BAS
             {
                 String message = "";
                 int number;
-                SQLiteConnection cn = new SQLiteConnection(ConnectionString);
+                using (SQLiteConnection cn = new SQLiteConnection(ConnectionString))
+                {
                 StringBuilder sb = new StringBuilder();
                 cn.Open();
 
@@ -2240,6 +2241,7 @@ namespace ACCDAL.BAS
 
                 cn.Close();
                 return message;
+                }
             }
             catch (Exception ex)
             {
