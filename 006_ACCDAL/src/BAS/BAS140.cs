@@ -229,15 +229,15 @@ namespace ACCDAL.BAS
             SQLiteConnection objConn = new SQLiteConnection(base.ConnectionString);
 
             System.Text.StringBuilder objSB = new System.Text.StringBuilder();
-            objSB.Append("SELECT InvoiceNo FROM Customer ");
+            objSB.Append("SELECT COUNT(*) FROM Customer ");
             objSB.Append("WHERE InvoiceNo =@UnifyNo ");
 
             SQLiteCommand objCom = new SQLiteCommand(objSB.ToString(), objConn);
             objCom.Parameters.AddWithValue("@UnifyNo", CurrentUnifyNo);
 
             objConn.Open();
-            // ExecuteScalar gives the first column of the first row; with no match it is null,
-            // which Convert.ToInt32 turns into 0, so true means no customer has this number yet.
+            // ExecuteScalar gives the number of customers with this tax number, so true means no
+            // customer has this number yet.
             if (Convert.ToInt32(objCom.ExecuteScalar()) == 0)
                 flg = true;
             else
