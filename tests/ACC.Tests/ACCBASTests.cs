@@ -156,6 +156,27 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void Account_WhoseIDDoesNotStartWithItsClass_IsNotSaved()
+        {
+            frmBAS120 form = Open<frmBAS120>();
+            Tool(form, "AddNew");
+            Type(form, "txFourthClassID", "1111", "txFourthClassID_Validating");
+            Assert.Equal(new[] { "會計科目前四碼須與會計類別一致" }, Type(form, "txItemID", "112101", "txItemID_Validating"));
+            TextBox name = Find<TextBox>(form, "txItemChineseName");
+            name.Text = "零用金";
+            name.DataBindings[0].WriteValue();
+            Assert.DoesNotContain("資料新增完成!", Tool(form, "Save"));
+
+            // A good ID taken first (its lines then open), then changed to another class's, is refused as well.
+            Assert.Empty(Type(form, "txItemID", "111101", "txItemID_Validating"));
+            Assert.Equal(new[] { "會計科目前四碼須與會計類別一致" }, Type(form, "txItemID", "112101", "txItemID_Validating"));
+            Assert.DoesNotContain("資料新增完成!", Tool(form, "Save"));
+            Assert.Empty(Query("SELECT * FROM AccItemGAAP WHERE ItemID = '112101'").Rows);
+            Tool(form, "Cancel");
+            form.Close();
+        }
+
+        [Fact]
         public void OpeningTrialBalance_FlagsUnequalDebitsAndCredits()
         {
             Query("INSERT INTO AccItemDetailGAAP (ItemID, DepNo, DBalance, CBalance) VALUES ('1111', '001', 1000, 0), ('3351', '001', 0, 900)");
@@ -194,6 +215,18 @@ namespace ACC.Tests
             Tool(form, "AddNew");
             Assert.Equal(new[] { "在客戶檔裡已有相同的統一編號！請檢查是否正確若正確，請問是否要將客戶資料填入？" }, Type(form, "txInvoiceNo", "22099131", "txInvoiceNo_Validating").Select(m => m.Replace(Environment.NewLine, "")));
             Assert.Equal("台灣積體電路", Find<TextBox>(form, "txCustomerName").Text);
+            Tool(form, "Cancel");
+            form.Close();
+        }
+
+        [Fact]
+        public void Supplier_ATaxNumberOnFileUnderALetteredCode_IsFound()
+        {
+            Query("INSERT INTO Supplier (SupplierID, SupplierAttribName, SupplierName, InvoiceNo) VALUES ('S01', '乙商行', '乙商行有限公司', '22099131')");
+            ACCBAS.frmBAS150 form = Open<ACCBAS.frmBAS150>();
+            Tool(form, "AddNew");
+            Assert.Equal(new[] { "在廠商檔裡已有相同的統一編號！請檢查是否正確若正確，請問是否要將廠商資料填入？" }, Type(form, "txInvoiceNo", "22099131", "txCompanyAddress_Validating").Select(m => m.Replace(Environment.NewLine, "")));
+            Assert.Equal("乙商行有限公司", Find<TextBox>(form, "txSupplierName").Text);
             Tool(form, "Cancel");
             form.Close();
         }
@@ -268,6 +301,24 @@ namespace ACC.Tests
             Assert.Equal(new[] { "資料更新完成!" }, Tool(form, "Save"));
             Assert.Equal(new[] { "1111 500 0", "4111 0 500" }, Query("SELECT ItemID, DAmount, CAmount FROM AccRecordDetail WHERE RecordID = (SELECT RecordID FROM AccRecord WHERE RecordName = '提現') ORDER BY ItemID")
                 .Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0") + " " + Convert.ToDecimal(r[2]).ToString("0")));
+            form.Close();
+        }
+
+        [Fact]
+        public void Templates_ASearchWithNoEndCode_AfterOneWithIt_ListsThemAll()
+        {
+            Query("INSERT INTO AccRecord (RecordID, RecordName) VALUES ('0001', '提現'), ('0002', '存款')");
+            ACCBAS.frmBAS130 form = Open<ACCBAS.frmBAS130>();
+            Func<string, Action<Form>> upTo = end => query =>
+            {
+                Find<TextBox>(query, "txEndID").Text = end;
+                Find<Button>(query, "butOK").PerformClick();
+            };
+            Func<int> listed = () => form.BindingContext[Find<TextBox>(form, "txRecordID").DataBindings[0].DataSource, "BAS130Master"].Count;
+            Tool(form, "Search", upTo("0001"));
+            Assert.Equal(1, listed());
+            Tool(form, "Search", upTo(""));
+            Assert.Equal(2, listed());
             form.Close();
         }
 
