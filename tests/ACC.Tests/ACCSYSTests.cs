@@ -175,6 +175,60 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void Users_TheAdministratorIsKept_WhenTheGridIsSortedByAHeader()
+        {
+            frmSYS110 form = OpenUsers();
+            AddUser(form, "u01", "會計一", "pw01");
+            DataGridView grid = Find<DataGridView>(form, "DataGrid1");
+            grid.Sort(grid.Columns["dUserID"], System.ComponentModel.ListSortDirection.Descending);
+            CurrencyManager rows = (CurrencyManager)form.BindingContext[grid.DataSource, grid.DataMember];
+            rows.Position = 1;
+            Assert.Equal("admin", ((DataRowView)rows.Current)["UserID"]);
+
+            List<string> messages = Tool(form, "Delete");
+            Assert.Equal(new[] { "確認刪除本筆記錄嗎?", "管理者不可刪除!" }, messages);
+            Assert.Equal(1L, Scalar("SELECT COUNT(*) FROM AccUsers WHERE UserID = 'admin'"));
+            form.Close();
+        }
+
+        [Fact]
+        public void Users_ASearchThatFindsNoneThenAnAbandonedAdd_LeavesTheScreenEmpty()
+        {
+            frmSYS110 form = OpenUsers();
+            List<string> messages = new List<string>();
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                {
+                    if (box is ACCSYS.QueryForm.frmSYS110Query)
+                    {
+                        Find<TextBox>(box, "txBegID").Text = "zzz";
+                        Find<Button>(box, "butOK").PerformClick();
+                    }
+                    else if (box.GetType() == typeof(Form) && box.AcceptButton != null)
+                    {
+                        messages.Add(Labels(box));
+                        ((Button)box.AcceptButton).PerformClick();
+                    }
+                }
+            };
+            timer.Start();
+            ToolStrip toolbar = (ToolStrip)form.Controls["_frmBase_Toolbars_Dock_Area_Top"].Controls[0];
+            try
+            {
+                toolbar.Items["Search"].PerformClick();
+                toolbar.Items["AddNew"].PerformClick();
+                toolbar.Items["Cancel"].PerformClick();
+            }
+            finally { timer.Dispose(); }
+
+            Assert.Equal(new[] { "目前無符合條件的資料", "您確定要放棄新增?" }, messages);
+            Assert.Equal(0, Find<DataGridView>(form, "DataGrid1").Rows.Count);
+            form.Close();
+        }
+
+        [Fact]
         public void Activation_AWrongCodeIsRefusedAndNothingIsStored()
         {
             // The licence as the login sets it, before any activation.
