@@ -38,7 +38,9 @@ namespace ACC.Tests
                 cmd.CommandText = "CREATE TABLE SetParameter(ParName TEXT, ParValue TEXT);"
                     + "INSERT INTO SetParameter VALUES('AccountingStandard','0'),('SysDecime','2'),('accMon','01');"
                     + "CREATE TABLE Department(DepNo TEXT, DepName TEXT);"
-                    + "INSERT INTO Department VALUES('001','管理部'),('002','業務部'),('003','財務部');";
+                    + "INSERT INTO Department VALUES('001','管理部'),('002','業務部'),('003','財務部');"
+                    + "CREATE TABLE AccUsers(UserID TEXT, UserName TEXT);"
+                    + "INSERT INTO AccUsers VALUES('admin','系統管理者'),('u01','會計一');";
                 cmd.ExecuteNonQuery();
             }
             new DataObject().SetConnectionString(_folder);
@@ -149,6 +151,32 @@ namespace ACC.Tests
             Assert.Equal(1, select.DataGrid1.Rows.Count);
             Assert.Equal("002", select.DataID);
             Assert.Equal("業務部", select.DataName);
+        }
+
+        [Fact]
+        public void SelectDataDialog_SearchesTheUsersByName()
+        {
+            frmSelectData select = new frmSelectData("BegUserID", false, 0, false) { OriDataID = "" };
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                if (!select.Visible)
+                    return;
+                timer.Stop();
+                Find<TextBox>(select, "txtName").Text = "會計";
+                Find<Button>(select, "bnSearch").PerformClick();
+                select.DataGrid1.ClearSelection();
+                select.DataGrid1.Rows[0].Selected = true;
+                Find<Button>(select, "bnOK").PerformClick();
+            };
+            timer.Start();
+
+            DialogResult result = select.ShowDialog();
+            timer.Dispose();
+
+            Assert.Equal(DialogResult.OK, result);
+            Assert.Equal(1, select.DataGrid1.Rows.Count);
+            Assert.Equal("u01", select.DataID);
         }
 
         [Fact]
