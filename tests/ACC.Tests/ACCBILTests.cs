@@ -354,6 +354,27 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void BatchCashing_WithAVoucher_IsRefusedWhereATickedBillsCustomerHasNoAccountItem()
+        {
+            FormBase._accStart = "2024";
+            FormBase._accMon = "01";
+            FormBase._EndValiedDate = "2026/12/31";
+            Execute("UPDATE Customer SET BLItemID = '' WHERE CustomerID = 'C01'");
+            Bill("R", "R001", new DateTime(2024, 3, 1), "2", 200, "A01");
+            frmBIL130 form = Open<frmBIL130>();
+            Find<TextBox>(form, "txAccountID").Text = "A01";
+            Find<Button>(form, "butQuery").PerformClick();
+            Find<DataGridView>(form, "DataGrid1").Rows[0].Cells[0].Value = true;
+            Find<CheckBox>(form, "chkTrunVou").Checked = true;
+            Find<TWDateTimePicker>(form, "TwDate").Value = new DateTime(2024, 3, 20);
+            Assert.Equal(new[] { "C01 客戶資料的會計科目未設定，無法產生傳票!!" }, Drive(() => Find<Button>(form, "butPrint").PerformClick()));
+            form.Close();
+
+            Assert.Equal(new[] { "2" }, Column("SELECT Status FROM AccBilling"));
+            Assert.Empty(Column("SELECT VoucherID FROM AccVoucherGAAP"));
+        }
+
+        [Fact]
         public void BatchCashing_WithTheVoucherBoxUnticked_WritesNoVoucher()
         {
             Bill("R", "R001", new DateTime(2024, 3, 1), "2", 200, "A01");
