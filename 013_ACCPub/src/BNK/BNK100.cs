@@ -449,7 +449,14 @@ namespace ACCPub.BNK
             // two characters of the formatted date.
             if (objUti.GetParValue("accDateStyle") == "E")
             {
-                strDateChar = objUti.AutoDateToString(System.Convert.ToDateTime(strCriterial).AddYears(-1911));
+                if (strCriterial == "")
+                {
+                    strDateChar = objUti.AutoDateToString(System.DateTime.Today.AddYears(-1911));
+                }
+                else if (IsDate(strCriterial))
+                {
+                    strDateChar = objUti.AutoDateToString(System.Convert.ToDateTime(strCriterial).AddYears(-1911));
+                }
             }
             else if (objUti.GetParValue("accDateStyle") == "S")
             {
