@@ -844,9 +844,9 @@ namespace ACCPub.VOU
             }
             else
             {
-                // A criterion that does not parse as a date leaves strDate empty. Under style E or
-                // S the Substring calls below then throw. Under other styles no prefix filter is
-                // added, and the highest ID in the whole table is used.
+                // A criterion that does not parse as a date leaves strDate empty. Under style S the
+                // Substring call below then throws. Under other styles no prefix filter is added,
+                // and the highest ID in the whole table is used.
                 bool ifDateCriterialTrue = true;
                 try
                 {
@@ -868,7 +868,7 @@ namespace ACCPub.VOU
             // digits. Example: a prefix starting 2023 becomes 112 (2023 - 1911), and 2010 becomes
             // 99, written as 099. Only the first four characters are taken as the year and the
             // rest is kept. Style S instead drops the first two characters, so 2023 becomes 23.
-            if (objUti.GetParValue("accDateStyle") == "E")
+            if (strDate != "" && objUti.GetParValue("accDateStyle") == "E")
             {
                 if (Convert.ToInt32(strDate.Substring(0, 4)) - 1911 < 100)
                 {
