@@ -384,6 +384,7 @@ namespace ACCVOU
                                             // the box whether or not the check passes, and checkb3
                                             // carries the result.
                                             checkb3 = false;
+                                            break;
                                         }
                                         else
                                         {
@@ -812,6 +813,7 @@ namespace ACCVOU
                                             ((TextBox)text).Text = item5_2value;
                                             ((TextBox)text).Focus();
                                             checkb5 = false;
+                                            break;
                                         }
                                         else
                                         {
