@@ -357,6 +357,7 @@ namespace ACCVOU
                                             control.Text = itemname;
                                             control.Focus();
                                             proceed = false;
+                                            break;
                                         }
                                         else
                                         {
@@ -764,6 +765,7 @@ namespace ACCVOU
                                             control.Text = itemname;
                                             control.Focus();
                                             taxproceed = false;
+                                            break;
                                         }
                                         else
                                         {
