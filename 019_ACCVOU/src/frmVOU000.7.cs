@@ -361,6 +361,7 @@ namespace ACCVOU
                                                 controls.Text = ItemIDname;
                                                 controls.Focus();
                                                 gb = false;
+                                                break;
                                             }
                                             else
                                             {
