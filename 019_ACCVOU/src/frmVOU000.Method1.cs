@@ -332,6 +332,7 @@ namespace ACCVOU
                                             ctl.Text = getname;
                                             ctl.Focus();
                                             check = false;
+                                            break;
                                         }
                                         else
                                         {
