@@ -295,6 +295,7 @@ namespace ACCVOU
                                                 ((TextBox)control).Text = itemID;
                                                 control.Focus();
                                                 flag = false;
+                                                break;
                                             }
                                             else
                                             {
