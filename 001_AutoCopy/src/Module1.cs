@@ -137,8 +137,8 @@ namespace AutoCopy
 
         /// <summary>
         /// Copies the monthly totals returned by sp_SelectVoucherBal for EndDate into AccBalance,
-        /// one stored-procedure call per row; any exception is swallowed, so a failure part way
-        /// through leaves only the rows written so far.
+        /// one stored-procedure call per row; an exception goes on to the caller, so the close
+        /// date is not moved past a year whose rows failed.
         /// </summary>
         static object InsertMonBalance()
         {
@@ -180,6 +180,7 @@ namespace AutoCopy
             }
             catch (Exception ex)
             {
+                throw;
             }
 
             return result;
