@@ -437,7 +437,7 @@ namespace DBBackup.DBBackup
                     cs.WriteByte(bt);
                 }
             }
-            catch
+            catch (EndOfStreamException)
             {
                 cs.FlushFinalBlock();
                 cs.Flush();
