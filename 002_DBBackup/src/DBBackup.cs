@@ -516,7 +516,10 @@ namespace DBBackup
                             }
                             catch (Exception FE)
                             {
+                                frmWait.Hide();
+                                oThread.Join(5000);
                                 oThread.Abort();
+                                Control.CheckForIllegalCrossThreadCalls = true;
                                 IFMessage.Show(FE.Message, "Error", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
                                 return;
                             }
