@@ -173,6 +173,17 @@ namespace ACC.Tests
             Assert.False(File.Exists(file + ".TEMP"));
         }
 
+        [Fact]
+        public void PasswordBackup_WithChineseInThePassword_RestoresTheSameRows()
+        {
+            string before = Rows();
+            string file = Backup("密碼pw");
+            Exec("DELETE FROM Department");
+
+            Assert.Contains("資料回存成功", RunProgram(file, "密碼pw", "restore"));
+            Assert.Equal(before, Rows());
+        }
+
         [Theory]
         [InlineData("99.0.0", null, "資料庫引擎版本高於目前版本")]
         [InlineData(null, "4.0.0", "資料庫備份版本低於目前版本")]
