@@ -511,12 +511,21 @@ namespace ACCBase.popupForm
 
         /// <summary>
         /// Doubles single quotes so the text stays inside the quoted literal of a DataView filter;
-        /// O'Neil becomes O''Neil. Nothing else is altered, so * and % typed by the user keep their
-        /// wildcard meaning in LIKE.
+        /// O'Neil becomes O''Neil. A * or % typed at the start or end keeps its wildcard meaning in
+        /// LIKE; one inside the text, and every [ or ], is put in brackets so it matches literally.
         /// </summary>
         private static string EscapeFilterValue(string value)
         {
-            return value.Replace("'", "''");
+            System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
+            for (int i = 0; i < value.Length; i++)
+            {
+                char c = value[i];
+                if (((c == '*' || c == '%') && i > 0 && i < value.Length - 1) || c == '[' || c == ']')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c == '\'' ? "''" : c.ToString());
+            }
+            return sb.ToString();
         }
 
         /// <summary>
