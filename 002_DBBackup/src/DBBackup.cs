@@ -402,9 +402,9 @@ namespace DBBackup
                     // For example, "12.0.6024" reads as 12 and "15.0.4153" as 15. A non-numeric
                     // major part throws FormatException.
                     int SQLMarkVer = Int32.Parse(TempMark.SQLEngineVer.Split('.')[0]);
-                    int SQLSpongeVer = Int32.Parse(SQLEngineVer.Split('.')[0]);
+                    int SQLCurrentVer = Int32.Parse(SQLEngineVer.Split('.')[0]);
 
-                    if (SQLMarkVer > SQLSpongeVer)
+                    if (SQLMarkVer > SQLCurrentVer)
                     {
                         IFMessage.Show("目前版本為：" + SQLEngineVer + " ， 備份檔版本為：" + TempMark.SQLEngineVer + Environment.NewLine + "系統不允許備份檔資料庫引擎版本高於目前版本之回存。", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
                         return;

@@ -901,21 +901,21 @@ namespace ACCBase
             // accepts every date.
             if(objUtility.GetParValue("accMonthCloseState")=="1"){
                 DateTime searchDt = DateTime.Parse(dtpicker.Value.ToString("yyyy/MM/dd"), new System.Globalization.CultureInfo("en-US"));
-                DateTime endMercDt = this.EndMonthCloseAccountDate;
+                DateTime endMonthCloseDt = this.EndMonthCloseAccountDate;
 
                 // The day-level check applies only while today is in the same year and month as
                 // the close date and the voucher is in that month too. It returns before the check
                 // below, so earlier days of the current month remain open.
-                if(System.DateTime.Today.Year == endMercDt.Year)
-                    if(System.DateTime.Today.Month == endMercDt.Month && searchDt.Year==endMercDt.Year && searchDt.Month==endMercDt.Month)
+                if(System.DateTime.Today.Year == endMonthCloseDt.Year)
+                    if(System.DateTime.Today.Month == endMonthCloseDt.Month && searchDt.Year==endMonthCloseDt.Year && searchDt.Month==endMonthCloseDt.Month)
                     { 
                         TimeSpan ts = new TimeSpan();
-                        ts = searchDt-endMercDt.AddDays(1);
+                        ts = searchDt-endMonthCloseDt.AddDays(1);
                         // ts is measured from the day after the close date, so a voucher on the
                         // close day itself gives -1 and is accepted. With a close day of 25, the
                         // 25th passes and the 26th (Days = 0) is rejected.
                         if (ts.Days>=0)
-                            com.jalroNex.IFComponents.IFMessageBox.IFMessage.Show("傳票日期不可建立於本月關帳日" + endMercDt.ToString("yyyy-MM-dd", nvariantCulture) + "之後!!", "訊息", 
+                            com.jalroNex.IFComponents.IFMessageBox.IFMessage.Show("傳票日期不可建立於本月關帳日" + endMonthCloseDt.ToString("yyyy-MM-dd", nvariantCulture) + "之後!!", "訊息", 
                                 IFMessageBoxButtons.OK, IFMessageBoxIcon.Warning);
                         else
                             return true;
@@ -923,7 +923,7 @@ namespace ACCBase
                     }
                 // Outside that case every voucher date before the close date counts as a closed
                 // period, and dates on or after it pass.
-                if(searchDt < endMercDt)
+                if(searchDt < endMonthCloseDt)
                 {
                     com.jalroNex.IFComponents.IFMessageBox.IFMessage.Show("傳票日期不得為已關帳期間", "訊息", 
                         IFMessageBoxButtons.OK, IFMessageBoxIcon.Warning);

@@ -350,9 +350,9 @@ namespace ACCDAL.BAS
                         }
                     }
                 }
-                catch (Exception galdenixEx)
+                catch (Exception xEx)
                 {
-                    SetErrorMsg(galdenixEx.Message);
+                    SetErrorMsg(xEx.Message);
                     isSuccess = false;
                 }
             }

@@ -62,7 +62,7 @@ namespace ACCDAL.ProcessDAL
 
             try
             {
-                byte[] bersult;
+                byte[] byteResult;
                 AesCryptoServiceProvider aesCSP = new AesCryptoServiceProvider();
                 MD5CryptoServiceProvider md5CSP = new MD5CryptoServiceProvider();
                 SHA256CryptoServiceProvider shaCSP = new SHA256CryptoServiceProvider();
@@ -77,10 +77,10 @@ namespace ACCDAL.ProcessDAL
                     {
                         cs.Write(dataByteArray, 0, dataByteArray.Length);
                         cs.FlushFinalBlock();
-                        bersult = ms.ToArray();
+                        byteResult = ms.ToArray();
                     }
                 }
-                return bersult;
+                return byteResult;
             }
             catch
             {

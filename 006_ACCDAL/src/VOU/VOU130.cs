@@ -1053,7 +1053,7 @@ namespace ACCDAL.VOU
         /// <summary>
         /// 取得單筆參數是否有使用進銷存轉科目
         /// </summary>
-        public string UseUseSBP
+        public string UseSBP
         {
             // Reloads comUseSBP on every read and returns "0" when it is empty. A value given to
             // the setter is never returned.
