@@ -770,19 +770,19 @@ namespace ACCVOU
                         }
                         break;
                     case 6: //------------結算-----
-                        frmview frvvvv = new frmview();
-                        frvvvv.btnAdd.Text = "新增其他應收票據單據(原始憑證)";
-                        frvvvv.StepNote.Text = $"請確認單據資料，並參考說明操作：1、點選【確定】將會儲存單據，並可選擇至【傳票登錄維護作業】查看明細，或新增其他類別單據。2、若有其他原始憑證（如：發票、收據等）需登錄在此筆單據，點選【新增其他應收票據單據(原始憑證)】。";
-                        frvvvv.dgvVoucherView.AutoGenerateColumns = false;
-                        frvvvv.dgvVoucherView.Columns["dCAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
-                        frvvvv.dgvVoucherView.Columns["dDAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
+                        frmview viewForm = new frmview();
+                        viewForm.btnAdd.Text = "新增其他應收票據單據(原始憑證)";
+                        viewForm.StepNote.Text = $"請確認單據資料，並參考說明操作：1、點選【確定】將會儲存單據，並可選擇至【傳票登錄維護作業】查看明細，或新增其他類別單據。2、若有其他原始憑證（如：發票、收據等）需登錄在此筆單據，點選【新增其他應收票據單據(原始憑證)】。";
+                        viewForm.dgvVoucherView.AutoGenerateColumns = false;
+                        viewForm.dgvVoucherView.Columns["dCAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
+                        viewForm.dgvVoucherView.Columns["dDAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
                         // ToList binds a separate list, so the grid does not follow later changes
                         // to voucher.Records.
-                        frvvvv.dgvVoucherView.DataSource = voucher.Records.ToList();
+                        viewForm.dgvVoucherView.DataSource = voucher.Records.ToList();
 
-                        foreach (Control control in frvvvv.ifRectangleChart1.Controls)
+                        foreach (Control control in viewForm.ifRectangleChart1.Controls)
                         {
-                            foreach (Control control2 in frvvvv.groupBox1.Controls)
+                            foreach (Control control2 in viewForm.groupBox1.Controls)
                             {
                                 // Every control in groupBox1 needs a name of at least two
                                 // characters, or Substring throws. Only names starting with "lb"
@@ -831,7 +831,7 @@ namespace ACCVOU
                                 }
                             }
                         }
-                        var step5 = frvvvv.ShowDialog();
+                        var step5 = viewForm.ShowDialog();
                         if (step5 == DialogResult.Cancel)
                         {
                             page = 0;
@@ -876,7 +876,7 @@ namespace ACCVOU
                                 // This parses the string written by DateTime.Now.ToString() under
                                 // the current culture, so both steps must run under the same
                                 // culture.
-                                dr["SysDate"] = System.Convert.ToDateTime(frvvvv.lbSystime.Text);
+                                dr["SysDate"] = System.Convert.ToDateTime(viewForm.lbSystime.Text);
                                 dr["Status"] = "1";
 
                                 dr["VoucherDate"] = voucher.Date;

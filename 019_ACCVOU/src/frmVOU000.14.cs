@@ -584,7 +584,7 @@ namespace ACCVOU
                         List<string> taxvalue2 = new List<string> { "稅額金額", "會計科目", "備註(摘要)" };
                         dvalue_taxAmount.StepNote.Text = "請您依據原始憑證（如：發票、收據等）資料填寫此次文具用品的稅額，並確認所屬的會計科目。若此次文具用品為免稅或零稅，請於【稅額金額】填寫0即可。【備註(摘要)】此資訊將會存至傳票的科目摘要說明欄，您可以填寫需註記的事項。";
                         //點所對控制項的位置
-                        List<int> lolo = new List<int>();
+                        List<int> itemLocation = new List<int>();
                         dvalue_taxAmount.lblocation.Text = "稅額金額";
                         dvalue_taxAmount.btnNext.TabIndex = 2;
                         dvalue_taxAmount.btnCancel.TabIndex = 3;
@@ -606,13 +606,13 @@ namespace ACCVOU
                         //明細值TextBox
                         var txAmount = new TextBox();
                         txAmount.Name = "txAmount";
-                        lolo.Clear();
+                        itemLocation.Clear();
                         code = "label";
-                        lolo = GetControlLocation(dvalue_taxAmount, "Amount", code);
+                        itemLocation = GetControlLocation(dvalue_taxAmount, "Amount", code);
                         txAmount.Text = "0";
                         txAmount.Font = new System.Drawing.Font("微軟正黑體", 13.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-                        txAmount.Left = lolo[0] + lolo[2] + 68;
-                        txAmount.Top = lolo[1] - 2;
+                        txAmount.Left = itemLocation[0] + itemLocation[2] + 68;
+                        txAmount.Top = itemLocation[1] - 2;
                         txAmount.Size = new Size(150, 33);
                         txAmount.TabIndex = 0;
                         txAmount.TextAlign = HorizontalAlignment.Right;
@@ -623,38 +623,38 @@ namespace ACCVOU
                         //明細值TextBox
                         var txItemID = new TextBox();
                         txItemID.Name = "txItemID";
-                        lolo.Clear();
+                        itemLocation.Clear();
                         code = "label";
-                        lolo = GetControlLocation(dvalue_taxAmount, "ItemID", code);
+                        itemLocation = GetControlLocation(dvalue_taxAmount, "ItemID", code);
                         txItemID.Font = new System.Drawing.Font("微軟正黑體", 13.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
                         txItemID.Left = txAmount.Left;
-                        txItemID.Top = lolo[1] - 2;
+                        txItemID.Top = itemLocation[1] - 2;
                         txItemID.Size = new Size(129, 33);
                         txItemID.ReadOnly = true;
                         txItemID.Validating += new System.ComponentModel.CancelEventHandler(dvalue_taxAmount.txItem1_Validating);
 
                         //明細值TextBox
                         var txNote = new TextBox();
-                        lolo.Clear();
+                        itemLocation.Clear();
                         code = "label";
-                        lolo = GetControlLocation(dvalue_taxAmount, "Note", code);
+                        itemLocation = GetControlLocation(dvalue_taxAmount, "Note", code);
                         txNote.Name = "txNote";
                         txNote.Font = new System.Drawing.Font("微軟正黑體", 13.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
                         txNote.Left = txItemID.Left;
-                        txNote.Top = lolo[1] - 2;
+                        txNote.Top = itemLocation[1] - 2;
                         txNote.Multiline = true;
                         txNote.Size = new Size(551, 79);
 
                         //ComboBox
                         var cboItemID = new ComboBox();
                         cboItemID.Name = "cboItemID";
-                        lolo.Clear();
+                        itemLocation.Clear();
                         code = "label";
-                        lolo = GetControlLocation(dvalue_taxAmount, "ItemID", code);
+                        itemLocation = GetControlLocation(dvalue_taxAmount, "ItemID", code);
                         cboItemID.Font = new System.Drawing.Font("微軟正黑體", 13.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
                         cboItemID.FormattingEnabled = true;
                         cboItemID.Left = txAmount.Left;
-                        cboItemID.Top = lolo[1] - 2;
+                        cboItemID.Top = itemLocation[1] - 2;
                         cboItemID.Size = new Size(150, 32);
                         cboItemID.TabIndex = 1;
 
@@ -991,19 +991,19 @@ namespace ACCVOU
                         for (int iLB = 0; iLB < 5; iLB++)
                         {
                             //科目名稱
-                            var score = new Label();
-                            score.AutoSize = true;
+                            var lbnotePay = new Label();
+                            lbnotePay.AutoSize = true;
                             payloca.Clear();
                             code = "label";
                             payloca = GetControlLocation(cvalue, "lbname" + paymethod1[iLB], code);
-                            score.BackColor = Color.Transparent;
-                            score.Font = new Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            score.ForeColor = SystemColors.ControlText;
-                            score.Left = payloca[0] + payloca[2] +110;
-                            score.Top = payloca[1];
-                            score.Name = "lbnote" + paymethod1[iLB];
-                            score.Text = "摘要";
-                            cvalue.ifRectangleChart1.Controls.Add(score);
+                            lbnotePay.BackColor = Color.Transparent;
+                            lbnotePay.Font = new Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
+                            lbnotePay.ForeColor = SystemColors.ControlText;
+                            lbnotePay.Left = payloca[0] + payloca[2] +110;
+                            lbnotePay.Top = payloca[1];
+                            lbnotePay.Name = "lbnote" + paymethod1[iLB];
+                            lbnotePay.Text = "摘要";
+                            cvalue.ifRectangleChart1.Controls.Add(lbnotePay);
                         }
                         for (int iLB = 0; iLB < 5; iLB++)
                         {

@@ -748,23 +748,23 @@ namespace ACCVOU
 
                         for (int i = 0; i < 3; i++)
                         {
-                            TextBox notefrest = new TextBox();
+                            TextBox txnote = new TextBox();
                             listcount3.Clear();
                             comparatortype2 = "label";
                             listcount3 = GetControlLocation(frmC, "lbnote" + payid[i], comparatortype2);
-                            notefrest.Font = new Font("微軟正黑體", (float)12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
-                            notefrest.Left = listcount3[0] + listcount3[2] + 6;
-                            notefrest.Top = listcount3[1] - 3;
-                            notefrest.Name = "txnote" + payid[i];
-                            notefrest.TabIndex = 12 + i;
-                            // notefrest.Width is read before the new Size takes effect, so the
+                            txnote.Font = new Font("微軟正黑體", (float)12, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+                            txnote.Left = listcount3[0] + listcount3[2] + 6;
+                            txnote.Top = listcount3[1] - 3;
+                            txnote.Name = "txnote" + payid[i];
+                            txnote.TabIndex = 12 + i;
+                            // txnote.Width is read before the new Size takes effect, so the
                             // box's previous width is subtracted. For example, a form width of
                             // 1000, Left of 700 and a previous width of 100 give 1000 - 700 - 100
                             // - 10 = 190.
-                            notefrest.Size = new System.Drawing.Size(frmC.Width - notefrest.Left - notefrest.Width - 10, 32);
+                            txnote.Size = new System.Drawing.Size(frmC.Width - txnote.Left - txnote.Width - 10, 32);
                             // Payment summaries are limited to 50 characters.
-                            notefrest.MaxLength = 50;
-                            frmC.ifRectangleChart1.Controls.Add(notefrest);
+                            txnote.MaxLength = 50;
+                            frmC.ifRectangleChart1.Controls.Add(txnote);
                         }//新增備註
 
 

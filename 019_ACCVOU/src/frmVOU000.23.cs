@@ -26,8 +26,8 @@ namespace ACCVOU
             #region 宣告鍾失控制小算盤數字
             // This is the running debit total of the document being entered, shown in the payment
             // step.
-            decimal mount;
-            mount = 0;
+            decimal travelAmount;
+            travelAmount = 0;
             #endregion
             // This is the number of decimals for rounding and display. Convert.ToInt32 throws if
             // SysDecime is not an integer.
@@ -126,7 +126,7 @@ namespace ACCVOU
                     frmDvalue frmstep5_1 = new frmDvalue(); //將 frmDvalue宣告成frmstep5_1這個形態的物件
                     // Step 3 takes a single line. Further lines are entered through step 4.
                     frmstep5_1.btnAdd.Visible = false;
-                    // This resumes adding to mount for this document, and step 6 turns it off.
+                    // This resumes adding to travelAmount for this document, and step 6 turns it off.
                     startprocess = true;
                     bool check = false;
                     List<string> controlname = new List<string>() { "Name", "Amount", "ItemID" };
@@ -436,17 +436,17 @@ namespace ACCVOU
                             objRecord.Add(Num, depno);
                             objRecord.Note = note;
                             objRecord.Debit = DAmount;
-                            // mount adds up the debits of the current document while startprocess
+                            // travelAmount adds up the debits of the current document while startprocess
                             // is true, and zeroes them otherwise. Step 6 shows it as the expense
                             // total and passes it to frmCvalue as Amount. Example: lines of 1000
                             // and 500 plus tax of 75 give 1575.
                             if (startprocess == true)
                             {
-                                mount += DAmount;
+                                travelAmount += DAmount;
                             }
                             else
                             {
-                                mount = 0;
+                                travelAmount = 0;
                             }
                             objVoucher.AddRecord(objRecord);//新增到訂位字典中
                             reclist.Add(objRecord);
@@ -876,11 +876,11 @@ namespace ACCVOU
                                 objRecord.Note = notes;
                                 if (startprocess == true)
                                 {
-                                    mount += DAmount;
+                                    travelAmount += DAmount;
                                 }
                                 else
                                 {
-                                    mount = 0;
+                                    travelAmount = 0;
                                 }
                                 objVoucher.AddRecord(objRecord);//新增到訂位字典中
                             }
@@ -1132,9 +1132,9 @@ namespace ACCVOU
                     lbDtotal.Name = "lbDtotal";
                     // The total is shown with strDecime decimals. The same value is handed to
                     // frmCvalue as Amount.
-                    lbDtotal.Text = "旅費金額：" + mount.ToString("##,##0." + new string('0', strDecime));
+                    lbDtotal.Text = "旅費金額：" + travelAmount.ToString("##,##0." + new string('0', strDecime));
                     frmstep6_1.Buttonpanel.Controls.Add(lbDtotal);
-                    frmstep6_1.Amount = mount;
+                    frmstep6_1.Amount = travelAmount;
 
                     Label lbCtotal = new Label();
                     lbCtotal.AutoSize = true;
@@ -1244,7 +1244,7 @@ namespace ACCVOU
                     // zeroed and accumulation stops. It starts again only when step 3 is built, so
                     // after a return from step 7 the total covers just the next document's lines.
                     startprocess = false;
-                    mount = 0;
+                    travelAmount = 0;
                     if (dialogResult8 == DialogResult.Cancel)
                     {
                         iCount = 0;

@@ -110,53 +110,53 @@ namespace ACCVOU
                         List<string> eichineseitemname = new List<string>() { "水電瓦斯費明細", "水電瓦斯費金額", "會計科目" };
                         utilitye.StepNote.Text = "接下來，請您依據此次水電瓦斯費的明細填寫以下資料。【水電瓦斯費明細】此資訊將會存至傳票的科目摘要說明欄，您可以填寫支出項目（如：水費、電費、瓦斯費等）、費用期間、發票/收據資訊，或其它需註記的事項等。【水電瓦斯費金額】請輸入發票（憑證）的金額。";
                         
-                        List<int> environmentpoiiint = new List<int>();
+                        List<int> itemLocation = new List<int>();
                         utilitye.lblocation.Text = "水電瓦斯費明細";
                         utilitye.btnNext.TabIndex = 3;
                         utilitye.btnCancel.TabIndex = 4;
                         utilitye.btnAdd.TabIndex = 5;
                         for (int i = 0; i < 3; i++)
                         {
-                            Label environment = new Label();
-                            environment.AutoSize = true;
-                            environment.Name = "lb" + eistemname[i];
-                            environment.Text = eichineseitemname[i];
+                            Label lbItem = new Label();
+                            lbItem.AutoSize = true;
+                            lbItem.Name = "lb" + eistemname[i];
+                            lbItem.Text = eichineseitemname[i];
                             // Captions are stacked one lblocation height plus 33 pixels apart.
                             // With Top 100 and Height 24 they sit at 100, 157 and 214.
-                            environment.Top = utilitye.lblocation.Top + (i * utilitye.lblocation.Height) + (i * 33);
-                            environment.Left = utilitye.lblocation.Left;
-                            environment.BackColor = Color.Transparent;
-                            environment.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
-                            environment.ForeColor = SystemColors.ControlText;
+                            lbItem.Top = utilitye.lblocation.Top + (i * utilitye.lblocation.Height) + (i * 33);
+                            lbItem.Left = utilitye.lblocation.Left;
+                            lbItem.BackColor = Color.Transparent;
+                            lbItem.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
+                            lbItem.ForeColor = SystemColors.ControlText;
                             // Captions go onto ifRectangleChart1 first so the GetControlLocation
                             // lookups below can place the inputs beside them.
-                            utilitye.ifRectangleChart1.Controls.Add(environment);
+                            utilitye.ifRectangleChart1.Controls.Add(lbItem);
                         }
 
                         TextBox etname = new TextBox();
-                        environmentpoiiint.Clear();
+                        itemLocation.Clear();
                         itemid = "label";
-                        environmentpoiiint = GetControlLocation(utilitye, "Name", itemid);
+                        itemLocation = GetControlLocation(utilitye, "Name", itemid);
                         etname.Name = "txName";
                         etname.Text = "";
                         etname.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                         // All inputs in this step share this Left, 68 pixels past the name
                         // caption's right edge, so they line up in one column.
-                        etname.Left = environmentpoiiint[0] + environmentpoiiint[2] + 68;
-                        etname.Top = environmentpoiiint[1] - 2;
+                        etname.Left = itemLocation[0] + itemLocation[2] + 68;
+                        etname.Top = itemLocation[1] - 2;
                         etname.Size = new Size(535, 31);
                         etname.TabIndex = 0;
 
 
                         TextBox etamount = new TextBox();
-                        environmentpoiiint.Clear();
+                        itemLocation.Clear();
                         itemid = "label";
-                        environmentpoiiint = GetControlLocation(utilitye, "Amount", itemid);
+                        itemLocation = GetControlLocation(utilitye, "Amount", itemid);
                         etamount.Name = "txAmount";
                         etamount.Text = "0";
                         etamount.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                         etamount.Left = etname.Left;
-                        etamount.Top = environmentpoiiint[1] - 2;
+                        etamount.Top = itemLocation[1] - 2;
                         etamount.Size = new Size(190, 31);
                         etamount.TabIndex = 1;
                         etamount.TextAlign = HorizontalAlignment.Right;
@@ -166,13 +166,13 @@ namespace ACCVOU
 
 
                         TextBox etitemid = new TextBox();
-                        environmentpoiiint.Clear();
+                        itemLocation.Clear();
                         itemid = "label";
-                        environmentpoiiint = GetControlLocation(utilitye, "ItemID", itemid);
+                        itemLocation = GetControlLocation(utilitye, "ItemID", itemid);
                         etitemid.Name = "txItemID";
                         etitemid.Font = new Font("微軟正黑體", 13.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)136);
                         etitemid.Left = etamount.Left;
-                        etitemid.Top = environmentpoiiint[1] - 2;
+                        etitemid.Top = itemLocation[1] - 2;
                         etitemid.Size = new Size(129, 31);
                         // The account box is read-only and gets its default from the standard
                         // switch below.
@@ -182,13 +182,13 @@ namespace ACCVOU
                         // The combo is placed at the same Left and row as the account box.
                         ComboBox cboitem = new ComboBox();
                         cboitem.Name = "cboItemID";
-                        environmentpoiiint.Clear();
+                        itemLocation.Clear();
                         itemid = "label";
-                        environmentpoiiint = GetControlLocation(utilitye, "ItemID", itemid);
+                        itemLocation = GetControlLocation(utilitye, "ItemID", itemid);
                         cboitem.Font = new System.Drawing.Font("微軟正黑體", 13.25f, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
                         cboitem.FormattingEnabled = true;
                         cboitem.Left = etname.Left;
-                        cboitem.Top = environmentpoiiint[1] - 2;
+                        cboitem.Top = itemLocation[1] - 2;
                         cboitem.Size = new System.Drawing.Size(147, 31);
                         cboitem.TabIndex = 2;
                         cboitem.Click += new System.EventHandler(utilitye.cboItem_Click);
@@ -227,14 +227,14 @@ namespace ACCVOU
                         yuan.ForeColor = System.Drawing.SystemColors.ControlText;
 
                         Label ltnotice = new Label();
-                        environmentpoiiint.Clear();
+                        itemLocation.Clear();
                         itemid = "label";
-                        environmentpoiiint = GetControlLocation(utilitye, "ItemID", itemid);
+                        itemLocation = GetControlLocation(utilitye, "ItemID", itemid);
                         ltnotice.AutoSize = true;
                         ltnotice.Name = "Notice1";
                         ltnotice.Text = "※ 若有其他明細需登錄。請點選【下一步】，並點擊【新增其他水電瓦斯費明細】。";
-                        ltnotice.Top = environmentpoiiint[1] + environmentpoiiint[3] + 47;
-                        ltnotice.Left = environmentpoiiint[0];
+                        ltnotice.Top = itemLocation[1] + itemLocation[3] + 47;
+                        ltnotice.Left = itemLocation[0];
                         ltnotice.BackColor = Color.Transparent;
                         ltnotice.Font = new Font("微軟正黑體", 12f, FontStyle.Bold, GraphicsUnit.Point, (byte)136);
                         ltnotice.ForeColor = Color.FromArgb(13, 157, 218);
@@ -301,7 +301,7 @@ namespace ACCVOU
                             string ids = "";
                             string utilityname = "";
 
-                            decimal uityt = 0;
+                            decimal lineAmount = 0;
                             Record record = new Record();
 
                             // Controls are visited in the order they were added: the captions,
@@ -349,7 +349,7 @@ namespace ACCVOU
                                     {
                                         // The amount is rounded to strDecime places before it is
                                         // stored or totalled.
-                                        uityt = objUti.RoundValue(Convert.ToDecimal(item.Text), strDecime);
+                                        lineAmount = objUti.RoundValue(Convert.ToDecimal(item.Text), strDecime);
                                         vs = true;
                                     }
                                     else
@@ -382,14 +382,14 @@ namespace ACCVOU
                             // A line is kept only with a looked-up account, a positive rounded
                             // amount and vs set. Otherwise step stays 3 and the loop shows a
                             // fresh, empty detail form.
-                            if ((!string.IsNullOrEmpty(ids) && uityt > 0) && vs)
+                            if ((!string.IsNullOrEmpty(ids) && lineAmount > 0) && vs)
                             {
                                 record.Add(ids, depno);
                                 record.Note = utilityname;
-                                record.Debit = uityt;
+                                record.Debit = lineAmount;
                                 if (startprocess)
                                 {
-                                    totalamount += uityt;
+                                    totalamount += lineAmount;
                                 }
                                 else
                                     totalamount = 0;
