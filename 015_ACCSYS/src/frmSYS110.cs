@@ -283,7 +283,7 @@ IFComponents.IFMessageBox.IFMessageBoxButtons.OK, IFComponents.IFMessageBox.IFMe
             {
                 DataRow dr = ((DataRowView)bmMaster.Current).Row;
                 // Rows whose IsAdmin text is "系統管理者" can never be marked as quit. This runs after
-                // CheckAdmin and the line-242 rule, so it has the final say.
+                // CheckAdmin and the Editing-only checkQuit rule above, so it has the final say.
                 if (dr["IsAdmin"].ToString() == "系統管理者")
                     checkQuit.Enabled = false;
                 else

@@ -30,7 +30,7 @@ namespace ACCDAL.BAS
         private string mStrName = "";
         #endregion
 
-        #region 公開變數 desert
+        #region 公開變數
 
         ///<summary>
         ///主檔與明細資料表名稱

@@ -386,7 +386,7 @@ namespace ACCDAL.ProcessDAL
 
         /// <summary>
         /// 取得上個會計準則
-        /// GAAP、EAS、IJRS
+        /// GAAP、EAS、IFRS
         /// </summary>
         /// <returns>string</returns>
         public string GetOldStandard()
