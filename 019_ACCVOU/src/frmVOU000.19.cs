@@ -7,7 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using ACCBase;
 using ACCDAL.ProcessDAL;
-using system = System.Data;
+using System.Data;
 using ACCDAL;
 using System.Resources;
 using ACCPub;
@@ -88,13 +88,13 @@ namespace ACCVOU
                         }
                         else if (dialogResultO1_2 == DialogResult.OK)
                         {
-                            system.DataSet ds = new ACCDAL.BAS.BAS180().CreateDataSet();
+                            DataSet ds = new ACCDAL.BAS.BAS180().CreateDataSet();
                             vo.Note = fb.note;
                             vo.Date = fb.date;
                             vo.currName = objUti.GetParValue("VouCurrency");
                             // If no currency row matches VouCurrency, currRate keeps the value vo
                             // already had.
-                            foreach (system.DataRow dr in ds.Tables["Currency"].Rows)
+                            foreach (DataRow dr in ds.Tables["Currency"].Rows)
                             {
                                 if (dr["CurrEnglishName"].ToString() == objUti.GetParValue("VouCurrency"))
                                 {
@@ -932,8 +932,8 @@ namespace ACCVOU
                                 String newVoucherID = "";
                                 try
                                 {
-                                    system.DataSet dataSet = new system.DataSet();
-                                    system.DataTable dtVOU100Master = new system.DataTable();
+                                    DataSet dataSet = new DataSet();
+                                    DataTable dtVOU100Master = new DataTable();
                                     dtVOU100Master = dsVOUTemplate.Tables["AccVoucher"].Clone();
                                     dtVOU100Master.TableName = "VOU100Master";
                                     dataSet.Tables.Add(dtVOU100Master);
@@ -954,7 +954,7 @@ namespace ACCVOU
                                     }
                                     // 帶到dtVOU100Master
 
-                                    system.DataRow dtVOU100MasterRow = dtVOU100Master.NewRow();
+                                    DataRow dtVOU100MasterRow = dtVOU100Master.NewRow();
                                     dtVOU100MasterRow["VoucherID"] = newVoucherID;
                                     dtVOU100MasterRow["VoucherType"] = "3";
                                     dtVOU100MasterRow["VouCount"] = 0;
@@ -975,7 +975,7 @@ namespace ACCVOU
                                     dtVOU100Master.Rows.Add(dtVOU100MasterRow);
 
                                     // dtVOU100Detail
-                                    system.DataTable dtVOU100Detail = dsVOUTemplate.Tables["AccVoucherDetail"].Clone();
+                                    DataTable dtVOU100Detail = dsVOUTemplate.Tables["AccVoucherDetail"].Clone();
                                     dtVOU100Detail.TableName = "VOU100Detail";
                                     int seq = 1;
                                     // SEQ starts at 1 and follows the order of vo.Records: each
@@ -983,7 +983,7 @@ namespace ACCVOU
                                     // next document's lines.
                                     for (int i = 0; i < vo.Records.Count; i++)
                                     {
-                                        system.DataRow dtVOU100DetailRow = dtVOU100Detail.NewRow();
+                                        DataRow dtVOU100DetailRow = dtVOU100Detail.NewRow();
                                         dtVOU100DetailRow["VoucherID"] = newVoucherID;
                                         dtVOU100DetailRow["SEQ"] = seq;
                                         dtVOU100DetailRow["ItemID"] = vo.Records[i].ItemID;

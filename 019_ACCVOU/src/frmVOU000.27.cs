@@ -482,7 +482,7 @@ namespace ACCVOU
                             // Data.Records also holds receipt lines and earlier documents.
                             // AutoGenerateColumns is off, so only the five columns above appear,
                             // bound by DataPropertyName.
-                            dgvRecords.DataSource = (object)recordList;
+                            dgvRecords.DataSource = recordList;
                             DialogResult result = frmList.ShowDialog();
                             if (result == DialogResult.Cancel)
                                 step = 0;
@@ -842,7 +842,7 @@ namespace ACCVOU
                             frmview.dgvVoucherView.Columns["dDAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', this.strDecime);
                             // ToList copies Data.Records into a new list, so the grid shows the
                             // records as they were when the review form was built.
-                            frmview.dgvVoucherView.DataSource = (object)Enumerable.ToList<ACCVOU.Voucherelf.Record>((IEnumerable<ACCVOU.Voucherelf.Record>)Data.Records);
+                            frmview.dgvVoucherView.DataSource = Data.Records.ToList();
                             foreach (Control control in frmview.ifRectangleChart1.Controls)
                             {
                                 foreach (Control label in frmview.groupBox1.Controls)
@@ -931,24 +931,24 @@ namespace ACCVOU
                                         throw new Exception("傳票編號發生錯誤" + ex.Message);
                                     }
                                     DataRow masterRow = master.NewRow();
-                                    masterRow["VoucherID"] = (object)voucherID;
-                                    masterRow["VoucherType"] = (object)"3";
-                                    masterRow["VouCount"] = (object)0;
-                                    masterRow["SysUser"] = (object)WinAppHelper.GetCurrentUserNo;
+                                    masterRow["VoucherID"] = voucherID;
+                                    masterRow["VoucherType"] = "3";
+                                    masterRow["VouCount"] = 0;
+                                    masterRow["SysUser"] = WinAppHelper.GetCurrentUserNo;
                                     // Convert.ToDateTime reads the text with the current culture,
                                     // the same one DateTime.Now.ToString() wrote it with, so it
                                     // parses back. Fractions of a second are lost.
-                                    masterRow["SysDate"] = (object)Convert.ToDateTime(frmview.lbSystime.Text);
-                                    masterRow["Status"] = (object)"1";
-                                    masterRow["VoucherDate"] = (object)Data.Date;
-                                    masterRow["Notes"] = (object)Data.Note;
-                                    masterRow["Amount"] = (object)Data.Debit;
-                                    masterRow["CurrName"] = (object)Data.currName;
-                                    masterRow["ExcRate"] = (object)Data.currRate;
-                                    masterRow["Source"] = (object)"產生自智能傳票精靈";
+                                    masterRow["SysDate"] = Convert.ToDateTime(frmview.lbSystime.Text);
+                                    masterRow["Status"] = "1";
+                                    masterRow["VoucherDate"] = Data.Date;
+                                    masterRow["Notes"] = Data.Note;
+                                    masterRow["Amount"] = Data.Debit;
+                                    masterRow["CurrName"] = Data.currName;
+                                    masterRow["ExcRate"] = Data.currRate;
+                                    masterRow["Source"] = "產生自智能傳票精靈";
                                     // This replaces the 0 set above, so the saved VouCount is the
                                     // number of source documents entered in this run.
-                                    masterRow["VouCount"] = (object)this.VouCount;
+                                    masterRow["VouCount"] = this.VouCount;
                                     master.Rows.Add(masterRow);
                                     DataTable detail = dsVOUTemplate.Tables["AccVoucherDetail"].Clone();
                                     detail.TableName = "VOU100Detail";
@@ -957,20 +957,20 @@ namespace ACCVOU
                                     for (int index = 0; index < Data.Records.Count; ++index)
                                     {
                                         DataRow detailRow = detail.NewRow();
-                                        detailRow["VoucherID"] = (object)voucherID;
-                                        detailRow["SEQ"] = (object)seq;
-                                        detailRow["ItemID"] = (object)Data.Records[index].ItemID;
-                                        detailRow["DepNo"] = (object)Data.Records[index].DepNo;
+                                        detailRow["VoucherID"] = voucherID;
+                                        detailRow["SEQ"] = seq;
+                                        detailRow["ItemID"] = Data.Records[index].ItemID;
+                                        detailRow["DepNo"] = Data.Records[index].DepNo;
                                         // Each amount is stored twice. DAmount and CAmount hold
                                         // the entered amount multiplied by ExcRate, while
                                         // CurrDAmount and CurrCAmount hold it as entered. For
                                         // example, a credit of 1,000 at rate 30 stores CAmount
                                         // 30,000 and CurrCAmount 1,000.
-                                        detailRow["DAmount"] = (object)(Data.Records[index].Debit * Convert.ToDecimal(masterRow["ExcRate"]));
-                                        detailRow["CAmount"] = (object)(Data.Records[index].Credit * Convert.ToDecimal(masterRow["ExcRate"]));
-                                        detailRow["CurrDAmount"] = (object)Data.Records[index].Debit;
-                                        detailRow["CurrCAmount"] = (object)Data.Records[index].Credit;
-                                        detailRow["Notes"] = (object)Data.Records[index].Note;
+                                        detailRow["DAmount"] = (Data.Records[index].Debit * Convert.ToDecimal(masterRow["ExcRate"]));
+                                        detailRow["CAmount"] = (Data.Records[index].Credit * Convert.ToDecimal(masterRow["ExcRate"]));
+                                        detailRow["CurrDAmount"] = Data.Records[index].Debit;
+                                        detailRow["CurrCAmount"] = Data.Records[index].Credit;
+                                        detailRow["Notes"] = Data.Records[index].Note;
                                         detail.Rows.Add(detailRow);
                                         ++seq;
                                     }

@@ -939,8 +939,8 @@ namespace ACCVOU.TrunVouSourceForm
 					b = -1;
 					break;
 				}
-				d += Convert.ToDecimal(row["Amount"]) * (decimal)(int)b;
-				d2 += Convert.ToDecimal(row["Tax"]) * (decimal)(int)b;
+				d += Convert.ToDecimal(row["Amount"]) * (decimal)b;
+				d2 += Convert.ToDecimal(row["Tax"]) * (decimal)b;
 				if (num > 0)
 				{
 					text += ",";
@@ -957,7 +957,7 @@ namespace ACCVOU.TrunVouSourceForm
 					switch (item["TableType"])
 					{
 					case 0:
-						d3 += Convert.ToDecimal(item["Amount"]) * (decimal)(int)b;
+						d3 += Convert.ToDecimal(item["Amount"]) * (decimal)b;
 						if (!flag)
 						{
 							text += item["InvoiceNo"].ToString();
@@ -965,7 +965,7 @@ namespace ACCVOU.TrunVouSourceForm
 						}
 						break;
 					case 1:
-						d4 += Convert.ToDecimal(item["Amount"]) * (decimal)(int)b;
+						d4 += Convert.ToDecimal(item["Amount"]) * (decimal)b;
 						if (!flag)
 						{
 							text += item["InvoiceNo"].ToString();
@@ -973,7 +973,7 @@ namespace ACCVOU.TrunVouSourceForm
 						}
 						break;
 					case 2:
-						d5 += Convert.ToDecimal(item["Amount"]) * (decimal)(int)b;
+						d5 += Convert.ToDecimal(item["Amount"]) * (decimal)b;
 						if (!flag)
 						{
 							text += item["InvoiceNo"].ToString();
@@ -981,7 +981,7 @@ namespace ACCVOU.TrunVouSourceForm
 						}
 						break;
 					case 3:
-						d6 += Convert.ToDecimal(item["Amount"]) * (decimal)(int)b;
+						d6 += Convert.ToDecimal(item["Amount"]) * (decimal)b;
 						if (!flag)
 						{
 							text += item["InvoiceNo"].ToString();
@@ -989,7 +989,7 @@ namespace ACCVOU.TrunVouSourceForm
 						}
 						break;
 					case 4:
-						d7 += Convert.ToDecimal(item["Amount"]) * (decimal)(int)b;
+						d7 += Convert.ToDecimal(item["Amount"]) * (decimal)b;
 						if (!flag)
 						{
 							text += item["InvoiceNo"].ToString();
@@ -997,7 +997,7 @@ namespace ACCVOU.TrunVouSourceForm
 						}
 						break;
 					case 5:
-						d8 += Convert.ToDecimal(item["Amount"]) * (decimal)(int)b;
+						d8 += Convert.ToDecimal(item["Amount"]) * (decimal)b;
 						if (!flag)
 						{
 							text += item["InvoiceNo"].ToString();
@@ -1005,7 +1005,7 @@ namespace ACCVOU.TrunVouSourceForm
 						}
 						break;
 					case 6:
-						d9 += Convert.ToDecimal(item["Amount"]) * (decimal)(int)b;
+						d9 += Convert.ToDecimal(item["Amount"]) * (decimal)b;
 						if (!flag)
 						{
 							text += item["InvoiceNo"].ToString();
