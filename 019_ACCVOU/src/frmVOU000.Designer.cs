@@ -1,915 +1,688 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Drawing.Drawing2D;
 using System.Linq;
-using System.Text;
 using System.Windows.Forms;
-using IFMessageBox = com.jalroNex.IFComponents.IFMessageBox;
+using ACCVOU.Voucherelf;
+using ACCBase;
+using ACCDAL.BAS;
+using ACCDAL.ProcessDAL;
+using com.jalroNex.IFComponents.IFMessageBox;
+using com.jalroNex.IFComponents.IFFlowchartComponents_For_FX48;
 
 namespace ACCVOU
 {
-    public partial class frmVOU000 : ACCBase.FormBase
+    public partial class frmVOU000 : FormBase
     {
         /// <summary>
-        /// 應付票據精靈
+        /// The members are in the same order as the ten MenuImageList images, index 0 to 9.
         /// </summary>
-        private void notespayable()
+        public enum Situation
         {
-            int flow = 1;
-            VouCount = 0;
-            decimal sumamount = 0;
-            strDecime = Convert.ToInt32(objUti.GetParValue("SysDecime"));
-            Voucherelf.Voucher obj = new Voucherelf.Voucher();
-            Voucherelf.frmIntro objfrmIntro = new Voucherelf.frmIntro();
-            List<Voucherelf.Record> listRecord = new List<Voucherelf.Record>();
-            //流程說明
-            objfrmIntro.StepNote.Text = "您此次要登錄的為【應付票據】單據，在登錄單據前，先向您說明操作的流程及注意事項：";
-            objfrmIntro.lbnotice.Text = "1、金額以系統預設幣別及匯率計算，若需使用其他幣別及匯率，請至【傳票登入維護作業】操作。" + Environment.NewLine
-                                      + "2、金額將以系統預設小數位四捨五入計算。" + Environment.NewLine
-                                      + "3、資料輸入後不得返回修改，若資料有誤請點選【取消】重新登打，或儲存後再至【傳票登錄維護作業修改】。";
-            objfrmIntro.lbnoticesign.Text = "注意事項：";
-            objfrmIntro.lbprocesssign.Text = "流程說明：";
-            objfrmIntro.lbprocess.Text = "1、請先準備好此次要登錄的原始憑證（如：發票、收據等）。" + Environment.NewLine
-                                       + "2、填寫單據的基本資料，如：單據日期、所屬部門，以及單據需註記的事項（備註）。" + Environment.NewLine
-                                       + "3、填寫應付票據的明細、金額、所屬的會計科目。" + Environment.NewLine
-                                       + "4、填寫提款方式、金額、所屬的會計科目，以及其他需註記的事項（備註）。" + Environment.NewLine
-                                       + "5、核對會計科目和金額皆正確，可以選擇繼續新增單據，或儲存檢視單據紀錄。";
-            objfrmIntro.btnStart.BackColor = System.Drawing.Color.FromArgb(13, 158, 213);
-            objfrmIntro.btnStart.ForeColor = System.Drawing.Color.White;
-            objfrmIntro.btnCancel.BackColor = System.Drawing.Color.White;
-            objfrmIntro.btnCancel.ForeColor = System.Drawing.Color.FromArgb(13, 158, 213);
-            //取消則結束
-            if (objfrmIntro.ShowDialog() == DialogResult.Cancel)
+            purchases,
+            sales,
+            Bank,
+            Receive,
+            pay,
+            bills,
+            expenses,
+            administrative,
+            business,
+            Others
+        }
+        public enum Scale
+        {
+            S100 = 100,
+            S125 = 125,
+            S150 = 150,
+            Other = 151
+        }
+        /// <summary>
+        /// Values match the GDI GetDeviceCaps index constants of the same names.
+        /// </summary>
+        public enum DeviceCap
+        {
+            VERTRES = 10,
+            DESKTOPVERTRES = 117,
+            LOGPIXELSY = 90,
+        }
+
+        #region 判斷科目檢查，自動新增科目
+        /// <summary>
+        /// 檢查是否存在這個科目 若不存在詢問是否由系統自動新增
+        /// </summary>
+        /// <param name="itemid">傳票科目</param>
+        /// <param name="id">科目ID</param>
+        /// <returns></returns>
+        public bool CheckExistItem(string itemid, out string id)
+        {   
+            // The dataset is reloaded on every call. CheckCloseItem and GetParValue read these
+            // tables, and RunAddNewItem reads "SelectNonAccTorFItemORFourthClass" and "AccForth"
+            // from ds, so these assignments must run before any of them.
+            ds = objAccParameter.CreateDataset();
+            dtParameter = ds.Tables["AccParm"];
+            dtCapitalClose = ds.Tables["AccCloseItem"];
+            dtIncome = ds.Tables["AccCloseItemDetail"];
+
+            // id is set before the try so every return path, including the catch, leaves it
+            // defined. "" means no usable item.
+            id = "";
+            bool bok = true;
+            try
             {
-                return;
+                //itemid為空
+                if (String.IsNullOrEmpty(itemid))
+                    return false;  
+               
+                //此科目為系統結轉、權益和損益項目，無法透過此視窗輸入傳票
+                if (CheckCloseItem(itemid) == false) return false;  
+
+                //當科目存在        
+                if (objAccParameter.GetAccItem().AsEnumerable().Where(dr => dr["ItemID"].ToString().ToUpper() == itemid).Select(dr => (string)dr["ItemID"]).Count() > 0)
+                {
+                    DataRow[] seldr = objAccParameter.GetAccItem().Select("ItemID = '" + itemid + "'");
+
+                    id = seldr[0]["ItemID"].ToString();            
+                    //檢查此科目是否為交易科目
+                    if (Convert.ToBoolean(seldr[0]["AccTorF"]) == false)
+                    {
+                        IFMessage.Show("此科目不為交易科目，無法產生傳票！", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
+                        bok = false;
+                    }
+                }
+                //如果科目不存在，判斷是否要新增
+                else if (IFMessage.Show("系統內尚未有此會計科目，是否由系統自動幫您新增科目", "訊息", IFMessageBoxButtons.YesNo, IFMessageBoxIcon.Information) == IFMessageBoxDialogResult.Yes)
+                {
+                    //執行自動新增科目
+                    if (RunAddNewItem(itemid, out id))                    
+                        bok = true;                    
+                    else
+                    {
+                        // A failed auto-add clears id so the caller gets no item.
+                        bok = false;
+                        id = "";
+                    }
+                      
+                }
+                else
+                {
+                    bok = false;
+                    id = "";
+                }
+                return bok;
+            }
+            catch (Exception ex)
+            {
+                // Any exception is shown to the user and reported as false, with id still "".
+                IFMessage.Show(ex.Message.ToString(), "Error", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                return false;
+            }
+        }
+        /// <summary>
+        /// 依參數名稱取得参數值
+        /// </summary>
+        /// <param name="parName">參數名稱</param>
+        /// <returns></returns>
+        private string GetParValue(string parName)
+        {
+           // A missing parameter yields an empty string rather than null.
+           DataRow dr = dtParameter.Select("ParName='" + parName + "'").FirstOrDefault();
+
+            if (dr != null)
+                return dr["ParValue"].ToString();
+
+            return "";
+        }
+        /// <summary>
+        /// 此科目不可為結轉欄位科目
+        /// </summary>
+        /// <param name="itemid"></param>
+        private bool CheckCloseItem(string itemid)
+        {
+            // stut is the prefix length matched against mItemID: 4 for EAS, 6 for IFRS. For
+            // example, under IFRS item "70130501" gives prefix "701305" and is rejected, and under
+            // EAS "871201" gives "8712". For any other standard stut stays 0 and mItemID stays
+            // empty, so only the three common parameter items are checked.
+            int eq = 0, lp = 0, stut = 0;
+
+            List<string> SysCloseItemID =new List<string>(); 
+
+            List<string> mItemID = new List<string>();
+
+            if (AccStandard == "EAS")
+                stut = 4;
+            else if (AccStandard == "IFRS")
+                stut = 6;
+
+            #region 系統結轉項目
+            // These three apply to every accounting standard.
+            SysCloseItemID.Add(GetParValue("acc3351"));
+            SysCloseItemID.Add(GetParValue("acc3352"));
+            SysCloseItemID.Add(GetParValue("acc3353"));
+
+            if (AccStandard == "EAS")
+            {
+                SysCloseItemID.Add(GetParValue("acc330203"));  //本期損益
+                SysCloseItemID.Add(GetParValue("acc3411"));    //營業收入
+                SysCloseItemID.Add(GetParValue("acc3412"));    //營業成本
+                SysCloseItemID.Add(GetParValue("acc3413"));    //營業費用
+                SysCloseItemID.Add(GetParValue("acc3414"));    //營業外收入及支出
+
+                mItemID.Add("8711");   //服務收入
+                mItemID.Add("8712");   //銷貨收入
+                mItemID.Add("8721");   //銷貨成本
+                mItemID.Add("8731");   //業務費用
+                mItemID.Add("8741");   //管理費用       
+            }
+            if (AccStandard == "IFRS")
+            {
+                SysCloseItemID.Add(GetParValue("acc330203"));  //本期損益
+                SysCloseItemID.Add(GetParValue("acc3411"));    //營業收入
+                SysCloseItemID.Add(GetParValue("acc3412"));    //營業成本
+                SysCloseItemID.Add(GetParValue("acc3413"));    //營業費用
+                SysCloseItemID.Add(GetParValue("acc3414"));    //營業外收入及支出
+                SysCloseItemID.Add(GetParValue("acc340701"));  //停業單位損益
+
+                mItemID.Add("701301");   //服務收入
+                mItemID.Add("701303");   //銷貨收入
+                mItemID.Add("701304");   //銷貨成本
+                mItemID.Add("701305");   //業務費用
+                mItemID.Add("701306");   //管理費用 
+            }
+            #endregion
+            //檢查科目是否為權益或損益
+            eq = dtCapitalClose.AsEnumerable().Where(row => row["ItemID"].ToString().ToUpper() == itemid).Select(row => row["ItemID"]).Count();
+            lp = dtIncome.AsEnumerable().Where(row => row["DetailItemID"].ToString().ToUpper() == itemid).Select(row => row["DetailItemID"]).Count();
+
+            // The first matching rule wins, so exactly one message is shown per rejected item.
+            if (SysCloseItemID.Contains(itemid))
+            {
+                IFMessage.Show("此科目為『系統結轉項目』");
+                return false;
             }
 
-            flow++;
-
-            //基本資訊填寫流程
-            while (flow > 1)
+            if (mItemID.Contains(itemid.Substring(0, stut)))
             {
-                switch (flow)
-                {
-                    //基本資訊    
-                    case 2:
-                        {
-                            Voucherelf.frmBasic objfrmBasic = new Voucherelf.frmBasic();
-                            VouCount = 1;
-                            objfrmBasic.StepNote.Text = "首先，請您依據此次登錄的原始憑證資料（如：發票、收據等），選擇單據日期、所屬部門，若有其他需註記的事項，請填寫在【備註】欄！";
-                            objfrmBasic.btnNext.BackColor = System.Drawing.Color.FromArgb(13, 158, 213);
-                            objfrmBasic.btnNext.ForeColor = System.Drawing.Color.White;
-                            objfrmBasic.btnCancel.BackColor = System.Drawing.Color.White;
-                            objfrmBasic.btnCancel.ForeColor = System.Drawing.Color.FromArgb(13, 158, 213);
-                            DialogResult result = objfrmBasic.ShowDialog();
-                            if (result == DialogResult.Cancel)
-                            {
-                                flow = 0;
-                            }
-                            else if (result == DialogResult.OK)
-                            {
-                                //幣別及匯率取系統設定
-                                DataSet dataSetCurr = new ACCDAL.BAS.BAS180().CreateDataSet();
-                                //其餘欄位
-                                obj.Note = objfrmBasic.note;
-                                obj.Date = objfrmBasic.date;
-                                obj.currName = objUti.GetParValue("VouCurrency");
-                                foreach (DataRow dr in dataSetCurr.Tables["Currency"].Rows)
-                                {
-                                    if (dr["CurrEnglishName"].ToString() == objUti.GetParValue("VouCurrency"))
-                                    {
-                                        obj.currRate = Convert.ToDecimal(dr["ExcRate"]);
-                                        break;
-                                    }
-                                }
-                                depno = objfrmBasic.depno;
-                                flow++;
-                            }
-                        }
-                        break;
-                    //應付票據
-                    case 3:
-                        {
-                            string itemID = "";
-                            Voucherelf.frmDvalue addFields = new Voucherelf.frmDvalue();
-                            addFields.btnAdd.Visible = false;//只需填寫一行
-                            startprocess = true;
-                            //************************************************新增科目與提出金額***********************************************************
-                            bool IsInputSucessed = false;
-                            List<string> lbname = new List<string>() { "Name", "Amount", "ItemID" };
-                            List<string> lbtext = new List<string>() { "票據明細", "票據金額", "會計科目" };
-                            addFields.StepNote.Text = "接下來，請您依據此次應付票據的明細填寫以下資料。【票據明細】此資訊將會存至傳票的科目摘要說明欄，您可以填寫單號或其他需註記事項等。【票據金額】請輸入明細的金額。";
-                            List<int> list = new List<int>();
-                            addFields.lblocation.Text = "應付票據明細";
-                            //設定控件tab順序
-                            addFields.btnNext.TabIndex = 3;
-                            addFields.btnCancel.TabIndex = 4;
-                            addFields.btnAdd.TabIndex = 5;
-                            //1.添加“標簽”
-                            for (int i = 0; i < 3; i++)
-                            {
-                                Label ly = new Label();
-                                ly.AutoSize = true;
-                                ly.Name = "lb" + lbname[i];
-                                ly.Text = lbtext[i];
-                                ly.Top = addFields.lblocation.Top + i * addFields.lblocation.Height + i * 33;
-                                ly.Left = addFields.lblocation.Left;
-                                ly.BackColor = Color.Transparent;
-                                ly.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                                ly.ForeColor = System.Drawing.SystemColors.ControlText;
-                                addFields.ifRectangleChart1.Controls.Add(ly);
-                            }
+                IFMessage.Show("此科目為『系統被結轉項目』");
+                return false;
+            }
 
-                            //2.添加主輸入框
-                            //2.1 我要輸入
-                            //1st
-                            TextBox tx = new TextBox();
-                            list.Clear();
-                            itemID = "label";
-                            list = GetControlLocation(addFields, "Name", itemID);
-                            tx.Name = "txName";
-                            tx.Text = "";
-                            tx.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            tx.Left = list[0] + list[2] + 68;
-                            tx.Top = list[1] - 2;
-                            tx.Size = new System.Drawing.Size(535, 31);
-                            tx.TabIndex = 0;
-
-                            //2nd 添加主輸入框
-                            TextBox amount = new TextBox();
-                            list.Clear();
-                            itemID = "label";
-                            list = GetControlLocation(addFields, "Amount", itemID);
-                            amount.Name = "txAmount";
-                            amount.Text = "0";
-                            amount.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            amount.Left = tx.Left;
-                            amount.Top = list[1] - 2;
-                            amount.Size = new System.Drawing.Size(190, 31);
-                            amount.TabIndex = 1;
-                            amount.TextAlign = HorizontalAlignment.Right;
-                            amount.Validating += new CancelEventHandler(addFields.txItem1_Validating);
-                            amount.TextChanged += new EventHandler(addFields.txAmount_TextChanged);
-                            amount.KeyPress += new KeyPressEventHandler(addFields.txAmount_KeyPress);
-
-                            //3rd 
-                            TextBox tx1 = new TextBox();
-                            list.Clear();
-                            itemID = "label";
-                            list = GetControlLocation(addFields, "ItemID", itemID);
-                            tx1.Name = "txItemID";
-                            tx1.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            tx1.Left = amount.Left;
-                            tx1.Top = list[1] - 2;                            
-                            tx1.Size = new System.Drawing.Size(129, 31);
-                            tx1.ReadOnly = true;
-                            tx1.Validating += new CancelEventHandler(addFields.txItem1_Validating);
-
-                            ComboBox cmb = new ComboBox();
-                            cmb.Name = "cboItemID";
-                            list.Clear();
-                            itemID = "label";
-                            list = GetControlLocation(addFields, "ItemID", itemID);
-                            cmb.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            cmb.FormattingEnabled = true;
-                            cmb.Left = tx.Left;
-                            cmb.Top = list[1] - 2;                          
-                            cmb.Size = new System.Drawing.Size(147, 31);
-                            cmb.TabIndex = 2;
-                            cmb.Click += new EventHandler(addFields.cboItem_Click);
-
-
-
-                            //2.2 我要選
-                            Label l1 = new Label();//科目中文
-                            l1.AutoSize = false;
-                            l1.Name = "lbItemName";
-                            l1.Text = "應付票據";
-                            l1.Top = cmb.Top + 4;
-                            l1.Left = cmb.Left + cmb.Width + 6;
-                            l1.BackColor = Color.Transparent;
-                            l1.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            l1.ForeColor = System.Drawing.SystemColors.ControlText;
-                            l1.Size = new Size(188, 24);
-                            Label label = new Label();    //科目中文
-                            label.AutoSize = true;
-                            label.Name = "lbsmallItemName";
-                            label.Text = "應付票據";
-                            label.Top = cmb.Top + 4;
-                            label.Left = cmb.Left + cmb.Width + 6;
-                            label.BackColor = Color.Transparent;
-                            label.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            label.ForeColor = System.Drawing.SystemColors.ControlText;
-                            //2.3 錢的提示
-                            Label label3 = new Label();
-                            label3.AutoSize = true;
-                            label3.Name = "lbdollar";
-                            label3.Text = "元";
-                            label3.Top = amount.Top + 4;
-                            label3.Left = amount.Left + amount.Width + 4;
-                            label3.BackColor = Color.Transparent;
-                            label3.Size = new Size(30, 24);
-                            label3.Font = new Font("微軟正黑體", 13.25F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            label3.ForeColor = System.Drawing.SystemColors.ControlText;
-                            //2.4 提示
-                            Label label4 = new Label();
-                            list.Clear();
-                            itemID = "label";
-                            list = GetControlLocation(addFields, "ItemID", itemID);
-                            label4.AutoSize = true;
-                            label4.Name = "Notice1";
-                            label4.Text = "※ 若需詳細紀錄票據明細，請改至【會計票據管理】操作。";
-                            label4.Top = list[1] + list[3] + 47;
-                            label4.Left = list[0];
-                            label4.BackColor = Color.Transparent;
-                            label4.Font = new Font("微軟正黑體", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(136)));
-                            label4.ForeColor = Color.FromArgb(13, 157, 218); //提示文字顏色
-
-                            Label label5 = new Label();
-                            label5.AutoSize = true;
-                            label5.Name = "Notice2";
-                            label5.Text = "※ 若有其他明細需登錄。請點選【下一步】，並點擊【新增其他票據明細】。";
-                            label5.Top = label4.Top + label4.Height + 10;
-                            label5.Left = label4.Left;
-                            label5.BackColor = Color.Transparent;
-                            label5.Font = new Font("微軟正黑體", 12F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(136)));
-                            label5.ForeColor = Color.FromArgb(13, 157, 218); //提示文字顏色
-
-                            addFields.ifRectangleChart1.Controls.Add(tx);
-                            addFields.ifRectangleChart1.Controls.Add(tx1);
-                            addFields.ifRectangleChart1.Controls.Add(amount);
-                            addFields.ifRectangleChart1.Controls.Add(cmb);
-                            addFields.ifRectangleChart1.Controls.Add(l1);
-                            addFields.ifRectangleChart1.Controls.Add(label3);
-                            addFields.ifRectangleChart1.Controls.Add(label);
-                            addFields.ifRectangleChart1.Controls.Add(label4);
-                            addFields.ifRectangleChart1.Controls.Add(label5);
-                            //依會計準則帶入對應的應付票據科目
-                            string AccStandard = base.AccStandard;
-                            switch (AccStandard)
-                            {
-                                case "GAAP":
-                                    tx1.Text = "2131";
-                                    break;
-                                case "EAS":
-                                    tx1.Text = "2161";
-                                    break;
-                                case "IFRS":
-                                    tx1.Text = "210501";
-                                    break;
-                            }
-                            DialogResult result = addFields.ShowDialog();
-                            if (result == DialogResult.Cancel)
-                            {
-                                if (obj.Records.Count > 0)
-                                {
-                                    if (IFMessageBox.IFMessage.Show("傳票精靈仍在編輯狀態中，若取消視窗，所新增的資料將不被存入，" +
-                            	                                    Environment.NewLine + "是否仍要取消視窗?", "訊息",
-                                              IFMessageBox.IFMessageBoxButtons.OKCancel, IFMessageBox.IFMessageBoxIcon.Question) ==
-                                              IFMessageBox.IFMessageBoxDialogResult.OK)
-                                    {
-                                        flow = 0;
-                                    }
-                                    else
-                                    {
-                                        flow = 3;
-                                    }
-                                }
-                                else
-                                {
-                                    flow = 0;
-                                }
-                            }
-                            else if (result == DialogResult.OK)
-                            {
-                                string itemname = "";
-                                decimal Value = 0;
-                                //封裝資料
-                                Voucherelf.Record rd = new Voucherelf.Record();
-                                foreach (Control item in addFields.ifRectangleChart1.Controls)
-                                {
-                                    if (item.Name == "txItemID")
-                                    {
-                                        if (!string.IsNullOrEmpty(item.Text))
-                                        {
-                                            if (!CheckExistItem(item.Text, out itemID))
-                                            {
-                                                item.Text = itemID;
-                                                item.Focus();
-                                                IsInputSucessed = false;
-                                            }
-                                            else
-                                            {
-                                                item.Text=itemID;
-                                                IsInputSucessed = true;
-                                            }
-                                        }
-                                        else
-                                        {
-                                            IFMessageBox.IFMessage.Show("請輸入科目", "訊息", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Warning);
-                                            IsInputSucessed = false;
-                                            break;
-                                        }
-                                    }
-                                    if (item.Name == "txAmount")
-                                    {
-                                        if (string.IsNullOrEmpty(item.Text))
-                                        {
-                                            IFMessageBox.IFMessage.Show("請輸入金額!", "訊息", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Warning);
-                                            IsInputSucessed = false;
-                                            break;
-                                        }
-                                        else if (Convert.ToDecimal(item.Text) > 0)
-                                        {
-                                            Value = objUti.RoundValue(Convert.ToDecimal(item.Text), strDecime);
-                                            IsInputSucessed = true;
-                                        }
-                                        else
-                                        {
-                                            IFMessageBox.IFMessage.Show("金額不可為負或0!", "訊息", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Warning);
-                                            IsInputSucessed = false;
-                                            break;
-                                        }
-                                    }
-                                    //摘要必填
-                                    if (item.Name == "txName")
-                                    {
-
-                                        if (string.IsNullOrEmpty(item.Text))
-                                        {
-                                            IFMessageBox.IFMessage.Show("票據明細不可空白!" + Environment.NewLine + "可以填寫票據單號或其他需註記事項等。", "訊息", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Warning);
-                                            IsInputSucessed = false;
-                                            break;
-                                        }
-                                        else
-                                        {
-                                            itemname = item.Text.Trim();
-                                            IsInputSucessed = true;
-                                        }
-                                    }
-                                }
-                                //必須兩者皆正確才為成功
-                                if ((!string.IsNullOrEmpty(itemID) && Value > 0) && IsInputSucessed)
-                                {
-                                    rd.Add(itemID, depno);
-                                    rd.Note = itemname;
-                                    rd.Debit = Value;
-                                    if (startprocess)
-                                    {
-                                        sumamount = sumamount + Value;
-                                    }
-                                    else
-                                    {
-                                        sumamount = 0;
-                                    }
-                                    obj.AddRecord(rd);
-                                    listRecord.Add(rd);
-                                    flow++;
-                                }
-                            }
-                        }
-                        break;
-                    //應付票據確定
-                    case 4:
-                        {
-                            Voucherelf.frmDvalue objcfd = new Voucherelf.frmDvalue();
-                            objcfd.btnAdd.Visible = true;
-                            objcfd.btnAdd.Text = "新增其他票據明細";
-
-                            objcfd.StepNote.Text = "已為您新增此票據單據的科目明細，您可以點選【新增其他票據明細】填寫此票據單據的其他明細，若沒有其他票據明細，請點選【下一步】填寫該票據之支付金額。";
-                            StringBuilder sbApprovalValue = new StringBuilder();
-                            sbApprovalValue.AppendLine("以下為票據明細清單(分錄摘要清單)：");
-                            objcfd.lblocation.Location = new Point(22, 39);
-                            Label lb = new Label();
-                            lb.AutoSize = true;
-                            lb.Left = objcfd.lblocation.Left;
-                            lb.Top = objcfd.lblocation.Top;
-                            lb.Text = sbApprovalValue.ToString();
-                            lb.BackColor = Color.Transparent;
-                            objcfd.ifRectangleChart1.Controls.Add(lb);
-                            Panel pannel = new Panel();
-                            pannel.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom)
-                                                                                    | System.Windows.Forms.AnchorStyles.Left)
-                                                                                    | System.Windows.Forms.AnchorStyles.Right)));
-                            pannel.Left = lb.Left;
-                            pannel.Top = lb.Top + lb.Height + 24;
-                            pannel.Name = "dgvPanel";
-                            pannel.Size = new Size(objcfd.ifRectangleChart1.Width - pannel.Left * 2, objcfd.ifRectangleChart1.Height - pannel.Top * 2);
-                            objcfd.ifRectangleChart1.Controls.Add(pannel);
-                            DataGridViewTextBoxColumn dwclassColumn = new DataGridViewTextBoxColumn();
-                            dwclassColumn.HeaderText = "摘要(票據明細/單號)";
-                            dwclassColumn.Name = "dproduct";
-                            dwclassColumn.ReadOnly = true;
-                            dwclassColumn.Width = 350;
-                            dwclassColumn.DataPropertyName = "note";
-                            DataGridViewTextBoxColumn durnameColumn = new DataGridViewTextBoxColumn();
-                            DataGridViewCellStyle dcellStyle9 = new DataGridViewCellStyle();
-                            dcellStyle9.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleRight;
-                            durnameColumn.DefaultCellStyle = dcellStyle9;
-                            durnameColumn.HeaderText = "金額";
-                            durnameColumn.Name = "dAmount";
-                            durnameColumn.ReadOnly = true;
-                            durnameColumn.Width = 200;
-                            durnameColumn.DataPropertyName = "Debit";
-                            durnameColumn.DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
-                            DataGridViewTextBoxColumn dsunitColumn = new DataGridViewTextBoxColumn();
-                            dsunitColumn.HeaderText = "會計科目";
-                            dsunitColumn.Name = "dItemID";
-                            dsunitColumn.ReadOnly = true;
-                            dsunitColumn.Width = 120;
-                            dsunitColumn.DataPropertyName = "ItemID";
-                            DataGridViewTextBoxColumn dnameColumn = new DataGridViewTextBoxColumn();
-                            dnameColumn.HeaderText = "科目名稱";
-                            dnameColumn.Name = "dItemIDName";
-                            dnameColumn.ReadOnly = true;
-                            dnameColumn.Width = 280;
-                            dnameColumn.DataPropertyName = "ItemChineseName";
-                            DataGridViewCellStyle dgridViewCellStyle5 = new DataGridViewCellStyle();
-                            dcellStyle9.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-                            DataGridViewTextBoxColumn dremarkColumn = new DataGridViewTextBoxColumn();
-                            dremarkColumn.AutoSizeMode = System.Windows.Forms.DataGridViewAutoSizeColumnMode.Fill;
-                            dremarkColumn.HeaderText = "";
-                            dremarkColumn.Name = "d";
-                            dremarkColumn.ReadOnly = true;
-                            DataGridView dgv = new DataGridView();
-                            DataGridViewCellStyle dataGridViewCellStyle7 = new DataGridViewCellStyle();
-                            DataGridViewCellStyle dataGridViewCellStyle8 = new DataGridViewCellStyle();
-                            DataGridViewCellStyle dataGridViewCellStyle9 = new DataGridViewCellStyle();
-                            pannel.Controls.Add(dgv);
-                            dgv.Dock = System.Windows.Forms.DockStyle.Fill;
-                            dgv.BackgroundColor = System.Drawing.Color.White;
-                            dgv.ColumnHeadersBorderStyle = System.Windows.Forms.DataGridViewHeaderBorderStyle.None;
-                            dataGridViewCellStyle7.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-                            dataGridViewCellStyle7.BackColor = System.Drawing.Color.FromArgb(232, 246, 252);
-                            dataGridViewCellStyle7.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            dataGridViewCellStyle7.ForeColor = System.Drawing.SystemColors.WindowText;
-                            dataGridViewCellStyle7.SelectionBackColor = System.Drawing.Color.FromArgb(228, 243, 255);
-                            dataGridViewCellStyle7.SelectionForeColor = System.Drawing.SystemColors.ControlText;
-                            dataGridViewCellStyle7.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
-                            dgv.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle7;
-                            dataGridViewCellStyle8.Alignment = System.Windows.Forms.DataGridViewContentAlignment.MiddleLeft;
-                            dataGridViewCellStyle8.BackColor = System.Drawing.Color.White;
-                            dataGridViewCellStyle8.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                            dataGridViewCellStyle8.ForeColor = System.Drawing.SystemColors.ControlText;
-                            dataGridViewCellStyle8.SelectionBackColor = System.Drawing.Color.FromArgb(213, 233, 243);
-                            dataGridViewCellStyle8.SelectionForeColor = System.Drawing.SystemColors.WindowText;
-                            dataGridViewCellStyle8.WrapMode = System.Windows.Forms.DataGridViewTriState.False;
-                            dgv.DefaultCellStyle = dataGridViewCellStyle8;
-                            dataGridViewCellStyle9.BackColor = System.Drawing.Color.White;
-                            dataGridViewCellStyle9.SelectionBackColor = System.Drawing.Color.White;
-                            dataGridViewCellStyle9.Padding = new Padding(0, 1, 0, 1);
-                            dgv.RowHeadersDefaultCellStyle = dataGridViewCellStyle9;
-                            dgv.AlternatingRowsDefaultCellStyle.BackColor = System.Drawing.Color.FromArgb(241, 241, 241);
-                            dgv.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-                            dgv.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-                            dgv.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
-            dsunitColumn,
-            dnameColumn,
-            dwclassColumn,
-            durnameColumn,
-            dremarkColumn});
-                            dgv.EnableHeadersVisualStyles = false;
-                            dgv.GridColor = System.Drawing.Color.FromArgb(230, 230, 230);
-                            dgv.BackgroundColor = System.Drawing.Color.White;
-                            dgv.ForeColor = System.Drawing.SystemColors.ControlText;
-                            dgv.AutoSizeRowsMode = System.Windows.Forms.DataGridViewAutoSizeRowsMode.DisplayedCells;
-                            dgv.Name = "productdgv";
-                            dgv.RowHeadersVisible = false;
-                            dgv.RowTemplate.Height = 24;
-                            dgv.AutoGenerateColumns = false;             //不自動產生欄位
-                            dgv.DataSource = listRecord;
-                            DialogResult result = objcfd.ShowDialog();
-                            if (result == DialogResult.Cancel)
-                            {
-                                flow = 0;
-                            }
-                            else if (result == DialogResult.OK)
-                            {
-                                flow++;
-                            }
-                            else if (result == DialogResult.Yes)
-                            {
-                                flow--;
-                            }
-                        }
-                        break;
-                    //選擇支票
-                    case 5:
-                        {
-	                       string itemID = "";
-	                       Voucherelf.frmCvalue cInput = new Voucherelf.frmCvalue();
-                           cInput.btnNext.Enabled = false;
-                           cInput.DCtype = 1;
-                           cInput.lbPoint.Location = new Point(97, 136);
-                           cInput.lbPoint.Text = "轉出銀行";
-                           cInput.Depno = depno;                //傳遞部門編號
-                           cInput.StepNote.Text = "請填寫此次票據入帳的金額，【摘要】此資訊將會存至傳票的科目摘要說明欄，您可以填寫需註記的事項。填寫完成請點選【試算平衡】確認金額正確，再繼續執行下一步。";
-                           List<int> list = new List<int>();
-                           cInput.btnNext.TabIndex = 18;
-                           cInput.btnCancel.TabIndex = 19;
-                           Label label = new Label();
-                           label.AutoSize = false;
-                           label.BackColor = Color.Transparent;
-                           label.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           label.ForeColor = System.Drawing.SystemColors.ControlText;
-                           label.Left = cInput.lbPoint.Left;
-                           label.Top = cInput.lbPoint.Top;
-                           label.Name = "lbpaynameCash";
-                           label.Text = "轉出銀行";
-                           label.Size = new System.Drawing.Size(125, 27);
-                           cInput.ifRectangleChart1.Controls.Add(label);
-
-                           TextBox textBox = new TextBox();
-                           list.Clear();
-                           itemID = "label";
-                           list = GetControlLocation(cInput, "lbpaynameCash", itemID);
-                           //按標簽位置設定欄位位置
-                           textBox.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           textBox.Left = list[0] + list[2];
-                           textBox.Top = list[1] - 3;
-                           textBox.Name = "txAmountCash";
-                           textBox.Size = new System.Drawing.Size(130, 32);
-                           textBox.Text = "0";
-                           textBox.TabIndex = 0;
-                           textBox.TextAlign = HorizontalAlignment.Right;
-                           textBox.TextChanged += new EventHandler(cInput.txCash_TextChanged);
-                           textBox.Validating += new CancelEventHandler(cInput.txCash_Validating);
-                           textBox.KeyPress += new KeyPressEventHandler(cInput.txAmount_KeyPress);
-
-                           cInput.ifRectangleChart1.Controls.Add(textBox);
-
-                           //金額
-                           Label label1 = new Label();
-                           label1.AutoSize = false;
-                           list.Clear();
-                           itemID = "textbox";
-                           list = GetControlLocation(cInput, "txAmountCash", itemID);
-                           label1.BackColor = Color.Transparent;
-                           label1.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           label1.ForeColor = System.Drawing.SystemColors.ControlText;
-                           //按文字輸入框位置設定Label位置
-                           label1.Left = list[0] + list[2] + 4;
-                           label1.Top = list[1] + 3;
-                           label1.Name = "lbCash";
-                           label1.Size = new System.Drawing.Size(25, 20);
-                           label1.Text = "元";
-                           cInput.ifRectangleChart1.Controls.Add(label1);
-
-                           //科目代號
-                           TextBox textBox2 = new TextBox();
-                           list.Clear();
-                           itemID = "label";
-                           list = GetControlLocation(cInput, "lbCash", itemID);
-                           textBox2.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           //按標簽位置設定文字輸入框位置
-                           textBox2.Left = list[0] + list[2] + 5;
-                           textBox2.Top = list[1] - 3;
-                           textBox2.Name = "txitemCash";
-                           textBox2.Size = new System.Drawing.Size(95, 32);
-                           textBox2.ReadOnly = true;
-                           textBox2.Validating += new CancelEventHandler(cInput.txitem_Validating);
-                           cInput.ifRectangleChart1.Controls.Add(textBox2);
-
-                           ComboBox comboBox = new ComboBox();
-                           list.Clear();
-                           itemID = "label";
-                           list = GetControlLocation(cInput, "lbCash", itemID);
-                           comboBox.Font = new System.Drawing.Font("微軟正黑體", 12.55F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           comboBox.ForeColor = System.Drawing.SystemColors.ControlText;
-                           comboBox.FormattingEnabled = true;
-                           comboBox.Left = list[0] + list[2] + 5;
-                           comboBox.Top = list[1] - 3;
-                           comboBox.Name = "cboCash";
-                           comboBox.TabIndex = 6;
-                           comboBox.Size = new System.Drawing.Size(113, 28);
-                           comboBox.Click += new EventHandler(cInput.cboItem_Click);
-
-                           cInput.ifRectangleChart1.Controls.Add(comboBox);
-
-                           //會計科目
-                           Label label4 = new Label();
-                           list.Clear();
-                           itemID = "combobox";
-                           list = GetControlLocation(cInput, "cboCash", itemID);
-                           label4.AutoSize = true;
-                           label4.BackColor = Color.Transparent;
-                           label4.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           label4.ForeColor = System.Drawing.SystemColors.ControlText;
-                           //按文字輸入框位置設定Label位置
-                           label4.Left = list[0] + list[2] + 5;
-                           label4.Top = list[1] + 3;
-                           label4.Name = "lbnameCash";
-                           label4.Size = new System.Drawing.Size(103, 28);
-                           cInput.ifRectangleChart1.Controls.Add(label4);
-                           Label label5 = new Label();
-                           list.Clear();
-                           itemID = "combobox";
-                           list = GetControlLocation(cInput, "cboCash", itemID);
-                           label5.AutoSize = true;
-                           label5.BackColor = Color.Transparent;
-                           label5.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           label5.ForeColor = System.Drawing.SystemColors.ControlText;
-                           label5.Left = list[0] + list[2] + 5; 
-                           label5.Top = list[1] + 3; 
-                           label5.Name = "lbsmallnameCash";
-                           label5.Size = new System.Drawing.Size(188, 24);
-                           cInput.ifRectangleChart1.Controls.Add(label5);
-
-                           Label label2 = new Label();
-                           label2.AutoSize = true;
-                           list.Clear();
-                           itemID = "label";
-                           list = GetControlLocation(cInput, "lbname", itemID);
-                           label2.BackColor = Color.Transparent;
-                           label2.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           label2.ForeColor = System.Drawing.SystemColors.ControlText;
-                           label2.Left = list[0] + list[2] + 110;
-                           label2.Top = list[1];
-                           label2.Name = "lbnoteCash";
-                           label2.Text = "摘要";
-
-                           cInput.ifRectangleChart1.Controls.Add(label2);
-
-                           TextBox textbox_series = new TextBox();
-                           list.Clear();
-                           itemID = "label";
-                           list = GetControlLocation(cInput, "lbnoteCash", itemID);
-                           textbox_series.Font = new System.Drawing.Font("微軟正黑體", 12F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(136)));
-                           textbox_series.Left = list[0] + list[2] + 6;
-                           textbox_series.Top = list[1] - 3;
-                           textbox_series.Name = "txnoteCash";
-                           textbox_series.TabIndex = 12;
-                           textbox_series.Size = new System.Drawing.Size(cInput.Width - textbox_series.Left - textbox_series.Width - 10, 32);
-                           textbox_series.MaxLength = 50;
-                           cInput.ifRectangleChart1.Controls.Add(textbox_series);
-                           //顯示應付票據金額
-                           Label lbDtotal = new Label();
-                           lbDtotal.AutoSize = true;
-                           lbDtotal.BackColor = Color.Transparent;
-                           lbDtotal.Font = new Font("微軟正黑體", 13.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(136)));
-                           lbDtotal.ForeColor = Color.Blue;
-                           lbDtotal.Left = cInput.lbPoint.Left + 20;
-                           lbDtotal.Top = 20;
-                           lbDtotal.Name = "lbDtotal";
-                           lbDtotal.Text = "應付票據金額：" + sumamount.ToString("##,##0." + new string('0', strDecime));
-                           cInput.Buttonpanel.Controls.Add(lbDtotal);
-                           cInput.Amount = sumamount;
-                           //顯示票據已支付金額
-
-                           Label lbCtotal = new Label();
-                           lbCtotal.AutoSize = true;
-                           lbCtotal.BackColor = Color.Transparent;
-                           lbCtotal.Font = new Font("微軟正黑體", 13.25F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(136)));
-                           lbCtotal.ForeColor = Color.Red;
-                           lbCtotal.Top = lbDtotal.Top;//與第一行Lable貼齊
-                           lbCtotal.Left = lbDtotal.Left + lbDtotal.Width + 30;
-                           lbCtotal.Name = "lbCtotal";
-                           lbCtotal.Text = "票據已支付金額：0";
-                           cInput.Amountname = "票據已支付金額";
-                           cInput.Buttonpanel.Controls.Add(lbCtotal);
-
-                           //預設科目代碼，依會計準則而定
-                           string AccStandard = base.AccStandard;
-                           switch (AccStandard)
-                           {
-                               case "GAAP":
-                                   foreach (Control control in cInput.ifRectangleChart1.Controls)
-                                   {
-                                       switch (control.Name)
-                                       {
-                                           case "txitemCash":
-                                               control.Text = "1113";
-                                               break;
-
-                                           case "lbnameCash":
-                                               control.Text = dtAccitem.Select("ItemID='1113'")[0]["ItemChineseName"].ToString();
-                                               break;
-                                       }
-                                   }
-                                   break;
-                               case "EAS":
-                                   foreach (Control control in cInput.ifRectangleChart1.Controls)
-                                   {
-                                       switch (control.Name)
-                                       {
-                                           case "txitemCash":
-                                               control.Text = "1113";
-                                               break;
-
-                                           case "lbnameCash":
-                                               control.Text = dtAccitem.Select("ItemID='1113'")[0]["ItemChineseName"].ToString();
-                                               break;
-                                       }
-                                   }
-                                   break;
-                               case "IFRS":
-                                   foreach (Control control in cInput.ifRectangleChart1.Controls)
-                                   {
-                                       switch (control.Name)
-                                       {
-                                           case "txitemCash":
-                                               control.Text = "110102";
-                                               break;
-
-                                           case "lbnameCash":
-                                               control.Text = dtAccitem.Select("ItemID='110102'")[0]["ItemChineseName"].ToString();
-                                               break;
-                                       }
-                                   }
-                                   break;
-                           }
-
-                            DialogResult result1 = cInput.ShowDialog();
-                            startprocess = false;
-                            sumamount = 0;
-                            if (result1 == DialogResult.Cancel)
-                            {
-                                flow = 0;
-                            }
-                            else if (result1 == DialogResult.OK)
-                            {
-                                listcount = cInput.recordlist.Count;
-                                for (int i = 0; i <= listcount - 1; i++)
-                                {
-                                    obj.AddRecord(cInput.recordlist[i]);
-                                }
-                                flow++;
-                            }
-                            else if (result1 == DialogResult.Yes)
-                            {
-                                flow--;
-                            }
-                        }
-                        break;
-                    //確認內容
-                    case 6:
-                        {
-                            Voucherelf.frmview objfv = new Voucherelf.frmview();
-                            objfv.btnAdd.Text = "新增其他應付票據單據(原始憑證)";
-
-                            objfv.StepNote.Text = "請確認單據資料，並參考說明操作：" +
-                                               "1、點選【確定】將會儲存單據，並可選擇至【傳票登錄維護作業】查看明細，或新增其他類別單據。" +
-                                               "2、若有其他原始憑證（如：發票、收據等）需登錄在此筆單據，點選【新增其他應付票據單據(原始憑證)】。";
-                            objfv.dgvVoucherView.AutoGenerateColumns = false;
-                            objfv.dgvVoucherView.Columns["dCAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
-                            objfv.dgvVoucherView.Columns["dDAmount"].DefaultCellStyle.Format = "##,##0." + new string('0', strDecime);
-                            objfv.dgvVoucherView.DataSource = obj.Records.ToList();
-                            foreach (var item in objfv.ifRectangleChart1.Controls)
-                            {
-                                Control control = (Control)item;
-                                foreach (Control subitem in objfv.groupBox1.Controls)
-                                {
-                                    if (subitem.Name.Substring(0, 2).ToUpper() == "LB")
-                                    {
-                                        switch (subitem.Name.Substring(2))
-                                        {
-                                            case "Date":
-                                                subitem.Text = obj.Date.ToString("yyyy-MM-dd");
-                                                break;
-                                            case "Note":
-                                                subitem.Text = obj.Note;
-                                                break;
-                                            case "Curr":
-                                                subitem.Text = obj.currName;
-                                                break;
-                                            case "Rate":
-                                                subitem.Text = obj.currRate.ToString();
-                                                break;
-                                            case "Systime":
-                                                subitem.Text = DateTime.Now.ToString();
-                                                break;
-                                            case "SysUser":
-                                                subitem.Text = ACCDAL.ProcessDAL.WinAppHelper.GetCurrentUserNo;
-                                                break;
-                                            case "SysName":
-                                                subitem.Text = ACCDAL.ProcessDAL.WinAppHelper.CurrentUserName;
-                                                break;
-                                            case "Voucount":
-                                                subitem.Text = VouCount.ToString();
-                                                break;
-                                            case "DAmount":
-                                                subitem.Text = obj.Debit.ToString("##,##0." + new string('0', strDecime));
-                                                break;
-                                            case "CAmount":
-                                                subitem.Text = obj.Credit.ToString("##,##0." + new string('0', strDecime));
-                                                break;
-                                        }
-                                    }
-                                }
-                            }
-                            DialogResult result = objfv.ShowDialog();
-                            if (result == DialogResult.Cancel)
-                            {
-                                flow = 0;
-                            }
-                            else if (result == DialogResult.OK)
-                            {
-                                //新增傳票資料
-
-                                string voucherID = "";
-                                try
-                                {
-                                    DataSet dataSet = new DataSet();
-                                    DataTable tableVoucher = new DataTable();
-                                    tableVoucher = dsVOUTemplate.Tables["AccVoucher"].Clone();
-                                    tableVoucher.TableName = "VOU100Master";
-                                    dataSet.Tables.Add(tableVoucher);
-                                    string VouchernDate=obj.Date.ToString("yyyy/MM/dd");
-
-                                    try
-                                    {
-                                        voucherID = objVOU100.AddID(VouchernDate);
-                                        if (string.IsNullOrEmpty(voucherID))
-                                        {
-                                            throw new ArgumentNullException("取得傳票號碼發生錯誤");
-                                        }
-                                    }
-                                    catch (Exception ex)
-                                    {
-                                        throw new Exception("傳票編號發生錯誤" + ex.Message);
-                                    }
-                                    DataRow dataRow = tableVoucher.NewRow();
-                                    dataRow["VoucherID"] = voucherID;
-                                    dataRow["VoucherType"] = "3";
-                                    dataRow["VouCount"]=0;
-                                    dataRow["SysUser"] = ACCDAL.ProcessDAL.WinAppHelper.GetCurrentUserNo;
-                                    dataRow["SysDate"] = Convert.ToDateTime(objfv.lbSystime.Text);
-                                    dataRow["Status"] = "1";
-                                    dataRow["VoucherDate"] = obj.Date;
-                                    dataRow["Notes"] = obj.Note;
-                                    dataRow["Amount"] = obj.Debit;
-                                    dataRow["CurrName"] = obj.currName;
-                                    dataRow["ExcRate"] = obj.currRate;
-                                    dataRow["Source"] = "產生自智能傳票精靈";
-                                    dataRow["VouCount"] = VouCount;
-                                    tableVoucher.Rows.Add(dataRow);
-                                    DataTable tableVoucherDetail = dsVOUTemplate.Tables["AccVoucherDetail"].Clone();
-                                    tableVoucherDetail.TableName = "VOU100Detail";
-                                    int l = 1;
-                                    for (int i = 0; i < obj.Records.Count; i++)
-                                    {
-                                        DataRow dataRowDetail = tableVoucherDetail.NewRow();
-                                        dataRowDetail["VoucherID"] = voucherID;
-                                        dataRowDetail["SEQ"] = l;
-                                        dataRowDetail["ItemID"] = obj.Records[i].ItemID;
-                                        dataRowDetail["DepNo"] = obj.Records[i].DepNo;
-                                        //本國幣別金額依匯率換算
-                                        dataRowDetail["DAmount"] = obj.Records[i].Debit * Convert.ToDecimal(dataRow["ExcRate"]);
-                                        dataRowDetail["CAmount"] = obj.Records[i].Credit * Convert.ToDecimal(dataRow["ExcRate"]);
-                                        dataRowDetail["CurrDAmount"] = obj.Records[i].Debit;
-                                        dataRowDetail["CurrCAmount"] = obj.Records[i].Credit;
-                                        dataRowDetail["Notes"] = obj.Records[i].Note;
-                                        tableVoucherDetail.Rows.Add(dataRowDetail);
-                                        l++;
-                                    }
-                                    dataSet.Tables.Add(tableVoucherDetail);
-                                    if (objVOU100.RunAddData(dataSet))
-                                    {
-	                                   if (IFMessageBox.IFMessage.Show("傳票資料產生成功!!" + Environment.NewLine + "是否需至【傳票登錄維護作業】查看?" +
-			                            Environment.NewLine + "是：系統將會開啟此傳票單據，您可以檢視或修改資料。" + Environment.NewLine +
-			                            "否：您可以透過智能傳票精靈繼續建立其他類別的傳票資料。"
-			                            , "新增傳票成功", 
-	                                    IFMessageBox.IFMessageBoxButtons.OKCancel, IFMessageBox.IFMessageBoxIcon.Information) == 
-                                            IFMessageBox.IFMessageBoxDialogResult.OK)
-                                        {
-                                            flow = 0;
-                                            //開啟傳票維護作業
-                                            objVOU100.BegID = voucherID;
-                                            objVOU100.EndID = "";
-                                            objVOU100.BegDate = "1911/01/01";
-                                            objVOU100.EndDate = "9990/12/31";
-                                            objVOU100.Type = "0";
-                                            base.ToOpenForm("VOU100");
-
-                                        }
-                                        else
-                                        {
-                                            flow = 0;
-                                        }
-                                    }
-                                    else
-                                    {
-                                        IFMessageBox.IFMessage.Show("傳票資料產生失敗!!", "Error", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Error);
-                                    }
-                                }
-                                catch (Exception ex)
-                                {
-                                    voucherID = "";
-                                    IFMessageBox.IFMessage.Show("產生傳票發生錯誤:" + ex.Message, "Error", IFMessageBox.IFMessageBoxButtons.OK, IFMessageBox.IFMessageBoxIcon.Error);
-                                }
-                            }
-                            else if (result == DialogResult.Yes)
-                            {
-                                flow = 3;
-                                VouCount++;
-                                listRecord.Clear();
-                            }
-                            break;
-                        }
-                }//end switch
-            }//end while
+            if (eq > 0)
+            {
+                IFMessage.Show("此科目為權益類科目");
+                return false;
+            }
+            if (lp > 0)
+            {
+                IFMessage.Show ("此科目為損益類科目");
+                return false;
+            }
+            return true;
         }
+        /// <summary>
+        /// 自動新增科目
+        /// </summary>
+        /// <param name="id">會計科目ID</param>
+        private bool RunAddNewItem(string id,out string newItemID)
+        {
+            // dl uses the same prefix rule as stut: 6 for IFRS. Unlike stut, any other standard
+            // gets 4 here, not 0.
+            bool blo = true;
+            newItemID = "";
+            int dl = 0;
+
+            if (AccStandard == "IFRS")
+                dl = 6;
+            else
+                dl = 4;
+
+            try
+            {
+                DataSet DS = new DataSet();
+                DataTable AccItem = new DataTable();
+                DataTable AccItemDetail = new DataTable();
+
+                AccItem.TableName = "AccItem";
+                AccItemDetail.TableName = "AccItemDetail";
+
+                //放入參數欄位
+                foreach (DataColumn column in objAccParameter.GetAccItem().Columns)
+                {
+                   // Every copied column is typed string. The new table only mirrors the column
+                   // names of the item table.
+                   DataColumn newColumn = new DataColumn(column.ColumnName, System.Type.GetType("System.String"));
+                    AccItem.Columns.Add(newColumn);
+                }
+
+                DS.Tables.Add(AccItem);
+                DS.Tables.Add(AccItemDetail);
+
+                string ChineseName = objGetData.GetClassValue_CH(id);
+                // If id has no row here, indexing [0] throws. The catch below then shows "新增失敗"
+                // and returns false with newItemID left as "".
+                string Fid = ds.Tables["SelectNonAccTorFItemORFourthClass"].Select("ItemID = '" + id + "'")[0]["FourthClassID"].ToString();
+
+                DataRow dr = AccItem.NewRow();
+
+                #region 放入科目
+                dr["ItemID"] = id;
+                dr["ItemChineseName"] = ChineseName;
+                dr["FourthClassID"] = Fid;
+                dr["Notes"] = "";
+                dr["AccTorF"] = 1;
+                dr["DBalance"] = 0;
+                dr["CBalance"] = 0;
+                dr["IsClose"] = 0;
+                // CusDC comes from SysDC when an AccForth row's FourthClassID begins with this id
+                // (dl characters). Otherwise the first digit decides: "1101" gets false, "2101"
+                // gets true.
+                if (ds.Tables["AccForth"].AsEnumerable().Where(row => row["FourthClassID"].ToString().Substring(0, dl) == id.ToString()).Where(row => row["SysDC"] != null).Select(row => row["SysDC"]).Count() > 0)
+                {
+                    DataRow drDC = ds.Tables["AccForth"].Select("FourthClassID ='" + id.ToString() + "'")[0];
+                    dr["CusDC"] = drDC["SysDC"];
+                }
+                else
+                {
+                    if (id.Substring(0, 1) != "1")
+                        dr["CusDC"] = true;
+                    else
+                        dr["CusDC"] = false;
+                }
+                #endregion
+                AccItem.Rows.Add(dr);
+
+                // newItemID is set only after RunAddData succeeds. Every failure path leaves it as
+                // "".
+                if (objBAS120.RunAddData(DS))
+                {
+                    IFMessage.Show("新增成功", "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
+                    newItemID = id;
+                    blo = true;
+                }
+                else
+                {
+                    IFMessage.Show(objBAS120.GetMessage(true), "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                    blo = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                IFMessage.Show(ex.Message.ToString(), "新增失敗", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                blo = false;
+            }
+
+            return blo;
+        }
+        private bool CheckVou()
+        {
+
+            return true;
+        }
+        private bool CheckBalance()
+        {
+            
+
+            return true;
+        }
+        #endregion
+
+        private void StepNote_Click(object sender, EventArgs e)
+        {
+        }
+
+        #region 控制項座標設定
+        /// <summary>
+        /// Returns [Left, Top, Width, Height] of the first control on the step's ifRectangleChart1
+        /// whose runtime class is exactly TextBox or Label and whose name contains key. Derived
+        /// control classes have other type names and never match. controltype must be lowercase. An
+        /// empty list means nothing matched.
+        /// </summary>
+        private List<int> GetControlLocation(ACCVOU.Voucherelf.frmDvalue step, string key, string controltype)
+        {
+            List<int> rect = new List<int>();
+            foreach (Control con in step.ifRectangleChart1.Controls)
+            {
+                switch (con.GetType().Name.Trim().ToUpper())
+                {
+                    case "TEXTBOX":
+                        if (controltype == "textbox" && con.Name.Contains(key))
+                        {
+                            rect.Add(((TextBox)con).Left);
+                            rect.Add(((TextBox)con).Top);
+                            rect.Add(((TextBox)con).Width);
+                            rect.Add(((TextBox)con).Height);
+                        }
+                        break;
+                    case "LABEL":
+                        if (controltype == "label" && con.Name.Contains(key))
+                        {
+                            rect.Add(((Label)con).Left);
+                            rect.Add(((Label)con).Top);
+                            rect.Add(((Label)con).Width);
+                            rect.Add(((Label)con).Height);
+                        }
+                        break;
+                    default: break;
+                }
+                // Returns as soon as one control has matched, so the list holds either 0 or 4
+                // values.
+                if (rect.Count > 0) return rect;
+            }
+            return rect;
+        }
+        /// <summary>
+        /// Same lookup for frmCvalue, which also accepts "combobox".
+        /// </summary>
+        private List<int> GetControlLocation(ACCVOU.Voucherelf.frmCvalue step, string key, string controltype)
+        {
+            List<int> rect = new List<int>();
+            foreach (Control con in step.ifRectangleChart1.Controls)
+            {
+                switch (con.GetType().Name.Trim().ToUpper())
+                {
+                    case "TEXTBOX":
+                        if (controltype == "textbox" && con.Name.Contains(key))
+                        {
+                            rect.Add(((TextBox)con).Left);
+                            rect.Add(((TextBox)con).Top);
+                            rect.Add(((TextBox)con).Width);
+                            rect.Add(((TextBox)con).Height);
+                        }
+                        break;
+                    case "LABEL":
+                        if (controltype == "label" && con.Name.Contains(key))
+                        {
+                            rect.Add(((Label)con).Left);
+                            rect.Add(((Label)con).Top);
+                            rect.Add(((Label)con).Width);
+                            rect.Add(((Label)con).Height);
+                        }
+                        break;
+                    case "COMBOBOX":
+                        if (controltype == "combobox" && con.Name.Contains(key))
+                        {
+                            rect.Add(((ComboBox)con).Left);
+                            rect.Add(((ComboBox)con).Top);
+                            rect.Add(((ComboBox)con).Width);
+                            rect.Add(((ComboBox)con).Height);
+                        }
+                        break;
+                    default: break;
+                }
+                if (rect.Count > 0) return rect;
+            }
+            return rect;
+        }
+        #endregion
+
+        /// <summary>
+        /// 清除任何使用中的資源。
+        /// </summary>
+        /// <param name="disposing">如果應該處置受控資源則為 true，否則為 false。</param>
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form 設計工具產生的程式碼
+
+        /// <summary>
+        /// 此為設計工具支援所需的方法 - 請勿使用程式碼編輯器修改
+        /// 這個方法的內容。
+        /// </summary>
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmVOU000));
+            this.pnlTop = new System.Windows.Forms.Panel();
+            this.panel2 = new System.Windows.Forms.Panel();
+            this.rctBalanceCorrespond = new com.jalroNex.IFComponents.IFFlowchartComponents_For_FX48.IFRectangleChart();
+            this.StepNote = new System.Windows.Forms.Label();
+            this.pictureBox1 = new System.Windows.Forms.PictureBox();
+            this.pnlBottom = new System.Windows.Forms.Panel();
+            this.panel3 = new System.Windows.Forms.Panel();
+            this.tlpmenuList = new System.Windows.Forms.TableLayoutPanel();
+            this.panel1 = new System.Windows.Forms.Panel();
+            this.pnlLine = new System.Windows.Forms.Panel();
+            this.lbmenu = new System.Windows.Forms.Label();
+            this.lbPanelcontrol = new System.Windows.Forms.Label();
+            this.lbSituation = new System.Windows.Forms.Label();
+            this.MenuImageList = new System.Windows.Forms.ImageList(this.components);
+            this.panel6 = new System.Windows.Forms.Panel();
+            this.pnlTop.SuspendLayout();
+            this.panel2.SuspendLayout();
+            this.rctBalanceCorrespond.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
+            this.pnlBottom.SuspendLayout();
+            this.panel3.SuspendLayout();
+            this.panel1.SuspendLayout();
+            this.panel6.SuspendLayout();
+            this.SuspendLayout();
+            // 
+            // pnlTop
+            // 
+            this.pnlTop.Controls.Add(this.panel2);
+            this.pnlTop.Dock = System.Windows.Forms.DockStyle.Top;
+            this.pnlTop.Location = new System.Drawing.Point(0, 0);
+            this.pnlTop.Name = "pnlTop";
+            this.pnlTop.Size = new System.Drawing.Size(1120, 206);
+            this.pnlTop.TabIndex = 0;
+            this.pnlTop.MouseEnter += new System.EventHandler(this.panel1_MouseEnter);
+            // 
+            // panel2
+            // 
+            this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel2.Controls.Add(this.rctBalanceCorrespond);
+            this.panel2.Controls.Add(this.pictureBox1);
+            this.panel2.Location = new System.Drawing.Point(52, 12);
+            this.panel2.Name = "panel2";
+            this.panel2.Size = new System.Drawing.Size(1025, 188);
+            this.panel2.TabIndex = 70;
+            // 
+            // rctBalanceCorrespond
+            // 
+            this.rctBalanceCorrespond.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.rctBalanceCorrespond.ChartColor = System.Drawing.Color.FromArgb(((int)(((byte)(197)))), ((int)(((byte)(231)))), ((int)(((byte)(250)))));
+            this.rctBalanceCorrespond.ChartForeColor = System.Drawing.Color.White;
+            this.rctBalanceCorrespond.ChartText = "";
+            this.rctBalanceCorrespond.ChartTextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.rctBalanceCorrespond.ChartTextFont = new System.Drawing.Font("微軟正黑體", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+            this.rctBalanceCorrespond.Controls.Add(this.StepNote);
+            this.rctBalanceCorrespond.Cursor = System.Windows.Forms.Cursors.Default;
+            this.rctBalanceCorrespond.Location = new System.Drawing.Point(152, 13);
+            this.rctBalanceCorrespond.Name = "rctBalanceCorrespond";
+            this.rctBalanceCorrespond.RectRadius = 10;
+            this.rctBalanceCorrespond.ShadowColor = System.Drawing.Color.DimGray;
+            this.rctBalanceCorrespond.ShadowShift = 0;
+            this.rctBalanceCorrespond.Size = new System.Drawing.Size(861, 166);
+            this.rctBalanceCorrespond.TabIndex = 67;
+            // 
+            // StepNote
+            // 
+            this.StepNote.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.StepNote.AutoSize = true;
+            this.StepNote.BackColor = System.Drawing.Color.Transparent;
+            this.StepNote.Font = new System.Drawing.Font("微軟正黑體", 15F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+            this.StepNote.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(66)))), ((int)(((byte)(104)))));
+            this.StepNote.Location = new System.Drawing.Point(10, 9);
+            this.StepNote.Margin = new System.Windows.Forms.Padding(0);
+            this.StepNote.MaximumSize = new System.Drawing.Size(840, 0);
+            this.StepNote.Name = "StepNote";
+            this.StepNote.Padding = new System.Windows.Forms.Padding(10);
+            this.StepNote.Size = new System.Drawing.Size(630, 145);
+            this.StepNote.TabIndex = 0;
+            this.StepNote.Text = "YO~ 我是您的智能傳票精靈小Ｑ!如果您不熟悉會計傳票登錄作業，\r\n這裡精選了幾項常用的傳票類別，\r\n您可以跟著我的提示一步一步地完成登錄作業。\r\n如果您已經熟悉會計傳票登錄作業，或是找不到適合的傳票類別，\r\n您可以到「傳票登錄維護作業」直接新增傳票即可。\r\n";
+            // 
+            // pictureBox1
+            // 
+            this.pictureBox1.BackgroundImage = ((System.Drawing.Image)(resources.GetObject("pictureBox1.BackgroundImage")));
+            this.pictureBox1.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
+            this.pictureBox1.Location = new System.Drawing.Point(22, 28);
+            this.pictureBox1.Name = "pictureBox1";
+            this.pictureBox1.Size = new System.Drawing.Size(124, 126);
+            this.pictureBox1.TabIndex = 68;
+            this.pictureBox1.TabStop = false;
+            // 
+            // pnlBottom
+            // 
+            this.pnlBottom.AutoScroll = true;
+            this.pnlBottom.Controls.Add(this.panel3);
+            this.pnlBottom.Controls.Add(this.panel1);
+            this.pnlBottom.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pnlBottom.Location = new System.Drawing.Point(0, 206);
+            this.pnlBottom.Name = "pnlBottom";
+            this.pnlBottom.Size = new System.Drawing.Size(1120, 422);
+            this.pnlBottom.TabIndex = 2;
+            // 
+            // panel3
+            // 
+            this.panel3.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
+            | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+            this.panel3.AutoScroll = true;
+            this.panel3.AutoScrollMinSize = new System.Drawing.Size(1068, 350);
+            this.panel3.Controls.Add(this.tlpmenuList);
+            this.panel3.Location = new System.Drawing.Point(27, 60);
+            this.panel3.Name = "panel3";
+            this.panel3.Size = new System.Drawing.Size(1070, 350);
+            this.panel3.TabIndex = 0;
+            // 
+            // tlpmenuList
+            // 
+            this.tlpmenuList.Anchor = System.Windows.Forms.AnchorStyles.Top;
+            this.tlpmenuList.ColumnCount = 5;
+            this.tlpmenuList.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tlpmenuList.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tlpmenuList.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tlpmenuList.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tlpmenuList.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 20F));
+            this.tlpmenuList.Location = new System.Drawing.Point(0, 0);
+            this.tlpmenuList.Margin = new System.Windows.Forms.Padding(0);
+            this.tlpmenuList.Name = "tlpmenuList";
+            this.tlpmenuList.RowCount = 2;
+            this.tlpmenuList.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tlpmenuList.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 50F));
+            this.tlpmenuList.Size = new System.Drawing.Size(1070, 350);
+            this.tlpmenuList.TabIndex = 9;
+            this.tlpmenuList.MouseLeave += new System.EventHandler(this.tlpmenuList_MouseLeave);
+            // 
+            // panel1
+            // 
+            this.panel1.Controls.Add(this.pnlLine);
+            this.panel1.Controls.Add(this.lbmenu);
+            this.panel1.Dock = System.Windows.Forms.DockStyle.Top;
+            this.panel1.Location = new System.Drawing.Point(0, 0);
+            this.panel1.Name = "panel1";
+            this.panel1.Size = new System.Drawing.Size(1120, 54);
+            this.panel1.TabIndex = 12;
+            this.panel1.MouseEnter += new System.EventHandler(this.panel1_MouseEnter);
+            // 
+            // pnlLine
+            // 
+            this.pnlLine.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.pnlLine.BackColor = System.Drawing.Color.Gainsboro;
+            this.pnlLine.Location = new System.Drawing.Point(18, 48);
+            this.pnlLine.Name = "pnlLine";
+            this.pnlLine.Size = new System.Drawing.Size(1079, 1);
+            this.pnlLine.TabIndex = 11;
+            // 
+            // lbmenu
+            // 
+            this.lbmenu.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.lbmenu.AutoSize = true;
+            this.lbmenu.Font = new System.Drawing.Font("微軟正黑體", 14.25F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(136)));
+            this.lbmenu.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(43)))), ((int)(((byte)(66)))), ((int)(((byte)(104)))));
+            this.lbmenu.Location = new System.Drawing.Point(15, 20);
+            this.lbmenu.Name = "lbmenu";
+            this.lbmenu.Size = new System.Drawing.Size(102, 24);
+            this.lbmenu.TabIndex = 10;
+            this.lbmenu.Text = "選單Menu";
+            // 
+            // lbPanelcontrol
+            // 
+            this.lbPanelcontrol.AutoSize = true;
+            this.lbPanelcontrol.Location = new System.Drawing.Point(1, 481);
+            this.lbPanelcontrol.Name = "lbPanelcontrol";
+            this.lbPanelcontrol.Size = new System.Drawing.Size(0, 13);
+            this.lbPanelcontrol.TabIndex = 4;
+            // 
+            // lbSituation
+            // 
+            this.lbSituation.AutoSize = true;
+            this.lbSituation.Location = new System.Drawing.Point(27, 477);
+            this.lbSituation.Name = "lbSituation";
+            this.lbSituation.Size = new System.Drawing.Size(0, 13);
+            this.lbSituation.TabIndex = 5;
+            // 
+            // MenuImageList
+            // 
+            this.MenuImageList.ImageStream = ((System.Windows.Forms.ImageListStreamer)(resources.GetObject("MenuImageList.ImageStream")));
+            this.MenuImageList.TransparentColor = System.Drawing.Color.Transparent;
+            this.MenuImageList.Images.SetKeyName(0, "商品進貨退出.png");
+            this.MenuImageList.Images.SetKeyName(1, "商品銷售退回.png");
+            this.MenuImageList.Images.SetKeyName(2, "銀行存款提款.png");
+            this.MenuImageList.Images.SetKeyName(3, "收到帳款.png");
+            this.MenuImageList.Images.SetKeyName(4, "支付帳款.png");
+            this.MenuImageList.Images.SetKeyName(5, "票據兌現.png");
+            this.MenuImageList.Images.SetKeyName(6, "日常支出採購.png");
+            this.MenuImageList.Images.SetKeyName(7, "支付行政費用.png");
+            this.MenuImageList.Images.SetKeyName(8, "支付業務費用.png");
+            this.MenuImageList.Images.SetKeyName(9, "其他收入.png");
+            // 
+            // panel6
+            // 
+            this.panel6.Controls.Add(this.pnlBottom);
+            this.panel6.Controls.Add(this.pnlTop);
+            this.panel6.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.panel6.Location = new System.Drawing.Point(0, 0);
+            this.panel6.Name = "panel6";
+            this.panel6.Size = new System.Drawing.Size(1120, 628);
+            this.panel6.TabIndex = 6;
+            // 
+            // frmVOU000
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.AutoScroll = true;
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(1120, 628);
+            this.Controls.Add(this.panel6);
+            this.Controls.Add(this.lbSituation);
+            this.Controls.Add(this.lbPanelcontrol);
+            this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "frmVOU000";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
+            this.Text = "智能傳票精靈";
+            this.Load += new System.EventHandler(this.frmVOU000_Load);
+            this.pnlTop.ResumeLayout(false);
+            this.panel2.ResumeLayout(false);
+            this.rctBalanceCorrespond.ResumeLayout(false);
+            this.rctBalanceCorrespond.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
+            this.pnlBottom.ResumeLayout(false);
+            this.panel3.ResumeLayout(false);
+            this.panel1.ResumeLayout(false);
+            this.panel1.PerformLayout();
+            this.panel6.ResumeLayout(false);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+
+        }
+
+        #endregion
     }
 }
