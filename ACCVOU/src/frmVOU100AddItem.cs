@@ -374,11 +374,11 @@ namespace ACCVOU
 				if (radioPart.Checked && !string.IsNullOrEmpty(text))
 				{
 					// Single quotes are doubled so the typed text stays inside the filter literal.
-					dataView.RowFilter = "ItemID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+					dataView.RowFilter = "ItemID LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
 				}
 				else if (radioall.Checked && !string.IsNullOrEmpty(text))
 				{
-					dataView.RowFilter = "ItemID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+					dataView.RowFilter = "ItemID LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
 				}
 				else
 				{
@@ -389,11 +389,11 @@ namespace ACCVOU
 			{
 				if (radioPart.Checked && !string.IsNullOrEmpty(text))
 				{
-					dataView.RowFilter = "ItemChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+					dataView.RowFilter = "ItemChineseName LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
 				}
 				else if (radioall.Checked && !string.IsNullOrEmpty(text))
 				{
-					dataView.RowFilter = "ItemChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+					dataView.RowFilter = "ItemChineseName LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
 				}
 				else
 				{
@@ -407,32 +407,6 @@ namespace ACCVOU
 			DataGrid1.DataSource = dataView;
 			txsearch.Focus();
 			DataGrid1.AutoGenerateColumns = false;
-		}
-
-		private static string EscapeLikeValue(string value)
-		{
-			StringBuilder sb = new StringBuilder(value.Length);
-			for (int i = 0; i < value.Length; i++)
-			{
-				char c = value[i];
-				if ((c == '*' || c == '%') && (i == 0 || i == value.Length - 1))
-				{
-					sb.Append(c);
-				}
-				else if (c == '*' || c == '%' || c == '[' || c == ']')
-				{
-					sb.Append('[').Append(c).Append(']');
-				}
-				else if (c == '\'')
-				{
-					sb.Append("''");
-				}
-				else
-				{
-					sb.Append(c);
-				}
-			}
-			return sb.ToString();
 		}
 
 		private void butOK_Click(object sender, EventArgs e)

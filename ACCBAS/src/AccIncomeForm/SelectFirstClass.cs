@@ -154,25 +154,6 @@ namespace ACCBAS.AccIncomeForm
             return value == null ? "" : value.Replace("'", "''");
         }
 
-        /// <summary>
-        /// Escapes quotes as above and wraps a LIKE wildcard inside the text, and every bracket, in
-        /// brackets so they match literally; a * or % at the start or end keeps its wildcard meaning.
-        /// </summary>
-        private static string EscapeLikeValue(string value)
-        {
-            string escaped = EscapeFilterValue(value);
-            StringBuilder sb = new StringBuilder();
-            for (int i = 0; i < escaped.Length; i++)
-            {
-                char c = escaped[i];
-                if (((c == '*' || c == '%') && i > 0 && i < escaped.Length - 1) || c == '[' || c == ']')
-                    sb.Append('[').Append(c).Append(']');
-                else
-                    sb.Append(c);
-            }
-            return sb.ToString();
-        }
-
         private void search_Click(object sender, EventArgs e)
         {
             string str;
@@ -190,17 +171,17 @@ namespace ACCBAS.AccIncomeForm
                             // Search reads the whole loaded table, so the parent-level limit
                             // applied on load does not carry into these results.
                             dv.Table = ds.Tables["AccFirstClass"];
-                            dv.RowFilter = "FirstClassID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "FirstClassID LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "SecondClassID LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassID LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "ThirdClassID LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
                             break;
                         default:
                             break;
@@ -213,17 +194,17 @@ namespace ACCBAS.AccIncomeForm
                         case "cboFirstClassID":
                             dv.Table = ds.Tables["AccFirstClass"];
                             // No wildcards surround the text, so the whole value must match.
-                            dv.RowFilter = "FirstClassID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+                            dv.RowFilter = "FirstClassID LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+                            dv.RowFilter = "SecondClassID LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassID LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+                            dv.RowFilter = "ThirdClassID LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
                             break;
                         default:
                             break;
@@ -262,17 +243,17 @@ namespace ACCBAS.AccIncomeForm
                     {
                         case "cboFirstClassID":
                             dv.Table = ds.Tables["AccFirstClass"];
-                            dv.RowFilter = "FirstClassChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "FirstClassChineseName LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "SecondClassChineseName LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassChineseName LIKE '%" + EscapeLikeValue(txsearch.Text) + "%'";
+                            dv.RowFilter = "ThirdClassChineseName LIKE '%" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "%'";
                             break;
                         default:
                             break;
@@ -284,17 +265,17 @@ namespace ACCBAS.AccIncomeForm
                     {
                         case "cboFirstClassID":
                             dv.Table = ds.Tables["AccFirstClass"];
-                            dv.RowFilter = "FirstClassChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+                            dv.RowFilter = "FirstClassChineseName LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboSecondClassID":
                             dv.Table = ds.Tables["AccSecondClass"];
-                            dv.RowFilter = "SecondClassChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+                            dv.RowFilter = "SecondClassChineseName LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
                             break;
 
                         case "cboThirdClassID":
                             dv.Table = ds.Tables["AccThirdClass"];
-                            dv.RowFilter = "ThirdClassChineseName LIKE '" + EscapeLikeValue(txsearch.Text) + "'";
+                            dv.RowFilter = "ThirdClassChineseName LIKE '" + ACCBase.popupForm.frmSelectData.EscapeLikeValue(txsearch.Text) + "'";
                             break;
                         default:
                             break;

@@ -514,7 +514,7 @@ namespace ACCBase.popupForm
         /// O'Neil becomes O''Neil. A * or % typed at the start or end keeps its wildcard meaning in
         /// LIKE; one inside the text, and every [ or ], is put in brackets so it matches literally.
         /// </summary>
-        private static string EscapeFilterValue(string value)
+        public static string EscapeLikeValue(string value)
         {
             System.Text.StringBuilder sb = new System.Text.StringBuilder(value.Length);
             for (int i = 0; i < value.Length; i++)
@@ -542,11 +542,11 @@ namespace ACCBase.popupForm
             {
                 if (radioPart.Checked == true && txtName.Text.Trim() != "")
                 {
-                    dv.RowFilter = _strSearchKey + " LIKE '%" + EscapeFilterValue(txtName.Text.Trim()) + "%'";
+                    dv.RowFilter = _strSearchKey + " LIKE '%" + EscapeLikeValue(txtName.Text.Trim()) + "%'";
                 }
                 else if (radioall.Checked == true && txtName.Text.Trim() != "")
                 {
-                    dv.RowFilter = _strSearchKey + " LIKE '" + EscapeFilterValue(txtName.Text.Trim()) + "'";
+                    dv.RowFilter = _strSearchKey + " LIKE '" + EscapeLikeValue(txtName.Text.Trim()) + "'";
                 }
                 else
                 {
@@ -559,11 +559,11 @@ namespace ACCBase.popupForm
             {
                 if (radioPart.Checked == true && txtName.Text.Trim() != "")
                 {
-                    dv.RowFilter = _strSearchName + " LIKE '%" + EscapeFilterValue(txtName.Text.Trim()) + "%'";
+                    dv.RowFilter = _strSearchName + " LIKE '%" + EscapeLikeValue(txtName.Text.Trim()) + "%'";
                 }
                 else if (radioall.Checked == true && txtName.Text.Trim() != "")
                 {
-                    dv.RowFilter = _strSearchName + " LIKE '" + EscapeFilterValue(txtName.Text.Trim()) + "'";
+                    dv.RowFilter = _strSearchName + " LIKE '" + EscapeLikeValue(txtName.Text.Trim()) + "'";
                 }
                 else
                 {
@@ -578,11 +578,11 @@ namespace ACCBase.popupForm
                 {
                     if (radioPart.Checked == true && txtName.Text.Trim() != "")
                     {
-                        dv.RowFilter = _strSearchKey + " LIKE '%" + EscapeFilterValue(txtName.Text.Trim()) + "%'";
+                        dv.RowFilter = _strSearchKey + " LIKE '%" + EscapeLikeValue(txtName.Text.Trim()) + "%'";
                     }
                     else if (radioall.Checked == true && txtName.Text.Trim() != "")
                     {
-                        dv.RowFilter = _strSearchKey + " LIKE '" + EscapeFilterValue(txtName.Text.Trim()) + "'";
+                        dv.RowFilter = _strSearchKey + " LIKE '" + EscapeLikeValue(txtName.Text.Trim()) + "'";
                     }
                     else
                     {
@@ -593,11 +593,11 @@ namespace ACCBase.popupForm
                 {
                     if (radioPart.Checked == true && txtName.Text.Trim() != "")
                     {
-                        dv.RowFilter = _strSearchKey + " LIKE '%" + EscapeFilterValue(txtName.Text.Trim()) + "%'";
+                        dv.RowFilter = _strSearchKey + " LIKE '%" + EscapeLikeValue(txtName.Text.Trim()) + "%'";
                     }
                     else if (radioall.Checked == true && txtName.Text.Trim() != "")
                     {
-                        dv.RowFilter = _strSearchKey + " LIKE '" + EscapeFilterValue(txtName.Text.Trim()) + "'";
+                        dv.RowFilter = _strSearchKey + " LIKE '" + EscapeLikeValue(txtName.Text.Trim()) + "'";
                     }
                     else
                     {
