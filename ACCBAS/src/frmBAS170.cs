@@ -215,9 +215,9 @@ namespace ACCBAS
 
 		private void txBankID_Validating(object sender, CancelEventArgs e)
 		{
-			// Bank and ledger codes are checked against the lookups only outside Browse, Edit and
-			// Query.
-			if (base.CurrActionMode == FormActionMode.Brows || base.CurrActionMode == FormActionMode.Editing || base.CurrActionMode == FormActionMode.None)
+			// Bank and ledger codes are checked against the lookups only outside Browse and
+			// Query, so an edited account gets the same check as a new one.
+			if (base.CurrActionMode == FormActionMode.Brows || base.CurrActionMode == FormActionMode.None)
 			{
 				return;
 			}

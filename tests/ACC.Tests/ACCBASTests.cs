@@ -401,6 +401,19 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void BankAccount_EditedToABankCodeNotOnFile_IsRefused()
+        {
+            Query("INSERT INTO Bank (BankID, BankAttribName) VALUES ('B01', '台灣銀行')");
+            Query("INSERT INTO BankAccount (AccountID, BankID, AccountNo, ItemID) VALUES ('A01', 'B01', '123', '1111')");
+            frmBAS170 form = Open<frmBAS170>();
+            Tool(form, "Edit");
+            Assert.Equal(new[] { "無此銀行代碼編號，請重新輸入！" }, Type(form, "txBankID", "999", "txBankID_Validating"));
+            Assert.Equal("", Find<TextBox>(form, "txBankID").Text);
+            Tool(form, "Cancel");
+            form.Close();
+        }
+
+        [Fact]
         public void BankAccount_InUseIsNotDeleted_AndOneNotInUseIs()
         {
             Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID, StartBalance, EndBalance) VALUES ('A01', '123-456', '1111', 0, 0), ('A02', '789', '1111', 0, 0)");
