@@ -298,8 +298,9 @@ namespace ACCSYS
         {
             // The worker can finish while the check thread is still running, for example after
             // LoadData's catch ended the wait. Stopping that thread keeps it from writing to
-            // labels or flags after the result is shown.
-            if (t.IsAlive)
+            // labels or flags after the result is shown. When the catch came before the thread
+            // started, on the first refresh there is no thread yet.
+            if (t != null && t.IsAlive)
             {
                 t.Abort();
             }
