@@ -32,8 +32,10 @@ namespace ACCBIL
             set
             {
                 // If the parse fails, the parser's last error is shown in a message box.
-                if (!Parser.ParseDateStringToMinDate(value, TwBegDate.Value))
+                if (!Parser.ParseDateStringToMinDate(value, out DateTime date))
                     IFMessage.Show("於轉換票據起始日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                else
+                    TwBegDate.Value = date;
             }
         }
 
@@ -42,8 +44,10 @@ namespace ACCBIL
             get { return Parser.ParseDateToDateString(TwEndDate.Value); }
             set
             {
-                if (!Parser.ParseDateStringToMaxDate(value, TwEndDate.Value))
+                if (!Parser.ParseDateStringToMaxDate(value, out DateTime date))
                     IFMessage.Show("於轉換票據結束日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                else
+                    TwEndDate.Value = date;
             }
         }
 

@@ -195,9 +195,13 @@ namespace ACCBIL
 			set
 			{
 				// A failed parse only shows a message; the setter does not throw.
-				if (!Parser.ParseDateStringToMinDate(value, TwBegBillingDate.Value))
+				if (!Parser.ParseDateStringToMinDate(value, out DateTime date))
 				{
 					IFMessage.Show("於轉換票據起始日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Exclamation);
+				}
+				else
+				{
+					TwBegBillingDate.Value = date;
 				}
 			}
 		}
@@ -210,9 +214,13 @@ namespace ACCBIL
 			}
 			set
 			{
-				if (!Parser.ParseDateStringToMaxDate(value, TwEndBillingDate.Value))
+				if (!Parser.ParseDateStringToMaxDate(value, out DateTime date))
 				{
 					IFMessage.Show("於轉換票據結束日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Exclamation);
+				}
+				else
+				{
+					TwEndBillingDate.Value = date;
 				}
 			}
 		}
@@ -225,9 +233,13 @@ namespace ACCBIL
 			}
 			set
 			{
-				if (!Parser.ParseDateStringToMinDate(value, TwBegDueDate.Value))
+				if (!Parser.ParseDateStringToMinDate(value, out DateTime date))
 				{
 					IFMessage.Show("於轉換票據結束日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Exclamation);
+				}
+				else
+				{
+					TwBegDueDate.Value = date;
 				}
 			}
 		}
@@ -240,9 +252,13 @@ namespace ACCBIL
 			}
 			set
 			{
-				if (!Parser.ParseDateStringToMaxDate(value, TwEndDueDate.Value))
+				if (!Parser.ParseDateStringToMaxDate(value, out DateTime date))
 				{
 					IFMessage.Show("於轉換票據結束日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Exclamation);
+				}
+				else
+				{
+					TwEndDueDate.Value = date;
 				}
 			}
 		}

@@ -37,14 +37,14 @@ namespace ACCBLL
             return true;
         }
 
-        /// <summary>Checks that the text is a date in range, as the lower bound of a range.</summary>
-        public static bool ParseDateStringToMinDate(string value, DateTime date)
+        /// <summary>Parses the text into date, as the lower bound of a range.</summary>
+        public static bool ParseDateStringToMinDate(string value, out DateTime date)
         {
             return TryParse(value, false, out date);
         }
 
-        /// <summary>Checks that the text is a date in range, as the upper bound of a range.</summary>
-        public static bool ParseDateStringToMaxDate(string value, DateTime date)
+        /// <summary>Parses the text into date, as the upper bound of a range.</summary>
+        public static bool ParseDateStringToMaxDate(string value, out DateTime date)
         {
             return TryParse(value, true, out date);
         }

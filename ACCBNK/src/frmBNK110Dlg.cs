@@ -49,9 +49,13 @@ namespace ACCBNK
             {
                 // A failed parse only shows Parser.LastErrorMessage. The setter does not throw, so
                 // callers cannot tell that it failed.
-                if (!Parser.ParseDateStringToMinDate(value, TwBegDate.Value))
+                if (!Parser.ParseDateStringToMinDate(value, out DateTime date))
                 {
                     IFMessage.Show("於轉換票據起始日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                }
+                else
+                {
+                    TwBegDate.Value = date;
                 }
             }
         }
@@ -61,9 +65,13 @@ namespace ACCBNK
             get { return ACCBLL.Parser.ParseDateToDateString(TwEndDate.Value); }
             set
             {
-                if (!ACCBLL.Parser.ParseDateStringToMaxDate(value, TwEndDate.Value))
+                if (!ACCBLL.Parser.ParseDateStringToMaxDate(value, out DateTime date))
                 {
                     IFMessage.Show("於轉換票據起始日期失敗:" + Parser.LastErrorMessage, "訊息", IFMessageBoxButtons.OK, IFMessageBoxIcon.Error);
+                }
+                else
+                {
+                    TwEndDate.Value = date;
                 }
             }
         }

@@ -157,8 +157,8 @@ namespace ACC.Tests
             Assert.Equal("2024/01/01", beg);
             Assert.NotEqual("", Parser.LastErrorMessage);
             Assert.False(Parser.ParseStringToMaxDateString("1800/01/01", ref end));
-            Assert.False(Parser.ParseDateStringToMinDate("abc", DateTime.Today));
-            Assert.True(Parser.ParseDateStringToMaxDate("2024/12/31", DateTime.Today));
+            Assert.False(Parser.ParseDateStringToMinDate("abc", out DateTime _));
+            Assert.True(Parser.ParseDateStringToMaxDate("2024/12/31", out DateTime _));
             Assert.Equal("", Parser.LastErrorMessage);
         }
 
