@@ -542,7 +542,7 @@ namespace ACCDAL.ProcessDAL
                     ds1.Clear();
                     if (dv[I]["ItemID"].ToString().Substring(0, tmpLen) == acc3352 || dv[I]["ItemID"].ToString().Substring(0, tmpLen) == acc3353)
                     {
-                        return;
+                        continue;
                     }
 
                     //- 查詢資料
