@@ -7,8 +7,8 @@ using System.Text;
 namespace ACCDAL.BAS
 {
     /// <summary>
-    /// Keeps the department breakdown of items 3352 and 3353 in AccItemDetail, alongside their
-    /// master rows in the standard-specific AccItem table.
+    /// Keeps the department breakdown of items 3352 and 3353 in the standard-specific
+    /// AccItemDetail table, alongside their master rows in the standard-specific AccItem table.
     /// </summary>
     public class AccIncome : DALBase
     {
@@ -20,7 +20,7 @@ namespace ACCDAL.BAS
             DataSet ds = new DataSet();
 
             stbSQL.Remove(0, stbSQL.Length);
-            stbSQL.Append("SELECT AccItemDetail.*,Department.DepName FROM AccItemDetail ");
+            stbSQL.Append("SELECT AccItemDetail.*,Department.DepName FROM AccItemDetail" + AccStandard + " AccItemDetail ");
             stbSQL.Append(" LEFT  OUTER JOIN Department ON AccItemDetail.DepNo = Department.DepNo ");
             stbSQL.Append(" WHERE ItemID ='3352'");
             stbSQL.Append(" ORDER BY ItemID,AccItemDetail.DepNo;");
@@ -30,7 +30,7 @@ namespace ACCDAL.BAS
             sda3352.Fill(ds, "Acc3352");
 
             stbSQL.Remove(0, stbSQL.Length);
-            stbSQL.Append("SELECT AccItemDetail.*,Department.DepName FROM AccItemDetail ");
+            stbSQL.Append("SELECT AccItemDetail.*,Department.DepName FROM AccItemDetail" + AccStandard + " AccItemDetail ");
             stbSQL.Append(" LEFT  OUTER JOIN Department ON AccItemDetail.DepNo = Department.DepNo ");
             stbSQL.Append(" WHERE ItemID ='3353'");
             stbSQL.Append(" ORDER BY ItemID,AccItemDetail.DepNo;");
@@ -38,8 +38,7 @@ namespace ACCDAL.BAS
             sda3353.Fill(ds, "Acc3353");
 
             stbSQL.Remove(0, stbSQL.Length);
-            // The standard is appended to the table name because a parameter cannot name a table.
-            // AccItemDetail in this class carries no such suffix.
+            // The standard is appended to the table names because a parameter cannot name a table.
             stbSQL.Append("SELECT * FROM AccItem" + AccStandard + " WHERE ItemID= '3352' OR ItemID= '3353' ");
             SQLiteDataAdapter sda = new SQLiteDataAdapter(stbSQL.ToString(), conn);
             sda.Fill(ds, "ACCBoth");
@@ -54,7 +53,7 @@ namespace ACCDAL.BAS
         public Boolean CheckData(DataRow row)
         {
             SQLiteConnection conn = new SQLiteConnection(ConnectionString);
-            SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM AccItemDetail WHERE ItemID= @ItemID ", conn);
+            SQLiteCommand cmd = new SQLiteCommand("SELECT COUNT(*) FROM AccItemDetail" + AccStandard + " WHERE ItemID= @ItemID ", conn);
             cmd.Parameters.AddWithValue("@ItemID", row[0]);
             conn.Open();
             int result = Convert.ToInt32(cmd.ExecuteScalar());
@@ -105,12 +104,24 @@ namespace ACCDAL.BAS
                                 StringBuilder strSQL = new StringBuilder();
 
                                 //利用Update主科餘額
+                                // The master carries the sums of the table's department rows, as
+                                // frmBAS120 computes them; its own note is kept, since the table
+                                // holds only department rows.
+                                decimal decDAMT = 0;
+                                decimal decCAMT = 0;
+                                foreach (DataRow row in Table.Rows)
+                                {
+                                    decDAMT += Convert.ToDecimal(row["DBalance"]);
+                                    decCAMT += Convert.ToDecimal(row["CBalance"]);
+                                }
                                 strSQL.Remove(0, strSQL.Length);
                                 strSQL.Append("UPDATE AccItem" + AccStandard + " SET ");
-                                strSQL.Append("Notes=@Notes,DBalance=@DBalance,CBalance=@CBalance");
+                                strSQL.Append("DBalance=@DBalance,CBalance=@CBalance");
                                 strSQL.Append(" Where ItemID=@oldItemID");
                                 cmd.CommandText = strSQL.ToString();
                                 cmd.Parameters.AddWithValue("@oldItemID", strItemID);
+                                cmd.Parameters.AddWithValue("@DBalance", decDAMT);
+                                cmd.Parameters.AddWithValue("@CBalance", decCAMT);
                                 cmd.ExecuteNonQuery();
 
                                 //刪除AccItemDetail資料表內被誤刪的資料
@@ -120,7 +131,7 @@ namespace ACCDAL.BAS
                                 // item is deleted, then the table's rows are inserted. Rows
                                 // missing from the table are therefore gone afterwards, and an
                                 // empty table leaves the item with no detail.
-                                strSQL.Append("DELETE  FROM AccItemDetail WHERE ItemID= @ItemID");
+                                strSQL.Append("DELETE  FROM AccItemDetail" + AccStandard + " WHERE ItemID= @ItemID");
                                 cmd.CommandText = strSQL.ToString();
                                 cmd.Parameters.AddWithValue("@ItemID", strItemID);
                                 cmd.ExecuteNonQuery();
@@ -131,7 +142,7 @@ namespace ACCDAL.BAS
                                 //新增回被誤刪的資料
                                 foreach (DataRow row in Table.Rows)
                                 {
-                                    strSQL.Append("INSERT INTO AccItemDetail(ItemID,DepNo,DBalance,CBalance,Notes)");
+                                    strSQL.Append("INSERT INTO AccItemDetail" + AccStandard + "(ItemID,DepNo,DBalance,CBalance,Notes)");
                                     strSQL.Append("VALUES (@ItemID,@DepNo,@DBalance,@CBalance,@Notes)");
                                     cmd.CommandText = strSQL.ToString();
                                     // Each row's own ItemID is written, so it should equal the ID
