@@ -353,6 +353,7 @@ namespace ACCDAL.VOU
                         break;
                 }
 
+                MyConn.Close();
             }
             catch (Exception ex)
             {
@@ -542,6 +543,7 @@ namespace ACCDAL.VOU
                 //進銷存資料
                 SqlDataAdapter SBPMySda = new SqlDataAdapter(sbStrSql.ToString(), this.SBPString);
                 SBPMySda.Fill(tmpDataSet, "TrunVou");
+                tmpMyConn.Close();
             }
             catch (Exception ex)
             {
@@ -663,6 +665,7 @@ namespace ACCDAL.VOU
                     SBPComm.Parameters.AddWithValue("@Amount", drTrun["Amount"]);
                     SBPComm.Parameters.AddWithValue("@TrunName", drTrun["TrunName"]);
                     SBPComm.ExecuteNonQuery();
+                    SBPMyConn.Close();
                 }
             }
             return result;
