@@ -2593,10 +2593,11 @@ namespace ACCDAL.BAS
                                                 {
                                                     //刪除科目明細檔
                                                     sb.Remove(0, sb.Length);
-                                                    sb.Append("DELETE FROM AccItemDetail" + AccStandard + "  WHERE ItemID=@ItemID; ");
+                                                    sb.Append("DELETE FROM AccItemDetail" + AccStandard + "  WHERE ItemID=@ItemID AND DepNo=@DepNo; ");
                                                     cmd.CommandText = sb.ToString();
                                                     cmd.Parameters.Clear();
-                                                    cmd.Parameters.AddWithValue("@ItemID", dr2["ItemID"]);
+                                                    cmd.Parameters.AddWithValue("@ItemID", newItemID);
+                                                    cmd.Parameters.AddWithValue("@DepNo", dr2["DepNo"]);
                                                     cmd.ExecuteNonQuery();
                                                     //刪除科目餘額檔
                                                     sb.Remove(0, sb.Length);
@@ -2614,7 +2615,7 @@ namespace ACCDAL.BAS
                                                     //科目明細檔
                                                     sb.Remove(0, sb.Length);
                                                     sb.Append("UPDATE AccItemDetail" + AccStandard + " SET DepNo=@DepNo,DBalance=@DBalance,CBalance=@CBalance,Notes=@Notes");
-                                                    sb.Append(" WHERE ItemID=@ItemID; ");
+                                                    sb.Append(" WHERE ItemID=@ItemID AND DepNo=@DepNo; ");
                                                     cmd.CommandText = sb.ToString();
                                                     cmd.Parameters.Clear();
                                                     cmd.Parameters.AddWithValue("@ItemID", newItemDetail[0]["ItemID"]);
