@@ -299,7 +299,7 @@ namespace ACCDAL.PRT
                             // a NULL from this branch.
                             SqlStr.Append(" TA.Itemid,TA.ItemChineseName,IFNULL(CurAMT1,0) as CurAMT1,0 as CurAMT2");
                             SqlStr.Append(" FROM TA");
-                            SqlStr.Append(" UNION");
+                            SqlStr.Append(" UNION ALL");
                             SqlStr.Append(" SELECT SUBSTRING(TB.ItemID,1,1) as First,FirstClassChineseName, ");
                             SqlStr.Append(" SUBSTRING(TB.ItemID,1,2) as Second,SecondClassChineseName,");
                             SqlStr.Append(" TB.Itemid,TB.ItemChineseName,0 as CurAMT1,IFNULL(CurAMT2,0) as CurAMT2");
@@ -348,9 +348,10 @@ namespace ACCDAL.PRT
                         SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate OR @EndDate = '')");
                         SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".IsVoid ='0')");
                         SqlStr.Append(" Group  by FirstClassChineseName,SecondClassChineseName,AccVoucherDetail" + AccStandardForReport + ".ItemID,ItemChineseName, AccVoucherDetail" + AccStandardForReport + ".DepNo ,AccItem" + AccStandardForReport + ".CusDC ");
-                        // UNION drops rows that are identical in every column across all branches
-                        // of this compound query.
-                        SqlStr.Append(" Union");
+                        // UNION ALL keeps every branch's rows. A plain UNION would drop rows that
+                        // are identical in every column across all branches of this compound
+                        // query, such as one item's equal amounts under two departments above.
+                        SqlStr.Append(" Union ALL");
                         // This adds a fixed 8211 row with amount 0, but only when AccSecondClass
                         // has a '82' row and no posting with prefix 82 exists in range. Without a
                         // '82' class row, no placeholder appears.
@@ -378,7 +379,7 @@ namespace ACCDAL.PRT
                         // The count looks at posting rows, not amounts. Postings under 82 that net
                         // to zero still suppress the placeholder, and the real block then shows 0.
                         SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate OR @EndDate ='')) = 0)");
-                        SqlStr.Append(" Union");
+                        SqlStr.Append(" Union ALL");
                         // First is the two-character prefix here, for example "82" for ItemID
                         // "8211". The EAS filter matches on exactly that value.
                         SqlStr.Append(" SELECT substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as First,SecondClassChineseName,");
@@ -403,7 +404,7 @@ namespace ACCDAL.PRT
                         // This block has no DepNo in its grouping, so it yields one row per item
                         // across all departments in range.
                         SqlStr.Append(" Group  by AccVoucherDetail" + AccStandardForReport + ".ItemID,FirstClassChineseName,SecondClassChineseName,ItemChineseName,AccItem" + AccStandardForReport + ".CusDC ");
-                        SqlStr.Append(" Union");
+                        SqlStr.Append(" Union ALL");
                         // Fixed 8411 row with amount 0, following the same rule as the 8211 row.
                         // It appears only when AccSecondClass has '84' and no 84 posting exists in
                         // range.
@@ -423,7 +424,7 @@ namespace ACCDAL.PRT
                         SqlStr.Append(" AND (AccVoucherDetail" + AccStandardForReport + ".DepNo <= @EndDepNo OR @EndDepNo = '')");
                         SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate >= @BegDate OR @BegDate = '')");
                         SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate OR @EndDate = ''))= 0)");
-                        SqlStr.Append(" Union");
+                        SqlStr.Append(" Union ALL");
                         // Real rows for prefix 84, with the same column layout as the 82 block.
                         SqlStr.Append(" SELECT substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as First,SecondClassChineseName,");
                         SqlStr.Append(" substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as Second,SecondClassChineseName || '明細',");
@@ -442,7 +443,7 @@ namespace ACCDAL.PRT
                         SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate >= @BegDate OR @BegDate = '')");
                         SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate OR @EndDate = '')");
                         SqlStr.Append(" Group  by AccVoucherDetail" + AccStandardForReport + ".ItemID,FirstClassChineseName,SecondClassChineseName,ItemChineseName,AccItem" + AccStandardForReport + ".CusDC ");
-                        SqlStr.Append(" Union");
+                        SqlStr.Append(" Union ALL");
                         // Prefix 87 has no placeholder row. When nothing is posted under 87 in
                         // range, no 87 row appears at all.
                         SqlStr.Append(" SELECT substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as First,SecondClassChineseName,");
@@ -487,7 +488,7 @@ namespace ACCDAL.PRT
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate2 OR @EndDate2 = '')");
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".IsVoid ='0')");
                             SqlStr.Append(" Group  by FirstClassChineseName,SecondClassChineseName,AccVoucherDetail" + AccStandardForReport + ".ItemID,ItemChineseName, AccVoucherDetail" + AccStandardForReport + ".DepNo ,AccItem" + AccStandardForReport + ".CusDC ");
-                            SqlStr.Append(" Union");
+                            SqlStr.Append(" Union ALL");
                             // The placeholder for the second period depends on postings in the
                             // second date range only. It can therefore appear in TB while real 82
                             // rows appear in TA.
@@ -508,7 +509,7 @@ namespace ACCDAL.PRT
                             // that follows it.
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate >= @BegDate2 OR @BegDate2 ='') ");
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate2 OR @EndDate2 ='')) = 0)");
-                            SqlStr.Append(" Union");
+                            SqlStr.Append(" Union ALL");
                             SqlStr.Append(" SELECT substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as First,SecondClassChineseName,");
                             SqlStr.Append(" substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as Second,SecondClassChineseName || '明細',");
                             SqlStr.Append(" AccVoucherDetail" + AccStandardForReport + ".ItemID,ItemChineseName,");
@@ -526,7 +527,7 @@ namespace ACCDAL.PRT
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate >= @BegDate2 OR @BegDate2='')");
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate2 OR  @EndDate2='')");
                             SqlStr.Append(" Group  by AccVoucherDetail" + AccStandardForReport + ".ItemID,FirstClassChineseName,SecondClassChineseName,ItemChineseName,AccItem" + AccStandardForReport + ".CusDC ");
-                            SqlStr.Append(" Union");
+                            SqlStr.Append(" Union ALL");
                             SqlStr.Append(" SELECT '84' as First,SecondClassChineseName, ");
                             SqlStr.Append(" '84' as Second,SecondClassChineseName || '明細',");
                             SqlStr.Append(" '8411' as ItemID,'停業單位資產或處分群組處分損益（稅後）'as ItemChineseName,0 as CurAMT2 ");
@@ -543,7 +544,7 @@ namespace ACCDAL.PRT
                             // The count uses the second-period dates, matching the real 84 block
                             // that follows it.
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate2 OR @EndDate2 = ''))= 0)");
-                            SqlStr.Append(" Union");
+                            SqlStr.Append(" Union ALL");
                             SqlStr.Append(" SELECT substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as First,SecondClassChineseName,");
                             SqlStr.Append(" substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as Second,SecondClassChineseName || '明細',");
                             SqlStr.Append(" AccVoucherDetail" + AccStandardForReport + ".ItemID,ItemChineseName,");
@@ -561,7 +562,7 @@ namespace ACCDAL.PRT
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate >= @BegDate2 OR @BegDate2 = '')");
                             SqlStr.Append(" AND (AccVoucher" + AccStandardForReport + ".VoucherDate <= @EndDate2 OR @EndDate2 = '')");
                             SqlStr.Append(" Group  by AccVoucherDetail" + AccStandardForReport + ".ItemID,FirstClassChineseName,SecondClassChineseName,ItemChineseName,AccItem" + AccStandardForReport + ".CusDC ");
-                            SqlStr.Append(" Union");
+                            SqlStr.Append(" Union ALL");
                             SqlStr.Append(" SELECT substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as First,SecondClassChineseName,");
                             SqlStr.Append(" substring(AccVoucherDetail" + AccStandardForReport + ".ItemID,1,2) as Second,SecondClassChineseName || '明細',");
                             SqlStr.Append(" AccVoucherDetail" + AccStandardForReport + ".ItemID,ItemChineseName,");
@@ -591,7 +592,7 @@ namespace ACCDAL.PRT
                             SqlStr.Append(" SUBSTRING(TA.ItemID,1,2) as Second,SecondClassChineseName,");
                             SqlStr.Append(" TA.Itemid,TA.ItemChineseName,IFNULL(CurAMT1,0) as CurAMT1,0 as CurAMT2");
                             SqlStr.Append(" FROM TA");
-                            SqlStr.Append(" UNION");
+                            SqlStr.Append(" UNION ALL");
                             SqlStr.Append(" SELECT SUBSTRING(TB.ItemID,1,1) as First,FirstClassChineseName, ");
                             SqlStr.Append(" SUBSTRING(TB.ItemID,1,2) as Second,SecondClassChineseName,");
                             SqlStr.Append(" TB.Itemid,TB.ItemChineseName,0 as CurAMT1,IFNULL(CurAMT2,0) as CurAMT2");
