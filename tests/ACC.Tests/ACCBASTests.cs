@@ -414,6 +414,32 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void StandardSwitch_TwoOldItemsOnOneNewItem_KeepEachDepartmentsBalance()
+        {
+            // Switched from GAAP to EAS: cash 1111 (departments 001 and 002) and 1113 (001) both go to 1101.
+            ACCDAL.Utility utility = new ACCDAL.Utility();
+            utility.CreateUpdateParValue("AccountingStandard", "1");
+            utility.CreateUpdateParValue("accYear", "2024");
+            utility.CreateUpdateParValue("accStart", "2024");
+            Query("INSERT INTO CloseAccountLog(Event,StartYear,AccYear,CloseDate,DoneAccYear,DoneCloseDate,Time,LogUser,Note) VALUES('會計準則切換','2024','2024','','2024','','2024-01-01 00:00:00','admin','GAAP轉換EAS')");
+            Query("INSERT INTO Department(DepNo,DepName) VALUES('002','分公司')");
+            Query("INSERT INTO AccItemEAS(ItemID,ItemChineseName,FourthClassID,AccTorF) VALUES('1101','現金及約當現金','1101',1)");
+            Query("INSERT INTO AccBalance(AccYM,ItemID,DepNo,DebitAMT,CreditAMT,Balance,AccountingStandard) VALUES('202400','1111','001',100,0,100,'0'),('202400','1111','002',50,0,50,'0'),('202400','1113','001',30,0,30,'0')");
+            ACCDAL.BAS.BAS120 items = new ACCDAL.BAS.BAS120();
+            DataSet ds = new DataSet();
+            DataTable map = ds.Tables.Add("AccBalanceCorrespond");
+            foreach (string c in new[] { "OldItemID", "NewItemID", "NewItemChineseName" })
+                map.Columns.Add(c);
+            map.Rows.Add("1111", "1101", "現金及約當現金");
+            map.Rows.Add("1113", "1101", "現金及約當現金");
+            ds.Tables.Add(items.GetBalanceCorrespondData().Tables["AccBalanceOldStandard"].Copy());
+
+            Assert.Empty(Drive(() => Assert.True(items.CorrespondOldNewBalance(ds, out DataSet _))));
+            Assert.Equal(new[] { "001 130", "002 50" }, Query("SELECT DepNo, DBalance FROM AccItemDetailEAS WHERE ItemID='1101' ORDER BY DepNo").Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0")));
+            Assert.Equal(180m, Convert.ToDecimal(Query("SELECT DBalance FROM AccItemEAS WHERE ItemID='1101'").Rows[0][0]));
+        }
+
+        [Fact]
         public void BankAccount_InUseIsNotDeleted_AndOneNotInUseIs()
         {
             Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID, StartBalance, EndBalance) VALUES ('A01', '123-456', '1111', 0, 0), ('A02', '789', '1111', 0, 0)");

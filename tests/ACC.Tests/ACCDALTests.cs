@@ -260,6 +260,44 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void OpeningClose_CarriesTheCloseItemsForward_PastAnEquityAdjustmentItem()
+        {
+            Utility utility = new Utility();
+            utility.CreateUpdateParValue("AccountingStandard", "1");
+            utility.CreateUpdateParValue("accYear", "2024");
+            utility.CreateUpdateParValue("accMon", "01");
+            utility.CreateUpdateParValue("accCloseDateEAS", "2023/12/31");
+            // Two close items that carry their own balances; 本期損益 3353 sorts before 3361.
+            Exec("INSERT INTO AccCloseItem(ItemID) VALUES('3353'),('3361');"
+                + "INSERT INTO AccBalance(AccYM,ItemID,DepNo,DebitAMT,CreditAMT,Balance,AccountingStandard) VALUES"
+                + "('202306','3353','001',0,100,100,'1'),('202306','3361','001',0,200,200,'1')");
+
+            Assert.True(new CSAccounting().CreatStartAccount());
+
+            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand("SELECT CreditAMT FROM AccBalance WHERE AccYM='202400' AND ItemID='3361' AND AccountingStandard='1'", conn))
+            {
+                conn.Open();
+                Assert.Equal(200m, Convert.ToDecimal(cmd.ExecuteScalar()));
+            }
+        }
+
+        [Fact]
+        public void EquityDepartmentBalances_AreSavedWithTheirSumsOnTheItem()
+        {
+            AccIncome income = new AccIncome();
+            DataTable detail = income.CreateDataSet().Tables["Acc3352"];
+            detail.Rows.Add("3352", "001", 0, 120, "");
+            detail.Rows.Add("3352", "002", 30, 0, "");
+            Assert.True(income.RunUpdateData(detail), income.GetMessage(true));
+
+            Assert.Equal(new[] { "001 0 120", "002 30 0" }, income.CreateDataSet().Tables["Acc3352"].Rows.Cast<DataRow>()
+                .Select(r => r["DepNo"] + " " + Convert.ToDecimal(r["DBalance"]).ToString("0") + " " + Convert.ToDecimal(r["CBalance"]).ToString("0")));
+            DataRow item = income.CreateDataSet().Tables["ACCBoth"].Select("ItemID='3352'").Single();
+            Assert.Equal(new[] { 30m, 120m }, new[] { Convert.ToDecimal(item["DBalance"]), Convert.ToDecimal(item["CBalance"]) });
+        }
+
+        [Fact]
         public void CostReport_CountsVouchersOfTheFiscalYearsSecondCalendarYear()
         {
             // Fiscal year from July 2024: a March 2025 voucher still belongs to it.

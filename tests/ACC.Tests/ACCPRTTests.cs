@@ -208,6 +208,23 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void IncomeStatement_CountsAnItemPostedForEqualAmountsUnderTwoDepartments()
+        {
+            // March's sale of 800 again, under department 002.
+            Execute("INSERT INTO Department(DepNo,DepName) VALUES('002','分公司')");
+            Execute("INSERT INTO AccVoucherGAAP(VoucherID,VoucherDate,VoucherType,IsVoid) VALUES('1130328000001','2024-03-28 00:00:00','3',0)");
+            Execute("INSERT INTO AccVoucherDetailGAAP(VoucherID,SEQ,ItemID,DepNo,DAmount,CAmount) VALUES('1130328000001',1,'1111','002',800,0),('1130328000001',2,'4111','002',0,800)");
+            ACCDAL.PRT.PRT150 report = new ACCDAL.PRT.PRT150 { BegNo = "", EndNo = "", BegDate = "2024/03/01", EndDate = "2024/03/31", BegDate2 = "2024/05/01", EndDate2 = "2024/05/31", PeriodCompare = true, AccStandardForReport = "GAAP" };
+            Assert.Contains("4111 1600 50", Rows(report.CreateDataSet().Tables[0], "ItemID", "CurAMT1", "CurAMT2"));
+
+            // The layout of EAS, one period: the same two sales.
+            Execute("INSERT INTO AccVoucherEAS(VoucherID,VoucherDate,VoucherType,IsVoid) VALUES('1130320000001','2024-03-20 00:00:00','3',0)");
+            Execute("INSERT INTO AccVoucherDetailEAS(VoucherID,SEQ,ItemID,DepNo,DAmount,CAmount) VALUES('1130320000001',1,'1111','001',1600,0),('1130320000001',2,'4111','001',0,800),('1130320000001',3,'4111','002',0,800)");
+            report = new ACCDAL.PRT.PRT150 { BegNo = "", EndNo = "", BegDate = "2024/03/01", EndDate = "2024/03/31", PeriodCompare = false, AccStandardForReport = "EAS" };
+            Assert.Equal(1600m, report.CreateDataSet().Tables[0].Rows.Cast<DataRow>().Where(r => r["ItemID"].ToString() == "4111").Sum(r => Convert.ToDecimal(r["CurAMT1"])));
+        }
+
+        [Fact]
         public void IncomeStatement_TwoPeriods_EachEndsOnItsMonthsLastDay()
         {
             frmPRT150 form = Open<frmPRT150>();
