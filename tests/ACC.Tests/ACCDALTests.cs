@@ -216,6 +216,16 @@ namespace ACC.Tests
             Assert.Empty(customers.CreateDataSet().Tables["BAS140"].Rows);
         }
 
+        private static object Scalar(string sql)
+        {
+            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
+            using (SQLiteCommand cmd = new SQLiteCommand(sql, conn))
+            {
+                conn.Open();
+                return cmd.ExecuteScalar();
+            }
+        }
+
         private static void Exec(string sql)
         {
             using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
@@ -251,12 +261,7 @@ namespace ACC.Tests
             Assert.True(new CSAccounting().CreatStartAccount());
 
             Assert.Equal("2024", utility.GetParValue("accYear"));
-            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
-            using (SQLiteCommand cmd = new SQLiteCommand("SELECT CreditAMT FROM AccBalance WHERE AccYM='202306' AND ItemID='4111'", conn))
-            {
-                conn.Open();
-                Assert.Equal(200m, Convert.ToDecimal(cmd.ExecuteScalar()));
-            }
+            Assert.Equal(200m, Convert.ToDecimal(Scalar("SELECT CreditAMT FROM AccBalance WHERE AccYM='202306' AND ItemID='4111'")));
         }
 
         [Fact]
@@ -274,12 +279,7 @@ namespace ACC.Tests
 
             Assert.True(new CSAccounting().CreatStartAccount());
 
-            using (SQLiteConnection conn = new SQLiteConnection(new DataObject().ConnectionString))
-            using (SQLiteCommand cmd = new SQLiteCommand("SELECT CreditAMT FROM AccBalance WHERE AccYM='202400' AND ItemID='3361' AND AccountingStandard='1'", conn))
-            {
-                conn.Open();
-                Assert.Equal(200m, Convert.ToDecimal(cmd.ExecuteScalar()));
-            }
+            Assert.Equal(200m, Convert.ToDecimal(Scalar("SELECT CreditAMT FROM AccBalance WHERE AccYM='202400' AND ItemID='3361' AND AccountingStandard='1'")));
         }
 
         [Fact]
