@@ -1110,10 +1110,12 @@ namespace ACCDAL.VOU
             // Rewrites only when "(local)" sits before the first semicolon, that is in the server
             // part, and the accounting connection does not start with "server=(local)". StartsWith
             // is case-sensitive, so "Server=(local)" counts as a remote host here.
+            // The host is what follows the first "=" up to a named instance's backslash, or up to
+            // the first semicolon when the server has no instance.
             if ((_SBPString.Contains("(local)")) & (_SBPString.IndexOf("(local)") < _SBPString.IndexOf(";")) & (!objDataObject.ConnectionString.StartsWith("server=(local)")))
             {
                 int iStart = objDataObject.ConnectionString.IndexOf("=") + 1;
-                int iEnd = objDataObject.ConnectionString.IndexOf("\\") - iStart;
+                int iEnd = objDataObject.ConnectionString.IndexOfAny(new[] { '\\', ';' }) - iStart;
                 string str = objDataObject.ConnectionString.Substring(iStart, iEnd);
                 _SBPString = _SBPString.Replace("(local)", str);
             }
@@ -1182,6 +1184,7 @@ namespace ACCDAL.VOU
                 }
             }//else
 
+            MyConn.Close();
             return strRemark;
         }
 
