@@ -608,9 +608,10 @@ namespace ACCDAL
                 // the current standard's table.
                 cmd.CommandText = "SELECT VoucherDate FROM AccVoucher" + AccStandard + " order by VoucherDate";
                 cnn.Open();
-                DateTime VoucherDate = (DateTime)cmd.ExecuteScalar();
-                // True when the given year is not after the year of that earliest voucher.
-                blIssusce = Convert.ToInt32(VoucherDate.Year.ToString().Substring(0, 4)) >= Convert.ToInt32(Year);
+                // A table with no voucher yet gives no date, and the result stays false.
+                if (cmd.ExecuteScalar() is DateTime VoucherDate)
+                    // True when the given year is not after the year of that earliest voucher.
+                    blIssusce = Convert.ToInt32(VoucherDate.Year.ToString().Substring(0, 4)) >= Convert.ToInt32(Year);
             }
             finally
             {
