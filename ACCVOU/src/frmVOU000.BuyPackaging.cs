@@ -1241,7 +1241,7 @@ namespace ACCVOU
                                             cos6.Text = "210501";
                                             break;
                                         case "txitemPrepayment":
-                                            cos6.Text = "110101";
+                                            cos6.Text = "111101";
                                             break;
                                         case "txitemOther":
                                             cos6.Text = "";
@@ -1259,7 +1259,7 @@ namespace ACCVOU
                                             cos6.Text = dtAccitem.Select("ItemID='210501'")[0]["ItemChineseName"].ToString();
                                             break;
                                         case "lbnamePrepayment":
-                                            cos6.Text = dtAccitem.Select("ItemID='110101'")[0]["ItemChineseName"].ToString();
+                                            cos6.Text = dtAccitem.Select("ItemID='111101'")[0]["ItemChineseName"].ToString();
                                             break;
                                         case "lbnameOther":
                                             cos6.Text = "";

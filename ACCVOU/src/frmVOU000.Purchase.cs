@@ -1189,7 +1189,7 @@ namespace ACCVOU
                                             x.Text = "210501";
                                             break;
                                         case "txitemPrepayment":
-                                            x.Text = "110101";
+                                            x.Text = "111101";
                                             break;
                                         case "txitemOther":
                                             x.Text = "";
@@ -1208,7 +1208,7 @@ namespace ACCVOU
                                             x.Text = dtAccitem.Select("ItemID='210501'")[0]["ItemChineseName"].ToString();
                                             break;
                                         case "lbnamePrepayment":
-                                            x.Text = dtAccitem.Select("ItemID='110101'")[0]["ItemChineseName"].ToString();
+                                            x.Text = dtAccitem.Select("ItemID='111101'")[0]["ItemChineseName"].ToString();
                                             break;
                                         case "lbnameOther":
                                             x.Text = "";

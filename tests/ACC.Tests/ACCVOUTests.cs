@@ -310,6 +310,33 @@ namespace ACC.Tests
             Assert.Equal(new[] { line }, detail.Rows.Cast<DataRow>().Select(r => "C" + r["ItemID"] + ":" + Convert.ToDecimal(r["CAmount"]).ToString("0")));
         }
 
+        [Theory]
+        [InlineData(1)]
+        [InlineData(2)]
+        public void ElfPurchaseAndPackaging_UnderIFRS_PaymentStepDefaultsThePrepaymentRowTo111101(int kind)
+        {
+            Execute("UPDATE SetParameter SET ParValue = '2' WHERE ParName = 'AccountingStandard'");
+            Execute("INSERT INTO AccItemIFRS (ItemID, ItemChineseName, FourthClassID, AccTorF) VALUES ('110101', '現金', '1101', 1), ('110102', '銀行存款', '1101', 1), "
+                + "('111101', '預付貨款', '1111', 1), ('111105', '進項稅額', '1111', 1), ('210501', '應付票據', '2105', 1), ('210502', '應付帳款', '2105', 1), ('510201', '進貨', '5102', 1), ('510408', '包裝費', '5104', 1)");
+            Action<Form> wizard = Wizard(kind, "1000");
+            string prepayment = null;
+            ACCVOU.frmVOU000 elf = OpenElf();
+            Drive(() => Click(Find<Control>(elf, "商品進貨/退出")), form =>
+            {
+                if (!(form is ACCVOU.Voucherelf.frmCvalue))
+                {
+                    wizard(form);
+                    return;
+                }
+                Control chart = Find<Control>(form, "ifRectangleChart1");
+                prepayment = chart.Controls["txitemPrepayment"].Text + " " + chart.Controls["lbnamePrepayment"].Text;
+                Find<Button>(form, "btnCancel").PerformClick();
+            });
+            elf.Close();
+
+            Assert.Equal("111101 預付貨款", prepayment);
+        }
+
         /// <summary>Saves a voucher dated today through VOU100 with the given status.</summary>
         private static string SaveVoucher(string status)
         {
