@@ -416,11 +416,11 @@ namespace ACC.Tests
         [Fact]
         public void StandardSwitch_TwoOldItemsOnOneNewItem_KeepEachDepartmentsBalance()
         {
-            // Switched from GAAP to EAS: cash 1111 (departments 001 and 002) and 1113 (001) both go to 1101.
+            // Switched from GAAP to EAS in 2024, opened in 2023: cash 1111 (departments 001 and 002) and 1113 (001) both go to 1101.
             ACCDAL.Utility utility = new ACCDAL.Utility();
             utility.CreateUpdateParValue("AccountingStandard", "1");
             utility.CreateUpdateParValue("accYear", "2024");
-            utility.CreateUpdateParValue("accStart", "2024");
+            utility.CreateUpdateParValue("accStart", "2023");
             Query("INSERT INTO CloseAccountLog(Event,StartYear,AccYear,CloseDate,DoneAccYear,DoneCloseDate,Time,LogUser,Note) VALUES('會計準則切換','2024','2024','','2024','','2024-01-01 00:00:00','admin','GAAP轉換EAS')");
             Query("INSERT INTO Department(DepNo,DepName) VALUES('002','分公司')");
             Query("INSERT INTO AccItemEAS(ItemID,ItemChineseName,FourthClassID,AccTorF) VALUES('1101','現金及約當現金','1101',1)");
@@ -437,6 +437,7 @@ namespace ACC.Tests
             Assert.Empty(Drive(() => Assert.True(items.CorrespondOldNewBalance(ds, out DataSet _))));
             Assert.Equal(new[] { "001 130", "002 50" }, Query("SELECT DepNo, DBalance FROM AccItemDetailEAS WHERE ItemID='1101' ORDER BY DepNo").Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0")));
             Assert.Equal(180m, Convert.ToDecimal(Query("SELECT DBalance FROM AccItemEAS WHERE ItemID='1101'").Rows[0][0]));
+            Assert.Equal(new[] { "001 130", "002 50" }, Query("SELECT DepNo, Balance FROM AccBalance WHERE ItemID='1101' AND AccYM='202400' AND AccountingStandard='1' ORDER BY DepNo").Rows.Cast<DataRow>().Select(r => r[0] + " " + Convert.ToDecimal(r[1]).ToString("0")));
         }
 
         [Fact]

@@ -2604,7 +2604,7 @@ namespace ACCDAL.BAS
                                                     sb.Append("DELETE FROM AccBalance  WHERE (AccYM = @Year || '00' AND ItemID = @ItemID AND DepNo = @DepNo AND AccountingStandard = @AccountingStandard)");
                                                     cmd.CommandText = sb.ToString();
                                                     cmd.Parameters.Clear();
-                                                    cmd.Parameters.AddWithValue("@Year", GetParValue("accStart"));
+                                                    cmd.Parameters.AddWithValue("@Year", GetParValue("accYear"));
                                                     cmd.Parameters.AddWithValue("@ItemID", newItemID);
                                                     cmd.Parameters.AddWithValue("@DepNo", dr2["DepNo"]);
                                                     cmd.Parameters.AddWithValue("@AccountingStandard", AccStandardNum);
@@ -2633,7 +2633,7 @@ namespace ACCDAL.BAS
                                                     cmd.Parameters.AddWithValue("@DBalance", newDebitAmount1);
                                                     cmd.Parameters.AddWithValue("@CBalance", newCreditAmount1);
                                                     cmd.Parameters.AddWithValue("@Balance", newBalance);
-                                                    cmd.Parameters.AddWithValue("@Year", GetParValue("accStart"));
+                                                    cmd.Parameters.AddWithValue("@Year", GetParValue("accYear"));
                                                     cmd.Parameters.AddWithValue("@ItemID", newItemID);
                                                     cmd.Parameters.AddWithValue("@DepNo", dr2["DepNo"]);
                                                     cmd.Parameters.AddWithValue("@AccountingStandard", AccStandardNum);
