@@ -1536,7 +1536,8 @@ namespace ACCDAL.BAS
                 sb.Append("\tDoneAccYear TEXT NOT NULL, ");
                 sb.Append("\tDoneCloseDate TEXT NOT NULL, ");
                 sb.Append("\tTime TEXT NOT NULL, ");
-                sb.Append("\tLogUser TEXT NOT NULL ");
+                sb.Append("\tLogUser TEXT NOT NULL, ");
+                sb.Append("\tNote TEXT ");
                 sb.Append(") ");
                 SQLiteCommand cmd = new SQLiteCommand(sb.ToString(), cn);
                 cmd.ExecuteNonQuery();
