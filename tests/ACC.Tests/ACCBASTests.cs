@@ -441,6 +441,19 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void ClearClose_TwiceOnOneObject_RebuildsEachOpeningBalanceOnce()
+        {
+            // A carry-forward without a close date: clearing rebuilds the opening balances from the department details.
+            Query("INSERT INTO CloseAccountLog(Event,StartYear,AccYear,CloseDate,DoneAccYear,DoneCloseDate,Time,LogUser,Note) VALUES('進行系統年度結轉','2023','2023','','2024','2023/12/31','2024-01-02 09:00:00','admin','')");
+            Query("INSERT INTO AccItemDetailGAAP (ItemID, DepNo, DBalance, CBalance) VALUES ('1111', '001', 1000, 0), ('3351', '001', 0, 1000)");
+            ACCDAL.BAS.BAS120 items = new ACCDAL.BAS.BAS120();
+            items.ClearClose("2023", "2024", "", "2023", "");
+            items.ClearClose("2023", "2023", "", "2023", "");
+
+            Assert.Equal(new[] { "202300 1111 1000", "202300 3351 1000" }, Query("SELECT AccYM, ItemID, Balance FROM AccBalance ORDER BY ItemID").Rows.Cast<DataRow>().Select(r => r[0] + " " + r[1] + " " + Convert.ToDecimal(r[2]).ToString("0")));
+        }
+
+        [Fact]
         public void BankAccount_InUseIsNotDeleted_AndOneNotInUseIs()
         {
             Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID, StartBalance, EndBalance) VALUES ('A01', '123-456', '1111', 0, 0), ('A02', '789', '1111', 0, 0)");

@@ -51,7 +51,8 @@ namespace ACCDAL.BAS
         DataObject dataobject = new DataObject();
         /// <summary>
         /// Shared by ClearClose and UpdateClearTable, which fill named tables into it. It lives as
-        /// long as this object.
+        /// long as this object. ClearClose empties it first; UpdateClearTable does not, so its
+        /// fills add to the rows left by earlier calls.
         /// </summary>
         DataSet ds = new DataSet();
         Utility objUti = new Utility();
@@ -1581,6 +1582,7 @@ namespace ACCDAL.BAS
                             try
                             {
                                 StringBuilder sb = new StringBuilder();
+                                ds.Clear();
                                 //取出最後輸入動作
                                 sb.Remove(0, sb.Length);
                                 // Only the newest carry-forward entry is undone; earlier ones need
