@@ -454,6 +454,17 @@ namespace ACC.Tests
         }
 
         [Fact]
+        public void ClearClose_UndoesTheNewestOfTwoCarryForwardsInOneYear()
+        {
+            // Both logged in 2024: 2022 carried into 2023, then 2023 into 2024.
+            Query("INSERT INTO CloseAccountLog(Event,StartYear,AccYear,CloseDate,DoneAccYear,DoneCloseDate,Time,LogUser,Note) VALUES('進行系統年度結轉','2021','2022','2022/11/30','2023','2022/12/31','2024-01-10 10:00:00.25','admin',''),('進行系統年度結轉','2021','2023','2023/11/30','2024','2023/12/31','2024-12-20 09:00:00.75','admin','')");
+            ACCDAL.BAS.BAS120 items = new ACCDAL.BAS.BAS120();
+            items.ClearClose("2021", "2024", "2023/12/31", "2021", "");
+
+            Assert.Equal("2023", items.GetParValue("accYear"));
+        }
+
+        [Fact]
         public void BankAccount_InUseIsNotDeleted_AndOneNotInUseIs()
         {
             Query("INSERT INTO BankAccount (AccountID, AccountNo, ItemID, StartBalance, EndBalance) VALUES ('A01', '123-456', '1111', 0, 0), ('A02', '789', '1111', 0, 0)");

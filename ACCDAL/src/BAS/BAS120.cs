@@ -1586,8 +1586,8 @@ namespace ACCDAL.BAS
                                 //取出最後輸入動作
                                 sb.Remove(0, sb.Length);
                                 // Only the newest carry-forward entry is undone; earlier ones need
-                                // another call.
-                                sb.Append("SELECT * FROM CloseAccountLog WHERE Event='進行系統年度結轉' ORDER BY CAST(Time AS DATETIME) DESC LIMIT 1 ");
+                                // another call. Time is ISO-8601 text, so it sorts in time order.
+                                sb.Append("SELECT * FROM CloseAccountLog WHERE Event='進行系統年度結轉' ORDER BY Time DESC LIMIT 1 ");
                                 cmd.CommandText = sb.ToString();
                                 using (SQLiteDataAdapter da = new SQLiteDataAdapter(cmd))
                                 {
@@ -1993,7 +1993,7 @@ namespace ACCDAL.BAS
             DataTable returnValue = new DataTable();
             SQLiteConnection cn = new SQLiteConnection(ConnectionString);
             // Returns every clearing entry, newest first.
-            SQLiteDataAdapter da = new SQLiteDataAdapter("Select * From CloseAccountLog where Event = '清除會計年度結轉' ORDER BY CAST(Time AS DATETIME) DESC", cn);
+            SQLiteDataAdapter da = new SQLiteDataAdapter("Select * From CloseAccountLog where Event = '清除會計年度結轉' ORDER BY Time DESC", cn);
             da.Fill(returnValue);
             da.Dispose();
             return returnValue;
@@ -2016,7 +2016,7 @@ namespace ACCDAL.BAS
                 cmd.CommandText = " select  COUNT(*) from [CloseAccountLog] ";
                 if (Convert.ToInt32(cmd.ExecuteScalar()) > 0)
                 {
-                    cmd.CommandText = "SELECT Event FROM [CloseAccountLog]ORDER BY CAST(Time AS DATETIME) DESC LIMIT 1";
+                    cmd.CommandText = "SELECT Event FROM [CloseAccountLog]ORDER BY Time DESC LIMIT 1";
                     type = cmd.ExecuteScalar().ToString();
                 }
                 cmd.Dispose();
