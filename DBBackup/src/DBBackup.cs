@@ -153,6 +153,15 @@ namespace DBBackup
                 // The path is passed by ref, so every later step uses whatever path the helper
                 // settled on.
                 ret = sqlHelper.BackupDataBase(ref strFile, isPassword, password);
+                // On a failure the file at the path is left as it is: it may be one this backup did
+                // not write.
+                if (!ret)
+                {
+                    frmWait.Hide();
+                    IFMessage.Show("資料備份失敗", "結果", IFMessageBoxButtons.OK, IFMessageBoxIcon.Information);
+                    oThread.Abort();
+                    return;
+                }
 
                 System.IO.FileInfo fI = new System.IO.FileInfo(strFile);
                 DateTime DT_Start = DateTime.Now;

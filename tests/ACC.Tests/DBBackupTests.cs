@@ -184,6 +184,20 @@ namespace ACC.Tests
             Assert.Equal(before, Rows());
         }
 
+        [Fact]
+        public void FailedBackup_ToAnExistingFile_IsShownAsFailed_AndLeavesTheFile()
+        {
+            File.WriteAllText(Path.Combine(_folder, "QA4EDtmp"), "");    // a file where the temp folder goes: the copy fails
+            string file = Path.Combine(_folder, "old.bak");
+            File.WriteAllText(file, "old");
+
+            string messages = RunProgram(file, null);
+
+            Assert.Contains("資料備份失敗", messages);
+            Assert.DoesNotContain("資料已備份完成", messages);
+            Assert.Equal("old", File.ReadAllText(file));
+        }
+
         [Theory]
         [InlineData("99.0.0", null, "資料庫引擎版本高於目前版本")]
         [InlineData(null, "4.0.0", "資料庫備份版本低於目前版本")]
